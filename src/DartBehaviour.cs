@@ -5,11 +5,15 @@ using UnityEngine.EventSystems;
 
 public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandler {
 
+	//case 16で増えるだけの数（ほかに読む所はない）
+	int _味方のカード数;
+
 	/// <summary>
 	/// Runs the effect chosen by _カード効果 and calls _カード効果終了 once at the end of every listed case, so
 	/// the caller's follow-up always runs after the effect's state changes.
 	/// </summary>
-	void _カード効果開始(System.Action _カード効果終了) {
+	//_カード効果は効果の番号（カードごとのメソッドから渡す）
+	void _カード効果開始(int _カード効果, System.Action _カード効果終了) {
 		switch (_カード効果) {
 			case 1:
 				_サウンド呼び出し(62);

@@ -430,7 +430,7 @@ public partial class ターンごとのアイテムの処理 : MonoBehaviour
                         // keeping local transform values (worldPositionStays false). The old card
                         // is destroyed after that. Destroy takes effect at frame end, so for the
                         // rest of this frame the slot briefly holds two children.
-                        GameObject _補充カード = UnityEngine.Object.Instantiate<GameObject>(this.カードリスト._レジェンドカードリスト[UnityEngine.Random.Range(0, this.カードリスト._レジェンドカードリスト.Count)].gameObject, _対象カード.parent, false);
+                        GameObject _補充カード = UnityEngine.Object.Instantiate<GameObject>(カードリスト._レジェンドカードリスト[UnityEngine.Random.Range(0, カードリスト._レジェンドカードリスト.Count)].gameObject, _対象カード.parent, false);
                         UnityEngine.Object.Destroy(_対象カード.gameObject);
                         // The "(Clone)" suffix is stripped because other code, including this
                         // method, matches cards and items by exact or substring name.
@@ -460,7 +460,7 @@ public partial class ターンごとのアイテムの処理 : MonoBehaviour
                     this._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(1);
                     _対象カード.GetComponent<CanvasGroup>().DOFade(0f, 0.35f).OnComplete(delegate
                     {
-                        GameObject _補充カード = UnityEngine.Object.Instantiate<GameObject>(this.カードリスト._レジェンドカードリスト[UnityEngine.Random.Range(0, this.カードリスト._レジェンドカードリスト.Count)].gameObject, _対象カード.parent, false);
+                        GameObject _補充カード = UnityEngine.Object.Instantiate<GameObject>(カードリスト._レジェンドカードリスト[UnityEngine.Random.Range(0, カードリスト._レジェンドカードリスト.Count)].gameObject, _対象カード.parent, false);
                         UnityEngine.Object.Destroy(_対象カード.gameObject);
                         _補充カード.name = _補充カード.name.Replace("(Clone)", "");
                         this._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
@@ -481,7 +481,7 @@ public partial class ターンごとのアイテムの処理 : MonoBehaviour
                     this._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(1);
                     _対象カード.GetComponent<CanvasGroup>().DOFade(0f, 0.35f).OnComplete(delegate
                     {
-                        GameObject _補充カード = UnityEngine.Object.Instantiate<GameObject>(this.カードリスト._レジェンドカードリスト[UnityEngine.Random.Range(0, this.カードリスト._レジェンドカードリスト.Count)].gameObject, _対象カード.parent, false);
+                        GameObject _補充カード = UnityEngine.Object.Instantiate<GameObject>(カードリスト._レジェンドカードリスト[UnityEngine.Random.Range(0, カードリスト._レジェンドカードリスト.Count)].gameObject, _対象カード.parent, false);
                         UnityEngine.Object.Destroy(_対象カード.gameObject);
                         _補充カード.name = _補充カード.name.Replace("(Clone)", "");
                         this._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
@@ -502,7 +502,7 @@ public partial class ターンごとのアイテムの処理 : MonoBehaviour
                     this._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(1);
                     _対象カード.GetComponent<CanvasGroup>().DOFade(0f, 0.35f).OnComplete(delegate
                     {
-                        GameObject _補充カード = UnityEngine.Object.Instantiate<GameObject>(this.カードリスト._レジェンドカードリスト[UnityEngine.Random.Range(0, this.カードリスト._レジェンドカードリスト.Count)].gameObject, _対象カード.parent, false);
+                        GameObject _補充カード = UnityEngine.Object.Instantiate<GameObject>(カードリスト._レジェンドカードリスト[UnityEngine.Random.Range(0, カードリスト._レジェンドカードリスト.Count)].gameObject, _対象カード.parent, false);
                         UnityEngine.Object.Destroy(_対象カード.gameObject);
                         _補充カード.name = _補充カード.name.Replace("(Clone)", "");
                         this._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);

@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.Localization;
 using UnityEngine.Localization.Settings;
 using UnityEngine.UI;
-using static UnityEngine.GraphicsBuffer;
 
 public partial class スキルの処理 : MonoBehaviour
 {

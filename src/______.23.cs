@@ -10,7 +10,7 @@ public partial class スキルの処理 : MonoBehaviour
     /// Holds the skill callbacks that refer back to the parent component. Every sequence ends with
     /// a callback that invokes _スキル効果終了, which must be set before then.
     /// </summary>
-    private sealed class スキル効果の状態
+    private sealed partial class スキル効果の状態
     {
         public スキルの処理 _親;
         public System.Action _スキル効果終了;
@@ -24,7 +24,7 @@ public partial class スキルの処理 : MonoBehaviour
         }
 
         Transform[] _味方列() {
-            return new Transform[] { _親._味方1列目, _親._味方2列目, _親._味方3列目, _親._味方4列目, _親._味方5列目 };
+            return new Transform[] { _親._味方1列目.transform, _親._味方2列目.transform, _親._味方3列目.transform, _親._味方4列目.transform, _親._味方5列目.transform };
         }
 
         Transform[] _控え列() {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Linq;
-using UnityEngine.Events;
 using DG.Tweening;
 
 public partial class スキルの処理 : MonoBehaviour

@@ -10,6 +10,9 @@ public partial class スキルの処理 : MonoBehaviour
     {
         private sealed partial class di
         {
+            public ci bsv;
+            public int _ダメージ;
+
             /// <summary>
             /// Hits the front enemy of one randomly chosen occupied row with _ダメージ.
             /// </summary>

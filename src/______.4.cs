@@ -3,10 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using UnityEngine.EventSystems;
-using UnityEngine.Rendering;
-using UnityEngine.PlayerLoop;
-using static UnityEngine.GraphicsBuffer;
-using UnityEngine.Localization.SmartFormat.PersistentVariables;
 using UnityEngine.Localization.Settings;
 
 public class 初期スキル習得 : MonoBehaviour

@@ -500,20 +500,23 @@ public partial class スキルの処理 : MonoBehaviour
     public void _スキル効果(Action _スキル効果終了)
     {
         // Builds the timed skill sequence: a 0.35 s lead-in, one 0.35 s slot for each owned
-        // special item, the sound and damage colouring, then 0.05 s before the completion
-        // callback. With both items owned, the callback fires at about 0.35+0.7+0.05 = 1.1 s.
+        // special item, then this skill's own effect, chosen by name. The effect ends through
+        // _スキル効果終了 exactly once, so no completion callback is appended here.
         var _シーケンス = DOTween.Sequence();
         _シーケンス.Play();
         _シーケンス.AppendInterval(0.35f);
         // The fan item is applied only while its count is above zero, and its 0.35 s gap is added
-        // only then. With no items, the sound callback follows the first interval directly.
+        // only then. With no items, the effect callback follows the first interval directly.
         if (アイテムの処理._奥義の扇 > 0)
         {
             _シーケンス.AppendCallback(() =>
             {
-                // The lambda reads the item effect when the sequence reaches this point, not when
+                // The lambda reads the item count when the sequence reaches this point, not when
                 // it is built. The count check above, though, is made only once, at build time.
-                アイテムの処理._アイテム効果(アイテムの処理.アイテム効果名.奥義の扇);
+                // 奥義の扇：スキル発動ごとに持っている数だけ信用ポイントを得る（奥義発動記録・_祭りと同じ）
+                _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(15);
+                _エフェクトの処理._リーダーエフェクト("キラキラ");
+                ゲームマネジャー._信用ポイント += アイテムの処理._奥義の扇;
             });
             _シーケンス.AppendInterval(0.35f);
         }
@@ -524,45 +527,19 @@ public partial class スキルの処理 : MonoBehaviour
         {
             _シーケンス.AppendCallback(() =>
             {
-                アイテムの処理._アイテム効果(アイテムの処理.アイテム効果名.奥義のほうき);
+                // 奥義のほうき：スキル発動ごとに持っている数だけコインを得る
+                _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(12);
+                _エフェクトの処理._リーダーエフェクト("コインゲット");
+                ゲームマネジャー._所持コイン += アイテムの処理._奥義のほうき;
             });
             _シーケンス.AppendInterval(0.35f);
         }
         _シーケンス.AppendCallback(() =>
         {
             Debug.Log(gameObject.name);
-            // Only this card uses the wand-and-monster sound. Every other skill falls through to
-            // the shared skill sound.
-            if (gameObject.name == "Aオム-言霊の衝撃")
-            {
-                // Stopping channel 1 before playing restarts the sound from the beginning if an
-                // earlier skill's sound is still playing on that channel, rather than layering a
-                // second copy.
-                効果音の管理.音の停止(効果音の管理.SEと音声のリスト.杖とモンスター, 1);
-                効果音の管理.音の再生(効果音の管理.SEと音声のリスト.杖とモンスター, 1);
-            }
-            else
-            {
-                効果音の管理.音の停止(効果音の管理.SEと音声のリスト.スキル効果音, 1);
-                効果音の管理.音の再生(効果音の管理.SEと音声のリスト.スキル効果音, 1);
-            }
-            // Damage bookkeeping runs before the large-damage colour is shown on the target cards,
-            // in the same callback.
-            カードの色管理._ダメージが入ったかの処理();
-            // This looks up the object by its scene name each time the callback runs. Renaming
-            // that GameObject breaks this step.
-            GameObject.Find("Main Mouse Delegate").GetComponent<MainMouseDegelage>()
-            ._対象のカードの色表示(MainMouseDegelage.カードの状態情報.大ダメージ);
-        });
-        // The short 0.05 s gap keeps the completion callback from running in the same step as the
-        // sound and colour callback.
-        _シーケンス.AppendInterval(0.05f);
-        _シーケンス.AppendCallback(() =>
-        {
-            // The caller's completion action runs only as the last step, so anything it does
-            // happens after the sound and colour callbacks. It runs only if the sequence reaches
-            // its end.
-            _スキル効果終了();
+            // The effect is picked by this card's name, the same way _テキストアップデート picks its
+            // text. The caller's completion action runs at the end of that effect.
+            _スキル効果の振り分け(_スキル効果終了);
         });
     }
 

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
-using UnityEngine.Localization.Components;
 using UnityEngine.Localization.Settings;
 
 public partial class 宝箱を発見した : MonoBehaviour

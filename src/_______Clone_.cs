@@ -10,6 +10,10 @@ public partial class スキルの処理 : MonoBehaviour
 {
     private sealed partial class ci
     {
+        // _スキル効果 の中で作られ、そのスキル自身と終了の合図を持つ。
+        public スキルの処理 ags;
+        public System.Action _スキル効果終了;
+
         /// <summary>
         /// All the numbered 終了処理 methods do the same thing: they end the current skill's effect
         /// through _スキル効果終了.

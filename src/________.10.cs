@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using TMPro;
 using DG.Tweening;
 using UnityEngine.SceneManagement;
 using UnityEngine.Localization.Settings;

@@ -70,8 +70,6 @@ public partial class ボススキルの処理 : MonoBehaviour
     private string _ランダムなタイプ2;
     private string _ランダムなタイプ3;
     private string _ランダムなタイプ4;
-    private float _トゥルーモード強化率;
-    private float _ハードモード強化率;
 
 	private void Start()
 	{

@@ -3,7 +3,6 @@ using DG.Tweening;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using System;
-using UnityEngine.Events;
 using Steamworks;
 
 public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandler

@@ -11,6 +11,11 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 {
 	private sealed partial class w
 	{
+		//_カード効果を実行しているレーン
+		public カードプレイ時の処理 tj;
+		//実行中の_カード効果の終了処理
+		public System.Action _カード効果終了;
+
 		private const string パワーテキスト名 = "テキスト（パワー）";
 
 		/// <summary>

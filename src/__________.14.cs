@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using static プレイヤーの処理;
 
 public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandler
 {

@@ -1,6 +1,5 @@
 using DG.Tweening;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
@@ -8,6 +7,10 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 {
     private sealed partial class y
     {
+        public w ym;
+        //入れ替える控え場所（1～5）
+        public int _ランダムナンバー;
+
         internal void yn()
         {
             // The effect runs only if at least one reserve slot holds a card; with all five empty,

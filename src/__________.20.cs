@@ -5,7 +5,7 @@ using UnityEngine.EventSystems;
 /// <summary>
 /// Holds an interval and a scale factor; this class has no methods that read them.
 /// </summary>
-public class ターンごとのアイテムの処理 : MonoBehaviour
+public partial class ターンごとのアイテムの処理 : MonoBehaviour
 {
     private float _間隔 = 0.5f;
     private float _拡大率 = 1.35f;

@@ -15,6 +15,9 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
   /// </summary>
   void _カード効果(System.Action _カード効果終了)
   {
+    //外側の_カード効果終了()とwからも同じ終了処理を呼べるようにする
+    _現在のカード効果終了 = _カード効果終了;
+    w _w = new w { tj = this, _カード効果終了 = _カード効果終了 };
     // The sequence only advances on later tween updates, so steps appended after Play() in the
     // same frame still run in order.
     Sequence _sequence = DOTween.Sequence();
@@ -31,69 +34,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        // Moves the popped card to index 0, so GetChild(0) in the Removehand call below refers to
-        // this same card.
-        _味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.SetSiblingIndex(0);
-        scenemanager _シーン = GameObject.Find("GameManager").GetComponent<scenemanager>();
-        // The replacement character is picked from _味方リスト by _プレイするカードの枚数, not by the played
-        // card's name. Its name, tag and layer are then copied over.
-        GameObject _キャラクター = Instantiate(カードマネジャー._味方リスト[カードコントローラー._プレイするカードの枚数], GameObject.Find("デッキB").transform);
-        _キャラクター.name = カードマネジャー._味方リスト[カードコントローラー._プレイするカードの枚数].name;
-        _キャラクター.AddComponent<カードのグレード>();
-        _キャラクター.tag = _カードドロップ[カードコントローラー._プレイするカードの列番号].tag;
-        _キャラクター.layer = 4;
-
-
-        GameObject _影 = Instantiate(_影Prefab, _キャラクター.transform);
-        _影.name = "影";
-        // Offset and slightly enlarged so the shadow shows beneath and around the character.
-        _影.transform.localPosition = new Vector3(5, -7, 0);
-        _影.transform.localScale = new Vector3(1.04f, 1.04f, 1);
-
-
-        _キャラクター.AddComponent<生け贄オーラ>();
-        _シーン.Removehand(_味方ロケーション.GetChild(0).transform.gameObject);
-
-
-        // Lanes 1 to 5 map to 味方配置場所0 to 4. Any other value skips the reparent and leaves the
-        // position unchanged.
-        switch (_プレイするカードの列番号)
-        {
-          case 1:
-            _味方ロケーション.transform.SetParent(_味方配置場所0.transform);
-            _味方ロケーション.transform.localPosition = new Vector3(0f, -300f, 0f);
-            _味方ロケーション.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-            break;
-          case 2:
-            _味方ロケーション.transform.SetParent(_味方配置場所1.transform);
-            _味方ロケーション.transform.localPosition = new Vector3(0, -300, 0f);
-            _味方ロケーション.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-            break;
-          case 3:
-            _味方ロケーション.transform.SetParent(_味方配置場所2.transform);
-            _味方ロケーション.transform.localPosition = new Vector3(0f, -300f, 0f);
-            _味方ロケーション.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-            break;
-          case 4:
-            _味方ロケーション.transform.SetParent(_味方配置場所3.transform);
-            _味方ロケーション.transform.localPosition = new Vector3(0f, -300f, 0f);
-            _味方ロケーション.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-            break;
-          case 5:
-            _味方ロケーション.transform.SetParent(_味方配置場所4.transform);
-            _味方ロケーション.transform.localPosition = new Vector3(0f, -300f, 0f);
-            _味方ロケーション.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-            break;
-        }
-        // The location is moved under カードロケーション before it is destroyed. Destroy only takes effect
-        // at the end of the frame, so the object still exists while Organization() runs.
-        _味方ロケーション.transform.SetParent(GameObject.Find("カードロケーション").transform);
-        config._動きロック = false;
-        Destroy(_味方ロケーション);
-        _シーン.Organization();
-        // The field is cleared only after Organization(), so that call still sees the old
-        // reference.
-        _味方ロケーション = null;
+        //威圧されたカードは効果を発動せずに終了
         _カード効果終了();
       });
       // Returning here skips every card branch, so a card blocked this way never triggers its own
@@ -283,7 +224,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        コモン_寅();
+        _カード効果32(_カード効果終了);
       });
     }
     //コモン-ウィザードリザード
@@ -332,77 +273,13 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       // The z component is 0 here, unlike the other branches, so the pop does not scale on z.
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0f), _tween時間, 5, 1f));
 
-      _sequence.AppendCallback(() =>
-      {
-        // The right-side lookup takes the random lane. The first result found wins over the
-        // second.
-        _右の味方の場所の取得(_ランダムナンバー);
-        if (_味方ロケーション2_1st != null)
-        {
-          _味方ロケーション2 = _味方ロケーション2_1st;
-        }
-        else if (_味方ロケーション2_2nd != null)
-        {
-          _味方ロケーション2 = _味方ロケーション2_2nd;
-        }
-
-        _味方ロケーション_e = _味方ロケーション;
-        // The original parent is saved so the card can be put back after the 0.75 s display.
-        _味方ロケーション_eの最初の親 = _味方ロケーション.parent;
-
-        if (_味方ロケーション2 != null)
-        {
-          // The card is lifted 150 units onto the target and shown at 1.3x scale. The target
-          // itself is moved under カードロケーション while this is shown.
-          _味方ロケーション.transform.SetParent(_味方ロケーション2.transform);
-          _味方ロケーション.transform.localPosition = new Vector3(0f, 150f, 0f);
-          _味方ロケーション2.transform.SetParent(GameObject.Find("カードロケーション").transform);
-          _味方ロケーション.transform.localRotation = Quaternion.Euler(0, 0, 0);
-          _味方ロケーション.transform.localScale = new Vector3(1.3f, 1.3f, 1f);
-          _味方ロケーション.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-        }
-      });
-      // This sets how long the card stays shown on the target before it returns.
+      //ランダムな控え場所のカードを新しいカードと入れ替える
+      _sequence.AppendCallback(new y { ym = _w, _ランダムナンバー = _ランダムナンバー }.yn);
+      // This sets how long the ability runs before the effect ends.
       _sequence.AppendInterval(0.75f);
       _sequence.AppendCallback(() =>
       {
-        if (_味方ロケーション2 != null)
-        {
-          _味方ロケーション.transform.SetParent(_味方ロケーション_eの最初の親);
-          _味方ロケーション.transform.rotation = homepos.transform.rotation;
-
-          _味方ロケーション.transform.localRotation = Quaternion.Euler(0, 0, 0);
-          _味方ロケーション.transform.localScale = new Vector3(1, 1, 1);
-          // Resetting through _味方ロケーション_e resets the same object as _味方ロケーション, because both point
-          // to it at this stage.
-          _味方ロケーション_e.transform.localPosition = new Vector3(0f, 0f, 0f);
-          _味方ロケーション.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-          _味方ロケーション2 = null;
-          _味方ロケーション2_1st = null;
-          _味方ロケーション2_2nd = null;
-        }
-        _味方ロケーション_e = null;
-        _味方ロケーション_e_2 = null;
-        // Child index 5 is expected to be the card's shadow. A card with fewer children throws
-        // here.
-        カードの影_移動(_味方ロケーション.transform.GetChild(5).gameObject);
-        _味方ロケーション.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        _味方ロケーション.transform.localScale = new Vector3(1, 1, 1);
-        _味方ロケーション.transform.localEulerAngles = new Vector3(0, 0, 0);
-        嫌われ者 = false;
-
-        //homeposから味方ロケーション_e_1stに移る時の設定
-        if (カードの待機場所.transform.parent != null)
-        {
-          カードの待機場所.transform.parent.AddComponent<白透明>();
-          _味方ロケーション.AddComponent<白透明>();
-          _味方ロケーション.GetComponent<白透明>()._Canvasgroup.alpha = 0;
-          _味方ロケーション.GetComponent<白透明>()._透明に戻る = true;
-          _味方ロケーション.transform.localPosition = new Vector3(0f, 300f, 0f);
-          _味方ロケーション.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-
-
-        }
+        _カード効果終了();
       });
     }
     //コモン-ナルシスト
@@ -413,7 +290,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.AppendCallback(() =>
       {
 
-        コモン_ナルシスト();
+        _カード効果42(_カード効果終了);
       });
     }
     //コモン-コミュ障
@@ -425,8 +302,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
         コモン_コミュ障();
       });
       // Outside the tutorial, the caller is released right after the ability. In the tutorial, the
-      // guide character and the next line of dialogue are shown instead, and only the busy flag is
-      // lowered.
+      // ability itself ends the effect and the next line of dialogue is faded in afterwards.
       if (!チュートリアルマネジャー._チュートリアル中)
       {
         _sequence.AppendCallback(() =>
@@ -437,14 +313,6 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       else
       {
         _sequence.AppendInterval(0.25f);
-
-        _sequence.AppendCallback(() =>
-        {
-          GameObject _セリフ表示1 = GameObject.Find("GameManager").GetComponent<チュートリアルマネジャー>()._オスカーを表示;
-          // Slides the guide character to x = 0 with OutQuart easing over the tutorial's move
-          // time.
-          _セリフ表示1.transform.DOLocalMoveX(0f, チュートリアルマネジャー._キャラクターの移動時間).SetEase(Ease.OutQuart);
-        });
         _sequence.AppendInterval(0.25f);
 
         // The dialogue index _進行度 + 1 is read now, while the sequence is built, not when the fade
@@ -494,7 +362,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        コモン_伝承鳩(_ランダムナンバー);
+        あ67(this, _ランダムナンバー, _カード効果終了);
       });
     }
 
@@ -510,7 +378,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        コモン_ドクバリネズミ();
+        _カード効果54(_カード効果終了);
       });
     }
     //コモン-トブネズミ
@@ -533,7 +401,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        コモン_トブネズミ();
+        _カード効果55(_カード効果終了);
       });
     }
     //コモン-よっちゃん
@@ -543,7 +411,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        コモン_よっちゃん();
+        _w._対面する敵に泡攻撃();
       });
     }
     //コモン-モグリ
@@ -553,7 +421,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        コモン_モグリ();
+        _w._次に補充するカードを強化();
       });
     }
     //コモン-ステラおばさん
@@ -563,7 +431,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        コモン_ステラおばさん();
+        _w._敵全体を強化();
       });
     }
     //コモン-ボロット
@@ -580,31 +448,31 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        コモン_ボロット();
+        _w._条件達成時に自分を強化();
       });
     }
     //コモン-アルチュウ
     else if (_対象カード名 == "コモン-アルチュウ")
     {
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
-      // In the tutorial, 0.25 s after the ability, a card is also added.
       if (!チュートリアルマネジャー._チュートリアル中)
       {
         _sequence.AppendCallback(() =>
         {
-          コモン_アルチュウ();
+          _w._ランダムな敵に毒液();
         });
       }
       else
       {
+        //チュートリアルでは4列目の敵に毒液を当て、次のミッションへ進める（ここで効果終了）
         _sequence.AppendCallback(() =>
         {
-          コモン_アルチュウ();
+          _w._4列目の敵に毒液();
         });
         _sequence.AppendInterval(0.25f);
         _sequence.AppendCallback(() =>
         {
-          カードが増える処理();
+          _w._チュートリアルのミッションを進める();
         });
       }
     }
@@ -638,7 +506,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        コモン_ひろし(_ノウキンリスト);
+        あ68(this, _ノウキンリスト, _カード効果終了);
       });
     }
     //コモン-バッターフォックス
@@ -648,7 +516,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        コモン_バッターフォックス();
+        _w._ノウキンの味方を強化();
       });
     }
     //コモン-怒女
@@ -702,7 +570,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.AppendCallback(() =>
       {
 
-        コモン_怒女(_対象リスト);
+        あ69(this, _対象リスト, _カード効果終了);
       });
     }
     //コモン-ザック
@@ -722,7 +590,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        コモン_ザック(_追加パワー);
+        new aa { yo = _w, _追加パワー = _追加パワー }.yp();
       });
     }
     //コモン-ガリ勉
@@ -731,7 +599,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        コモン_ガリ勉();
+        _w._インテリの味方を強化();
       });
     }
 
@@ -747,7 +615,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.AppendInterval(0.5f);
       _sequence.AppendCallback(() =>
       {
-        アンコ_タマちゃん();
+        _w._宝箱イベントを呼び出す();
       });
     }
     //アンコ-海猿
@@ -756,7 +624,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_海猿();
+        _w._控え全体を強化();
       });
     }
     //アンコ-カメラ小僧
@@ -779,7 +647,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       }
       _sequence.AppendCallback(() =>
       {
-        アンコ_ラムちゃん();
+        _w._次のカード効果を2回発動();
       });
     }
     //アンコ-アルパカポネ
@@ -790,7 +658,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_アルパカポネ();
+        _w._両隣の味方を強化();
       });
     }
     //アンコ-金づる
@@ -799,7 +667,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_金づる();
+        _w._ライフ1ならコイン獲得();
       });
     }
     //アンコ-力石
@@ -845,18 +713,29 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
         // The enemy lunges down 400 units and comes back, 0.3 s each way, before the gap is
         // applied.
+        //戦闘する敵を前に出して突進させ、ぶつかったところで戦闘演出、戻ったら戦闘結果で効果終了
+        _sequence.AppendCallback(() =>
+        {
+          _戦闘する敵を前面に表示(_戦闘する敵);
+        });
         _sequence.Append(_戦闘する敵.transform.DOLocalMove(new Vector3(0f, -400f, 0f), 0.3f, false));
+        _sequence.AppendCallback(() =>
+        {
+          _戦闘演出(_戦闘する敵);
+        });
         _sequence.Append(_戦闘する敵.transform.DOLocalMove(new Vector3(0f, 0f, 0f), 0.3f, false));
         _sequence.AppendCallback(() =>
         {
-          アンコ_力石(_パワー差);
+          _戦闘結果(_戦闘する敵, _パワー差, _カード効果終了);
         });
       }
       else
       {
+        //戦う敵がいないときは音だけ鳴らして戦闘を終える
         _sequence.AppendCallback(() =>
         {
-          アンコ_力石2();
+          _w._効果音を鳴らす();
+          _w._戦闘を終えて効果終了();
         });
       }
     }
@@ -866,7 +745,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_客寄せパンダ();
+        _w._カリスマの味方を強化();
       });
     }
     //アンコ-首長族
@@ -875,7 +754,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_首長族();
+        _w._奇数パワーの控えを強化();
       });
     }
     //アンコ-モモ太郎
@@ -884,7 +763,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_モモ太郎();
+        _w._偶数パワーの控えを強化();
       });
     }
     //アンコ-爆睡バク
@@ -900,7 +779,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
         _sequence.AppendCallback(() =>
         {
-          アンコ_爆睡バク(_1番上のスキル);
+          _睡眠(_1番上のスキル);
         });
         _sequence.AppendInterval(0.55f);
         _sequence.AppendCallback(() =>
@@ -922,7 +801,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_銀だこ();
+        アビリティ処理メンヘラ(_カード効果終了);
       });
     }
     //アンコ-チンピラチンチラ
@@ -931,7 +810,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_チンピラチンチラ();
+        アビリティ処理クソコラ(_カード効果終了);
       });
     }
     //アンコ-バンビーノ
@@ -940,7 +819,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_バンビーノ();
+        アビリティ処理兵舎(_カード効果終了);
       });
     }
     //レア-ガチオタ
@@ -965,13 +844,8 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
     else if (_対象カード名 == "レア-お局" || _対象カード名 == "アンコ-お局")
     {
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
-      // A short pause before the texture is made, so the pop has visibly finished.
+      // A short pause so the pop has visibly finished.
       _sequence.AppendInterval(0.05f);
-
-      _sequence.AppendCallback(() =>
-      {
-        テクスチャ作成2();
-      });
 
       // Each fade is Joined, so all reserve cards fade out together over 0.35 s instead of one
       // after another.
@@ -999,31 +873,30 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
         }
       }
 
-      // After the fade, each reserve card's 白透明 is told to come back. This assumes that every card
-      // in a reserve slot has 白透明.
+      //フェードアウトした控えのカードを元の濃さに戻す
       if (this.name == "味方配置場所3")
       {
         _sequence.AppendCallback(() =>
         {
           if (_控え場所0.childCount > 0)
           {
-            _控え場所0.GetChild(0).GetComponent<白透明>()._透明に戻る = true;
+            _控え場所0.GetChild(0).GetComponent<CanvasGroup>().DOFade(1, 0.35f);
           }
           if (_控え場所1.childCount > 0)
           {
-            _控え場所1.GetChild(0).GetComponent<白透明>()._透明に戻る = true;
+            _控え場所1.GetChild(0).GetComponent<CanvasGroup>().DOFade(1, 0.35f);
           }
           if (_控え場所2.childCount > 0)
           {
-            _控え場所2.GetChild(0).GetComponent<白透明>()._透明に戻る = true;
+            _控え場所2.GetChild(0).GetComponent<CanvasGroup>().DOFade(1, 0.35f);
           }
           if (_控え場所3.childCount > 0)
           {
-            _控え場所3.GetChild(0).GetComponent<白透明>()._透明に戻る = true;
+            _控え場所3.GetChild(0).GetComponent<CanvasGroup>().DOFade(1, 0.35f);
           }
           if (_控え場所4.childCount > 0)
           {
-            _控え場所4.GetChild(0).GetComponent<白透明>()._透明に戻る = true;
+            _控え場所4.GetChild(0).GetComponent<CanvasGroup>().DOFade(1, 0.35f);
           }
         });
       }
@@ -1383,7 +1256,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_アイポ(_追加パワー);
+        あ66(this, _追加パワー, _カード効果終了);
       });
     }
 
@@ -1402,7 +1275,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        アンコ_不審者();
+        _誕生日おめでとう_メンヘラ(_最後にプレイしたカード, _カード効果終了);
       });
     }
     //レア-シマウマニア
@@ -1606,6 +1479,15 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
           チュートリアル_ドンビキガエル();
         });
       }
+      //ほかのカードはチュートリアル中も効果なしで終了（これが終わってねぇとゲームが止まる）
+      else
+      {
+        _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
+        _sequence.AppendCallback(() =>
+        {
+          _カード効果終了();
+        });
+      }
     }
 
     //これが終わってねぇとゲームが止まる
@@ -1617,5 +1499,195 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
         _カード効果終了();
       });
     }
+  }
+
+  //実行中の_カード効果の終了処理（_カード効果の先頭で入れる）
+  System.Action _現在のカード効果終了;
+
+  //カードごとの効果やほかの部分から、実行中の_カード効果を終了させる
+  void _カード効果終了()
+  {
+    _現在のカード効果終了();
+  }
+
+  //イベントを開いたあと効果を終了する。イベントのStartのPauseAllで止まり、閉じるときのPlayAllで続きが動く
+  void _イベント後に効果終了()
+  {
+    Sequence _sequence = DOTween.Sequence();
+    _sequence.Play();
+    _sequence.AppendInterval(0.5f);
+    _sequence.AppendCallback(() =>
+    {
+      _カード効果終了();
+    });
+  }
+
+  //コモン-謎の少年：特殊イベント①（コモンスキルを1つ習得）を発生させる
+  void コモン_謎の少年()
+  {
+    _カード効果19(_カード効果終了);
+    _イベント後に効果終了();
+  }
+
+  //アンコ-謎の少女：特殊イベント②（アンコスキルを1つ習得）を発生させる
+  void アンコ_謎の少女()
+  {
+    _カード効果21(_カード効果終了);
+    _イベント後に効果終了();
+  }
+
+  //コモン-落第生
+  void コモン_落第生()
+  {
+    // 効果の内容がコードにない（終了は分岐側で呼び済み）
+  }
+
+  //アンコ-見習い講師：控えのインテリ1枚につきコインを1枚獲得する
+  void アンコ_見習い講師()
+  {
+    // 終了は分岐側で呼び済みなので、ここでは終了を呼ばない
+    _講義_インテリカード1枚につき所持コインに1加算(_最後にプレイしたカード, () => { });
+  }
+
+  //アンコ-トレーニングボットX
+  void アンコ_トレーニングボットX()
+  {
+    // 効果の内容がコードにない（終了は分岐側で呼び済み）
+  }
+
+  //コモン-ウィザードリザード
+  void コモン_ウィザードリザード()
+  {
+    // 効果の内容がコードにないので終了だけ
+    _カード効果終了();
+  }
+
+  //コモン-コミュ障：味方のいない味方配置場所の数だけパワーを得る（終了は分岐側）
+  void コモン_コミュ障()
+  {
+    _カード効果43(_カード効果終了);
+    //チュートリアルでは次の段階へ進めて効果終了
+    if (チュートリアルマネジャー._チュートリアル中)
+    {
+      _カード効果50(_カード効果終了);
+    }
+  }
+
+  //コモン-トラエモン
+  void コモン_トラエモン()
+  {
+    // 効果の内容がコードにない（終了は分岐側で呼び済み）
+  }
+
+  //アンコ-カメラ小僧
+  void アンコ_カメラ小僧()
+  {
+    // 効果の内容がコードにないので終了だけ
+    _カード効果終了();
+  }
+
+  //アンコ-爆睡バク：2列目以外か、スキルがないとき
+  void アンコ_爆睡バク()
+  {
+    // 眠らせる1番上のスキルがないので何もせず終了
+    _カード効果終了();
+  }
+
+  //アンコ-ポケットラクーン
+  void アンコ_ポケットラクーン()
+  {
+    // 効果の内容がコードにないので終了だけ
+    _カード効果終了();
+  }
+
+  //アンコ-トリッピー
+  void アンコ_トリッピー()
+  {
+    // 効果の内容がコードにないので終了だけ
+    _カード効果終了();
+  }
+
+  //アンコ-ファーピー
+  void アンコ_ファーピー()
+  {
+    // 効果の内容がコードにないので終了だけ
+    _カード効果終了();
+  }
+
+  //アンコ-ベッパー
+  void アンコ_ベッパー()
+  {
+    // 効果の内容がコードにない（終了は分岐側で呼び済み）
+  }
+
+  //特殊コモン-お邪魔ロボA
+  void 特殊コモン_お邪魔ロボA()
+  {
+    // 効果の内容がコードにないので終了だけ
+    _カード効果終了();
+  }
+
+  //特殊コモン-お邪魔ロボB
+  void 特殊コモン_お邪魔ロボB()
+  {
+    // 効果の内容がコードにないので終了だけ
+    _カード効果終了();
+  }
+
+  //特殊コモン-お邪魔ロボC
+  void 特殊コモン_お邪魔ロボC()
+  {
+    // 効果の内容がコードにないので終了だけ
+    _カード効果終了();
+  }
+
+  //特殊レジェンド-組長
+  void 特殊レジェンド_組長()
+  {
+    // 効果の内容がコードにないので終了だけ（組長を補充する_特殊組長はレア-バッドバニーの効果）
+    _カード効果終了();
+  }
+
+  //特殊レジェンド-ツル太郎
+  void 特殊レジェンド_ツル太郎()
+  {
+    // 効果の内容がコードにないので終了だけ
+    _カード効果終了();
+  }
+
+  //特殊レジェンド-シンリュウ：特殊イベント⑤（4つの願いから1つ）を発生させる（終了は分岐側で呼び済み）
+  void 特殊レジェンド_シンリュウ()
+  {
+    ゲームマネジャー._処理中 = false;
+    ゲームマネジャー._選択中 = true;
+    GameObject _イベント = Instantiate(_特殊イベント一覧.Find("特殊5").gameObject, _ゲーム画面, false);
+    ゲームマネジャー._効果によるイベント呼び出し = true;
+    _イベント.transform.localPosition = Vector3.zero;
+  }
+
+  //チュートリアルのカード：チュートリアルを次の段階へ進めて効果終了
+  void チュートリアル_フウタ()
+  {
+    _カード効果50(_カード効果終了);
+  }
+
+  void チュートリアル_マリー()
+  {
+    _カード効果50(_カード効果終了);
+  }
+
+  void チュートリアル_カタオチ()
+  {
+    _カード効果50(_カード効果終了);
+  }
+
+  void チュートリアル_カメさん()
+  {
+    _カード効果50(_カード効果終了);
+  }
+
+  void チュートリアル_ドンビキガエル()
+  {
+    _カード効果50(_カード効果終了);
   }
 }

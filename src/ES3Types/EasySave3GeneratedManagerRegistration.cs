@@ -301,7 +301,7 @@ namespace ES3Types {
 }
 namespace ES3Types {
 	[UnityEngine.Scripting.PreserveAttribute]
-	[ES3PropertiesAttribute("_敵1列目","_敵2列目","_敵3列目","_敵4列目","_敵5列目","_ゲームマネジャー","_ステージ1の敵リスト","_ステージ2の敵リスト","_ステージ3の敵リスト","_ステージ4の敵リスト","_ステージ5の敵リスト","_ステージ6の敵リスト","_シャドウ")]
+	[ES3PropertiesAttribute("_敵1列目","_敵2列目","_敵3列目","_敵4列目","_敵5列目","_ゲームマネジャー","_敵リスト","_シャドウ")]
 	public class ES3UserType_敵の生成 : ES3ComponentType
 	{
 		public static ES3Type Instance = null;
@@ -326,14 +326,9 @@ namespace ES3Types {
 			writer.WritePrivateFieldByRef("_敵4列目", instance);
 			writer.WritePrivateFieldByRef("_敵5列目", instance);
 			writer.WritePrivateFieldByRef("_ゲームマネジャー", instance);
-			// The six stage lists are written as whole lists. Reading one replaces the field with
+			// The enemy list is written as a whole list. Reading it replaces the field with
 			// a new list instead of filling the existing one.
-			writer.WritePrivateField("_ステージ1の敵リスト", instance);
-			writer.WritePrivateField("_ステージ2の敵リスト", instance);
-			writer.WritePrivateField("_ステージ3の敵リスト", instance);
-			writer.WritePrivateField("_ステージ4の敵リスト", instance);
-			writer.WritePrivateField("_ステージ5の敵リスト", instance);
-			writer.WritePrivateField("_ステージ6の敵リスト", instance);
+			writer.WritePrivateField("_敵リスト", instance);
 			writer.WritePrivateFieldByRef("_シャドウ", instance);
 		}
 
@@ -369,23 +364,8 @@ namespace ES3Types {
 						// class's field type, or SetPrivateField cannot assign it.
 						instance = (敵の生成)reader.SetPrivateField("_ゲームマネジャー", reader.Read<UnityEngine.GameObject>(), instance);
 						break;
-					case "_ステージ1の敵リスト":
-						instance = (敵の生成)reader.SetPrivateField("_ステージ1の敵リスト", reader.Read<System.Collections.Generic.List<UnityEngine.GameObject>>(), instance);
-						break;
-					case "_ステージ2の敵リスト":
-						instance = (敵の生成)reader.SetPrivateField("_ステージ2の敵リスト", reader.Read<System.Collections.Generic.List<UnityEngine.GameObject>>(), instance);
-						break;
-					case "_ステージ3の敵リスト":
-						instance = (敵の生成)reader.SetPrivateField("_ステージ3の敵リスト", reader.Read<System.Collections.Generic.List<UnityEngine.GameObject>>(), instance);
-						break;
-					case "_ステージ4の敵リスト":
-						instance = (敵の生成)reader.SetPrivateField("_ステージ4の敵リスト", reader.Read<System.Collections.Generic.List<UnityEngine.GameObject>>(), instance);
-						break;
-					case "_ステージ5の敵リスト":
-						instance = (敵の生成)reader.SetPrivateField("_ステージ5の敵リスト", reader.Read<System.Collections.Generic.List<UnityEngine.GameObject>>(), instance);
-						break;
-					case "_ステージ6の敵リスト":
-						instance = (敵の生成)reader.SetPrivateField("_ステージ6の敵リスト", reader.Read<System.Collections.Generic.List<UnityEngine.GameObject>>(), instance);
+					case "_敵リスト":
+						instance = (敵の生成)reader.SetPrivateField("_敵リスト", reader.Read<System.Collections.Generic.List<UnityEngine.GameObject>>(), instance);
 						break;
 					case "_シャドウ":
 						instance = (敵の生成)reader.SetPrivateField("_シャドウ", reader.Read<UnityEngine.GameObject>(), instance);

@@ -3,10 +3,6 @@ namespace ES3Types {
 	using UnityEngine;
 	using UnityEngine.UI;
 	using DG.Tweening;
-	using Doozy.Engine.UI;
-	using TMPro;
-	using Doozy.Engine;
-	using static encor;
 
 	/// <summary>
 	/// Easy Save 3 serializer for スキルの拡大. Both fields are links to other objects and are stored by

@@ -3,10 +3,6 @@ namespace ES3Types {
 	using UnityEngine;
 	using UnityEngine.UI;
 	using DG.Tweening;
-	using Doozy.Engine.UI;
-	using TMPro;
-	using Doozy.Engine;
-	using static encor;
 
 	/// <summary>
 	/// スキルの生成 has no saved fields, so the property list is empty and nothing is written.

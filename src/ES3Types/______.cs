@@ -4,10 +4,6 @@ namespace ES3Types {
 	using UnityEngine;
 	using UnityEngine.UI;
 	using DG.Tweening;
-	using Doozy.Engine.UI;
-	using TMPro;
-	using Doozy.Engine;
-	using static encor;
 
 	/// <summary>
 	/// Easy Save 3 serializer for the スキルの処理 component. Each name in the property list must match a

@@ -5,10 +5,6 @@ namespace ES3Types {
 	using UnityEngine;
 	using UnityEngine.UI;
 	using DG.Tweening;
-	using Doozy.Engine.UI;
-	using TMPro;
-	using Doozy.Engine;
-	using static encor;
 
 	/// <summary>
 	/// Easy Save 3 serializer for ボススキルの処理. Keys in the property list, the writes and the case

@@ -8,7 +8,7 @@ namespace ES3Types
 	/// Each name here must match a case in ReadComponent, or the saved value is skipped on load.
 	/// </summary>
 	[UnityEngine.Scripting.PreserveAttribute]
-	[ES3PropertiesAttribute(new string[]{"_メニューマネジャー", "_カードのグレード", "_カードのレベルアップ", "_音量設定"})]
+	[ES3PropertiesAttribute(new string[]{"_メニューマネジャー", "_カードのグレード", "_カードのレベルアップ", "_音量調整"})]
 	public class ES3UserType_メニューのセーブとロードの処理 : ES3ComponentType
 	{
 		public static ES3Type Instance = null;
@@ -25,7 +25,7 @@ namespace ES3Types
 			writer.WritePrivateFieldByRef("_メニューマネジャー", instance);
 			writer.WritePrivateFieldByRef("_カードのグレード", instance);
 			writer.WritePrivateFieldByRef("_カードのレベルアップ", instance);
-			writer.WritePrivateFieldByRef("_音量設定", instance);
+			writer.WritePrivateFieldByRef("_音量調整", instance);
 		}
 
 		protected override void ReadComponent<T>(ES3Reader reader, object obj)
@@ -47,8 +47,8 @@ namespace ES3Types
 					case "_カードのレベルアップ":
 						instance = (メニューのセーブとロードの処理)reader.SetPrivateField("_カードのレベルアップ", reader.Read<カードのレベルアップ>(), instance);
 						break;
-					case "_音量設定":
-						instance = (メニューのセーブとロードの処理)reader.SetPrivateField("_音量設定", reader.Read<UnityEngine.Audio.AudioMixerSnapshot>(), instance);
+					case "_音量調整":
+						instance = (メニューのセーブとロードの処理)reader.SetPrivateField("_音量調整", reader.Read<音量調整>(), instance);
 						break;
 					default:
 						reader.Skip();

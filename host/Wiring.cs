@@ -1,0 +1,114 @@
+// The one generic helper of the scene builders: fills the serialized references a scene file held.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.StandIn;
+
+namespace Host
+{
+    public static class Wiring
+    {
+        const BindingFlags Instance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+        static readonly Assembly _engine = typeof(GameObject).Assembly;
+        // Fields the scene left empty on purpose (see Leave).
+        static readonly HashSet<(Component, string)> _left = new HashSet<(Component, string)>();
+        // Where a component's new children go when not under its own object (see Under).
+        static readonly Dictionary<Component, Transform> _under = new Dictionary<Component, Transform>();
+
+        // An Inspector value set by hand (the fields are mostly private).
+        public static void Set(Component c, string field, object value) => Field(c.GetType(), field).SetValue(c, value);
+
+        // An Inspector reference the scene left empty (Fill does not touch it).
+        public static void Leave(Component c, params string[] fields)
+        {
+            foreach (string f in fields) _left.Add((c, f));
+        }
+
+        // The component's widgets sit elsewhere in the scene (e.g. the menu manager's on the menu screen).
+        public static void Under(Component c, Transform parent) => _under[c] = parent;
+
+        // Every null [SerializeField] or public field of a UnityEngine.Object type on the project's components under
+        // the roots (default: the loaded scene) gets: the scene's component of that project type when there is one,
+        // else a new child named as the field without its leading '_' holding that component (GameObject: the child
+        // itself; Transform: its transform; an asset type such as AudioMixer: a new instance). Engine components
+        // (Text, Image, Slider…) are never shared: each field gets its own child. New children's project
+        // components are filled the same way; a project type is created at most once (after that the scene holds
+        // one), so reference cycles end.
+        public static void Fill(params GameObject[] roots)
+        {
+            if (roots.Length == 0) roots = Engine.Roots.ToArray();
+            List<Component> scene = Tree(Engine.Roots.Union(roots)).SelectMany(go => go.GetComponents<Component>()).ToList();
+            var queue = new Queue<Component>(Tree(roots).SelectMany(go => go.GetComponents<Component>()).Where(Project));
+            var seen = new HashSet<Component>();
+            while (queue.Count > 0)
+            {
+                Component c = queue.Dequeue();
+                if (!seen.Add(c)) continue;
+                foreach (FieldInfo f in Fields(c.GetType()))
+                {
+                    if (f.GetValue(c) != null || _left.Contains((c, f.Name))) continue;
+                    object value = Make(c, f, scene, queue);
+                    if (value != null) f.SetValue(c, value);
+                }
+            }
+            _left.Clear();
+            _under.Clear();
+        }
+
+        static object Make(Component c, FieldInfo f, List<Component> scene, Queue<Component> queue)
+        {
+            Type t = f.FieldType;
+            string name = f.Name.TrimStart('_');
+            if (typeof(Component).IsAssignableFrom(t) || t == typeof(GameObject))
+            {
+                if (Project(t) && scene.FirstOrDefault(t.IsInstanceOfType) is Component held) return held;
+                if (t.IsAbstract || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour)) return null;
+                var child = new GameObject(name);
+                child.transform.SetParent(_under.TryGetValue(c, out Transform parent) ? parent : c.transform, false);
+                if (t == typeof(GameObject)) return child;
+                if (typeof(Transform).IsAssignableFrom(t)) return child.transform;
+                Component added = child.AddComponent(t);
+                scene.Add(added);
+                if (Project(added)) queue.Enqueue(added);
+                return added;
+            }
+            if (t.GetConstructor(Type.EmptyTypes) == null) return null;
+            var asset = (UnityEngine.Object)Activator.CreateInstance(t);
+            asset.name = name;
+            return asset;
+        }
+
+        // The objects of the trees, parents first, inactive ones included.
+        static IEnumerable<GameObject> Tree(IEnumerable<GameObject> roots)
+        {
+            foreach (GameObject r in roots)
+            {
+                yield return r;
+                foreach (Transform child in r.transform)
+                    foreach (GameObject go in Tree(new[] { child.gameObject })) yield return go;
+            }
+        }
+
+        static bool Project(Type t) => t.Assembly != _engine && typeof(MonoBehaviour).IsAssignableFrom(t);
+        static bool Project(Component c) => Project(c.GetType());
+
+        // What Unity serializes: public or [SerializeField] instance fields, base classes' included.
+        static IEnumerable<FieldInfo> Fields(Type type)
+        {
+            for (Type t = type; t != null && Project(t); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(Instance))
+                    if (typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType) && !f.IsInitOnly
+                        && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)))
+                        yield return f;
+        }
+
+        static FieldInfo Field(Type type, string name)
+        {
+            for (Type t = type; t != null; t = t.BaseType)
+                if (t.GetField(name, Instance) is FieldInfo f) return f;
+            throw new ArgumentException(type.Name + " has no field " + name);
+        }
+    }
+}

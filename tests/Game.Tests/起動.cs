@@ -1,0 +1,78 @@
+// Shared test helper: a fresh engine, game statics and save folder per test, then the scene through the host's builders.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DG.Tweening;
+using Host;
+using UnityEngine;
+using UnityEngine.Localization;
+using UnityEngine.Localization.Settings;
+using UnityEngine.StandIn;
+using Xunit;
+
+// The engine is static: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class 起動
+{
+    // The game's static fields as the process starts (not the Easy Save serializers' registry).
+    static readonly List<(FieldInfo field, object value)> _初期値 = typeof(メニューマネジャー).Assembly.GetTypes()
+        .Where(t => !t.ContainsGenericParameters && t.Namespace != "ES3Types")
+        .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+        .Where(f => !f.IsLiteral && !f.IsInitOnly)
+        .Select(f => (f, f.GetValue(null))).ToList();
+
+    // The menu as a first start with a new save folder; 保存 writes the save file first (ES3.Save…).
+    public static void メニュー(Action 保存 = null) => シーン("メニュー", 保存);
+
+    // A scene loaded as a first start with a new save folder (after a reset, so the game's types are loaded before
+    // 保存 makes Easy Save look for its serializers).
+    public static void シーン(string 名前, Action 保存 = null)
+    {
+        Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory("game-test").FullName);
+        リセット();
+        保存?.Invoke();
+        読み込み(名前);
+    }
+
+    // The game started again on the same save folder.
+    public static void 再起動(string 名前 = "メニュー")
+    {
+        リセット();
+        読み込み(名前);
+    }
+
+    static void リセット()
+    {
+        Engine.Reset();
+        DOTween.KillAll();
+        foreach (var (field, value) in _初期値) field.SetValue(null, Copy(value));
+        Screen.SetResolution(1920, 1080, true);
+        LocalizationSettings.SelectedLocale = Locale.CreateLocale("ja");
+    }
+
+    static void 読み込み(string 名前)
+    {
+        Program.Register();
+        Engine.LoadScene(名前);
+        Engine.Frame();
+    }
+
+    // A tutorial-done start clicked through the title and the trial notice to the menu.
+    public static void メニュー画面へ()
+    {
+        メニュー(() => ES3.Save("チュートリアル済み", true));
+        Run("wait 2.1", "call タイトル画面 _クリック", "wait 3.5", "call 解放パネルの処理 _体験版パネルA非表示");
+        Assert.Null(GameObject.Find("体験版パネルA"));
+    }
+
+    public static string Run(params string[] lines) => string.Concat(lines.Select(Commands.Run));
+
+    public static T Find<T>(string path) => GameObject.Find(path).GetComponent<T>();
+
+    // Lists must not carry one test's items into the next.
+    static object Copy(object value) => value is IList list && !(value is Array) ? Activator.CreateInstance(value.GetType(), list) : value is Array a ? a.Clone() : value;
+}
