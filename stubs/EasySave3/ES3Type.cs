@@ -165,11 +165,14 @@ namespace ES3Internal
     public static class ES3TypeMgr
     {
         static Dictionary<Type, ES3Type> types;
+        static readonly HashSet<Assembly> scanned = new HashSet<Assembly>();
         static readonly Dictionary<string, Type> names = new Dictionary<string, Type>();
 
         public static ES3Type GetOrCreateES3Type(Type type, bool throwException = true)
         {
             if (types == null) Init();
+            // 型のアセンブリが後から読み込まれたときは、その中の ES3Type もここで作る
+            if (!scanned.Contains(type.Assembly)) Scan(new[] { type.Assembly });
             if (!types.TryGetValue(type, out var es3Type))
             {
                 if (typeof(Transform).IsAssignableFrom(type)) es3Type = types[typeof(Transform)];
@@ -184,10 +187,7 @@ namespace ES3Internal
         static void Init()
         {
             types = new Dictionary<Type, ES3Type>();
-            var found = AllTypes()
-                .Where(t => typeof(ES3Type).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters && t.GetConstructor(Type.EmptyTypes) != null)
-                .OrderBy(t => typeof(ES3ArrayType).IsAssignableFrom(t)).ToList();
-            foreach (var t in found) Add((ES3Type)Activator.CreateInstance(t));
+            Scan(AppDomain.CurrentDomain.GetAssemblies());
             Add(new ES3MemberType(typeof(Toggle), "isOn", "enabled"));
             Add(new ES3MemberType(typeof(Slider), "value", "enabled"));
             Add(new ES3MemberType(typeof(Dropdown), "value", "enabled"));
@@ -197,16 +197,26 @@ namespace ES3Internal
             Add(new ES3MemberType(typeof(SpriteRenderer), "sprite", "color", "enabled"));
         }
 
+        static void Scan(IEnumerable<Assembly> assemblies)
+        {
+            var found = assemblies.Where(scanned.Add).SelectMany(Types)
+                .Where(t => typeof(ES3Type).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters && t.GetConstructor(Type.EmptyTypes) != null)
+                .OrderBy(t => typeof(ES3ArrayType).IsAssignableFrom(t)).ToList();
+            foreach (var t in found) Add((ES3Type)Activator.CreateInstance(t));
+        }
+
         static void Add(ES3Type t)
         {
             if (!types.TryGetValue(t.type, out var old) || t.priority > old.priority) types[t.type] = t;
         }
 
-        static IEnumerable<Type> AllTypes() => AppDomain.CurrentDomain.GetAssemblies().SelectMany(a =>
+        static IEnumerable<Type> AllTypes() => AppDomain.CurrentDomain.GetAssemblies().SelectMany(Types);
+
+        static IEnumerable<Type> Types(Assembly a)
         {
             try { return a.GetTypes(); }
             catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
-        });
+        }
 
         internal static Type FindType(string name)
         {
