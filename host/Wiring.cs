@@ -16,6 +16,8 @@ namespace Host
         static readonly HashSet<(Component, string)> _left = new HashSet<(Component, string)>();
         // Where a component's new children go when not under its own object (see Under).
         static readonly Dictionary<Component, Transform> _under = new Dictionary<Component, Transform>();
+        // Scene objects that many components referenced, by the names of the fields that point to them (see Name).
+        static readonly Dictionary<string, GameObject> _named = new Dictionary<string, GameObject>();
 
         // An Inspector value set by hand (the fields are mostly private).
         public static void Set(Component c, string field, object value) => Field(c.GetType(), field).SetValue(c, value);
@@ -29,11 +31,21 @@ namespace Host
         // The component's widgets sit elsewhere in the scene (e.g. the menu manager's on the menu screen).
         public static void Under(Component c, Transform parent) => _under[c] = parent;
 
+        // One scene object that components referenced from fields named after it (its own name and the other field
+        // names given, without the leading '_'), e.g. the board's lanes: such a null field is linked to it.
+        public static GameObject Name(GameObject go, params string[] names)
+        {
+            _named[go.name] = go;
+            foreach (string n in names) _named[n] = go;
+            return go;
+        }
+
         // Every null [SerializeField] or public field of a UnityEngine.Object type on the project's components under
         // the roots (default: the loaded scene) gets: the scene's component of that project type when there is one,
-        // else a new child named as the field without its leading '_' holding that component (GameObject: the child
-        // itself; Transform: its transform; an asset type such as AudioMixer: a new instance). Engine components
-        // (Text, Image, Slider…) are never shared: each field gets its own child. New children's project
+        // else the object given to Name under the field's name without its leading '_' (the object, its transform
+        // or its component of the field's type), else a new child named so holding that component (GameObject: the
+        // child itself; Transform: its transform; an asset type such as AudioMixer: a new instance). Engine
+        // components (Text, Image, Slider…) are otherwise never shared: each field gets its own child. New children's project
         // components are filled the same way; a project type is created at most once (after that the scene holds
         // one), so reference cycles end.
         public static void Fill(params GameObject[] roots)
@@ -55,6 +67,7 @@ namespace Host
             }
             _left.Clear();
             _under.Clear();
+            _named.Clear();
         }
 
         static object Make(Component c, FieldInfo f, List<Component> scene, Queue<Component> queue)
@@ -64,6 +77,12 @@ namespace Host
             if (typeof(Component).IsAssignableFrom(t) || t == typeof(GameObject))
             {
                 if (Project(t) && scene.FirstOrDefault(t.IsInstanceOfType) is Component held) return held;
+                if (_named.TryGetValue(name, out GameObject go))
+                {
+                    object named = t == typeof(GameObject) ? go : typeof(Transform).IsAssignableFrom(t) ? go.transform
+                        : go.GetComponents<Component>().FirstOrDefault(t.IsInstanceOfType);
+                    if (named != null) return named;
+                }
                 if (t.IsAbstract || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour)) return null;
                 var child = new GameObject(name);
                 child.transform.SetParent(_under.TryGetValue(c, out Transform parent) ? parent : c.transform, false);

@@ -12,7 +12,7 @@ namespace Host.Scenes
         // 台本の敵（チュートリアルでは生成しない。最初から場にいる）: 名前, パワー
         static readonly (string 名前, int パワー)[] 敵 =
         {
-            ("ザコA", 3), ("ザコB", 6), ("ザコC", 4), ("ザコD", 8), ("ザコE", 5),
+            ("ザコA", 3), ("ザコB", 2), ("ザコC", 6), ("ザコD", 5), ("ザコE", 4),
         };
 
         public static void Build()
@@ -60,9 +60,21 @@ namespace Host.Scenes
             b.交代場所.GetComponent<カードの交代>().enabled = false;
             b.交代可能パネル.transform.localScale = Vector3.zero;
 
+            // 控えの2列目には最初からアルチュウ（進行度42のミッションで2列目に出す。ほかの札は進行度ごとに配られる）
+            本編のカード(カード.First(c => c.名前 == "コモン-アルチュウ"), b.控え[1]);
+
+            // スキルスロットには最初からスキルが1枚（発動アイコンは5列ともいちご: 進行度42のミッションで5列がそろうと発動し、
+            // チュートリアルのスキルとして進行度を19にする）
+            GameObject ボルト = 本編のスキル(Content.スキル.First(s => s.名前 == "Aコモン-ボルト"), b.名前["スキルスロット"].transform);
+            for (int i = 0; i < 5; i++) ボルト.transform.Find("発動アイコン" + i).GetComponent<Image>().sprite = Resources.Load<Sprite>("果物/いちご");
+            // 5列目は味方を置かないが、果物の印は最初からいちご（4列目にカメ仙人を出すと5列がそろう）
+            GameObject 五列目 = b.味方[4].Find("果物/0").gameObject;
+            五列目.GetComponent<Image>().sprite = Resources.Load<Sprite>("果物/いちご");
+            五列目.SetActive(true);
+
             // 台本の敵（効果なし）
             for (int i = 0; i < 5; i++)
-                本編の内容.本編の敵_作る((敵[i].名前, 敵[i].パワー, 0, 0), b.敵[i], b.敵詳細, b.名前["畏怖説明"].transform);
+                新しい敵((敵[i].名前, 敵[i].パワー, 0, 0), b.敵[i], b.敵詳細, b.名前["畏怖説明"].transform);
 
             b.仕上げ();
         }

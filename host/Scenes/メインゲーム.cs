@@ -7,7 +7,6 @@ using UnityEngine.Localization.PropertyVariants;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using static Host.Content;
-using static Host.本編の内容;
 
 namespace Host.Scenes
 {
@@ -30,17 +29,17 @@ namespace Host.Scenes
             public Transform 敵リスト, カード一覧, 特殊カード一覧, スキル一覧, スキル情報一覧, ボススキル一覧, 特殊イベント一覧;
             public GameObject 交代場所, 交代可能パネル, 敵詳細;
 
+            // 多くの部品が欄の名前で指していた物（Wiring.Name）
             public GameObject 登録(GameObject go, params string[] 別名)
             {
                 名前[go.name] = go;
                 foreach (string n in 別名) 名前[n] = go;
-                return go;
+                return Wiring.Name(go, 別名);
             }
 
-            // 名前の表で参照を結んでから、残りを Wiring.Fill に任せ、最初に見えない物を隠す
+            // 参照を結び、最初に見えない物を隠す
             public void 仕上げ()
             {
-                名前で結ぶ(名前);
                 Wiring.Fill();
                 foreach (GameObject go in 隠す) go.SetActive(false);
             }
@@ -76,13 +75,16 @@ namespace Host.Scenes
             b.登録(サウンド.gameObject);
             b.登録(BGM.gameObject);
 
-            // 左上: リーダーとボス（押すと詳細）
+            GameObject 型 = Child("型", null); // 複製の元だけを置く場所（見えない）
+            b.隠す.Add(型);
+
+            // 左上: リーダーとボス（押すと詳細。詳細の型はリーダー・ボスごと）
             GameObject リーダー = Child("リーダー", 画面.transform);
             Image リーダー画像 = リーダー.AddComponent<Image>();
-            リーダー.AddComponent<リーダー詳細表示>();
+            Wiring.Under(リーダー.AddComponent<リーダー詳細表示>(), 型.transform);
             GameObject ボス = Child("ボス", 画面.transform);
             Image ボス画像 = ボス.AddComponent<Image>();
-            ボス.AddComponent<ボス詳細表示>();
+            Wiring.Under(ボス.AddComponent<ボス詳細表示>(), 型.transform);
             Wiring.Set(b.マネジャー, "_リーダー画像", リーダー画像);
             Wiring.Set(b.マネジャー, "_ボス画像", ボス画像);
             Wiring.Set(セーブ, "_ボス画像", ボス画像);
@@ -112,8 +114,10 @@ namespace Host.Scenes
             Wiring.Set(b.マネジャー, "_ステージ番号テキスト", ステータス.Find("ステージ番号テキスト").GetComponent<Text>());
             foreach (string 説明 in new[] { "ライフポイント説明", "コイン説明", "信用ポイント説明", "毒説明", "罠説明", "畏怖説明" })
                 b.登録(Child(説明, ステータス)).AddComponent<CanvasGroup>().alpha = 0; // 押している間だけフェードイン
+            // 交代の可否: ドラッグ中だけ Image が点く
             b.交代可能パネル = b.登録(Child("交代可能パネル", ステータス));
-            b.登録(Child("交代不可パネル", ステータス));
+            b.交代可能パネル.AddComponent<Image>().enabled = false;
+            b.登録(Child("交代不可パネル", ステータス)).AddComponent<Image>().enabled = false;
             b.交代場所 = b.登録(Child("交代場所", ステータス));
             b.交代場所.AddComponent<Image>();
             b.交代場所.AddComponent<カードの交代>();
@@ -152,14 +156,16 @@ namespace Host.Scenes
 
                 b.敵[i] = b.登録(Child("敵配置場所" + i, 敵), "敵" + (i + 1) + "列目").transform;
                 b.控え[i] = b.登録(Child("控え場所" + i, 控え), "控え" + (i + 1) + "列目").transform;
-                // 設置場所N: 子 0 = 罠、子 1 = 毒の印（押すと説明）
+                // 設置場所N: 子 0 = 罠、子 1 = 毒の印（子 0 がその数の文字。押すと説明）
                 GameObject 設置 = b.登録(Child("設置場所" + i, 設置物), "設置場所" + (i + 1) + "列目");
                 GameObject 罠 = Child("罠", 設置.transform);
                 罠.AddComponent<Image>();
+                Label(罠.transform, "数", "0");
                 罠.AddComponent<罠説明表示>();
                 罠.SetActive(false);
                 GameObject 毒 = Child("毒", 設置.transform);
                 毒.AddComponent<Image>();
+                Label(毒.transform, "数", "0");
                 毒.AddComponent<毒説明表示>();
                 毒.SetActive(false);
             }
@@ -170,11 +176,10 @@ namespace Host.Scenes
             b.登録(Child("使用済みスキル一覧", 画面.transform));
             b.スキル一覧 = b.登録(Child("スキル一覧", 画面.transform)).transform;
             b.スキル情報一覧 = b.登録(Child("スキル情報一覧", 画面.transform)).transform;
-            var 全スキル = スキル.Concat(本編のスキル).ToArray();
-            foreach (var row in 全スキル)
+            foreach (var row in スキル)
             {
-                本編のスキル_作る(row, b.スキル一覧);
-                スキル情報_作る(row.名前, b.スキル情報一覧);
+                本編のスキル(row, b.スキル一覧);
+                新しいスキル情報(row.名前, b.スキル情報一覧);
             }
             // アイテムスロット: 持っているアイテムは名前が "Content" の物の直下（アイテムの処理が名前で判定する）
             GameObject アイテム欄 = Child("アイテムスロット", 画面.transform);
@@ -182,13 +187,10 @@ namespace Host.Scenes
             b.登録(Child("ボススキル", 画面.transform), "ボススキル生成場所", "ボススキルの場所");
 
             // カード一覧（カードリストがレア度でプールに分ける）と特殊カード一覧（エージェント・お邪魔ロボ・失敗作…）
-            var 全カード = カード.Concat(本編のカード).ToArray();
-            foreach (var row in 全カード)
-                本編のカード_作る(row, row.名前.StartsWith("特殊") ? b.特殊カード一覧 : b.カード一覧);
+            foreach (var row in カード.Concat(本編だけのカード)) 本編のカード(row, b.カード一覧);
+            foreach (var row in 特殊カード) 本編のカード(row, b.特殊カード一覧);
 
             // アイテム一覧（実物）とアイテム情報一覧（表示用）、アイテム詳細（押している間の説明）
-            GameObject 型 = Child("型", null); // 複製の元だけを置く場所（見えない）
-            b.隠す.Add(型);
             GameObject アイテム詳細 = Child("アイテム詳細", 型.transform);
             アイテム詳細.AddComponent<Canvas>();
             Transform アイテム一覧 = b.登録(Child("アイテム一覧", null)).transform;
@@ -197,22 +199,22 @@ namespace Host.Scenes
             b.隠す.Add(アイテム情報一覧.gameObject);
             foreach (string 名前 in アイテム)
             {
-                本編のアイテム_作る(名前, アイテム一覧, アイテム詳細);
-                アイテム情報_作る(名前, アイテム情報一覧);
+                新しいアイテム(名前, アイテム一覧, アイテム詳細);
+                新しいアイテム情報(名前, アイテム情報一覧);
             }
 
             // 敵: 敵リスト（番号 = 敵の生成の数）と道連れのない敵リスト、ステージ6のシャドウ
-            GameObject 敵詳細 = b.敵詳細 = 敵詳細_作る(型.transform);
+            GameObject 敵詳細 = b.敵詳細 = 新しい敵詳細(型.transform);
             Transform 畏怖説明 = b.名前["畏怖説明"].transform;
             b.敵リスト = Child("敵リスト", 型.transform).transform;
-            var 敵の一覧 = 本編の内容.敵.Select(row => 本編の敵_作る(row, b.敵リスト, 敵詳細, 畏怖説明)).ToList();
-            GameObject シャドウ = 本編の敵_作る(("シャドウ", 150, 0, 0), 型.transform, 敵詳細, 畏怖説明);
+            var 敵の一覧 = Content.敵.Select(row => 新しい敵(row, b.敵リスト, 敵詳細, 畏怖説明)).ToList();
+            GameObject シャドウ = 新しい敵(Content.シャドウ, 型.transform, 敵詳細, 畏怖説明);
 
             // ボススキルの生成: ボススキルの札は自分の子（名前で探す）
             GameObject ボススキルの生成 = Child("ボススキルの生成", null);
             var 生成 = ボススキルの生成.AddComponent<ボススキルの生成>();
             b.ボススキル一覧 = ボススキルの生成.transform;
-            foreach (var row in ボススキル) 本編のボススキル_作る(row, ボススキルの生成.transform);
+            foreach (var row in ボススキル) 新しいボススキル(row, ボススキルの生成.transform);
 
             // 場面の処理
             var 敵の生成 = Child("敵の生成", null).AddComponent<敵の生成>();
@@ -222,8 +224,10 @@ namespace Host.Scenes
             Child("スキルの生成", null).AddComponent<スキルの生成>();
             Child("ターンごとのアイテムの処理", null).AddComponent<ターンごとのアイテムの処理>();
             var 効果 = Child("エフェクトの処理", null).AddComponent<エフェクトの処理>();
+            // エフェクトの目印は自分の子（アイテムスロットそのものに出すと持ち物に数えられる）
+            Wiring.Set(効果, "_アイテムスロット", Child("アイテムスロット", 効果.transform).transform);
             Transform エフェクト一覧 = Child("エフェクト一覧", 型.transform).transform;
-            Wiring.Set(効果, "_エフェクトリスト", エフェクト.Select(n => エフェクト_作る(n, エフェクト一覧)).ToList());
+            Wiring.Set(効果, "_エフェクトリスト", エフェクト.Select(n => 新しいエフェクト(n, エフェクト一覧)).ToList());
             var 音量 = Child("音量調整", null).AddComponent<音量調整>();
 
             // スキル情報の生成: 自分を複製して一覧を出す（元は透明。複製がゲーム画面の下に出る）
@@ -238,7 +242,7 @@ namespace Host.Scenes
                 Label(フレーム, 数, "");
             // リーダーごとの札（A〜D）: 使わないリーダーの分は Start で消える（情報と札の両方）
             foreach (char 記号 in "ABCD")
-                Wiring.Set(情報の生成, "_スキル情報" + 記号, 全スキル.Where(s => s.名前[0] == 記号)
+                Wiring.Set(情報の生成, "_スキル情報" + 記号, スキル.Where(s => s.名前[0] == 記号)
                     .SelectMany(s => new[] { b.スキル情報一覧.Find(s.名前).gameObject, b.スキル一覧.Find(s.名前).gameObject }).ToList());
 
             // イベント一覧（ランダムイベント）と特殊イベント一覧（効果で開くもの・パネル）。どちらも見えない場所
@@ -247,7 +251,12 @@ namespace Host.Scenes
             b.隠す.Add(イベント一覧.gameObject);
             b.隠す.Add(b.特殊イベント一覧.gameObject);
             GameObject 宝箱の中身 = b.登録(Child("宝箱の中身", 型.transform));
-            foreach (string 中身 in 本編の内容.宝箱の中身) Child(中身, 宝箱の中身.transform).AddComponent<Image>();
+            foreach (string 中身 in Content.宝箱の中身)
+            {
+                GameObject g = Child(中身, 宝箱の中身.transform);
+                g.AddComponent<CanvasGroup>(); // スケスケメガネで透けて見える
+                g.AddComponent<Image>();
+            }
             var イベントの生成 = Child("イベントの生成", null).AddComponent<イベントの生成>();
             var 種類 = new Dictionary<string, List<GameObject>> { ["コモン"] = new(), ["アンコ"] = new(), ["レア"] = new(), ["レジェンド"] = new() };
             foreach (var (名前, クラス) in イベント)
@@ -272,7 +281,7 @@ namespace Host.Scenes
             b.登録(パネル("初期スキル習得3", typeof(初期スキル習得), b.特殊イベント一覧));
             b.登録(パネル("ボス撃退", typeof(ボス撃退), b.特殊イベント一覧));
             b.登録(パネル("ボス撃退ハードモード", typeof(ボス撃退), b.特殊イベント一覧));
-            b.登録(パネル("ゲームクリア", typeof(ゲームクリア), b.特殊イベント一覧));
+            ボタン付き(b.登録(パネル("ゲームクリア", typeof(ゲームクリア), b.特殊イベント一覧)), null);
             b.登録(パネル("最終ターン", typeof(最終ターン), b.特殊イベント一覧));
             GameObject ラスボス登場 = b.登録(パネル("ラスボス登場", typeof(ラスボス登場), b.特殊イベント一覧));
             ボタン付き(ラスボス登場, "_ボタン");
@@ -362,7 +371,16 @@ namespace Host.Scenes
         {
             GameObject panel = Child(名前, parent);
             panel.AddComponent<CanvasGroup>();
-            panel.AddComponent(クラス);
+            var c = (MonoBehaviour)panel.AddComponent(クラス);
+            foreach (var (_, 欄, 部品) in パネルの部品.Where(r => r.クラス == クラス))
+            {
+                Component 付けた = Child(欄.TrimStart('_'), panel.transform).AddComponent(部品);
+                bool 位置 = クラス.GetField(欄, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FieldType == typeof(Transform);
+                Wiring.Set(c, 欄, 位置 ? 付けた.transform : 付けた);
+            }
+            if (c is 博打)
+                for (int i = 1; i <= 4; i++) // めくる札は選択肢の子 0
+                    Wiring.Set(c, "_選択肢" + i, Child("カード", Child("選択肢" + i, panel.transform).transform).AddComponent<Image>().transform.parent);
             return panel;
         }
 
@@ -371,7 +389,7 @@ namespace Host.Scenes
         {
             Button button = panel.AddComponent<Button>();
             button.enabled = false; // 時間がたつとコードが有効にする
-            Wiring.Set(panel.GetComponents<MonoBehaviour>().First(c => c.GetType().Assembly != typeof(GameObject).Assembly), 欄, button);
+            if (欄 != null) Wiring.Set(panel.GetComponents<MonoBehaviour>().First(c => c.GetType().Assembly != typeof(GameObject).Assembly), 欄, button);
         }
 
         // ローカライザー付きの文字（コードが止めてから書き換える）
@@ -380,27 +398,6 @@ namespace Host.Scenes
             Text text = Label(parent, 名前, "");
             text.gameObject.AddComponent<GameObjectLocalizer>();
             return text;
-        }
-
-        // 名前の表で結ぶ: プロジェクトの部品の空の参照のうち、欄の名前（先頭の _ を除く）が表にあるものをその物に結ぶ
-        // （シーンでは同じ物を指していた参照。エフェクトの処理の目印は自分の子なので除く）
-        static void 名前で結ぶ(Dictionary<string, GameObject> 表)
-        {
-            Assembly engine = typeof(GameObject).Assembly;
-            foreach (GameObject go in 全部(Engine.Roots))
-                foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>())
-                {
-                    if (c.GetType().Assembly == engine || c is エフェクトの処理) continue;
-                    for (System.Type t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
-                        foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        {
-                            if (!(f.IsPublic || f.IsDefined(typeof(SerializeField))) || f.GetValue(c) != null) continue;
-                            if (!表.TryGetValue(f.Name.TrimStart('_'), out GameObject o)) continue;
-                            object value = f.FieldType == typeof(GameObject) ? o
-                                : o.GetComponents<Component>().FirstOrDefault(f.FieldType.IsInstanceOfType);
-                            if (value != null) f.SetValue(c, value);
-                        }
-                }
         }
 
         // 欄を空のままにする（Wiring.Fill が触らない）

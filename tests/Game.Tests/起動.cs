@@ -32,6 +32,7 @@ static class 起動
     // 保存 makes Easy Save look for its serializers).
     public static void シーン(string 名前, Action 保存 = null)
     {
+        if (Environment.GetEnvironmentVariable("GAME_DATA_DIR") is string 前 && 前.Contains("game-test")) Directory.Delete(前, true);
         Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory("game-test").FullName);
         リセット();
         保存?.Invoke();
