@@ -411,6 +411,12 @@ namespace Host
         // ステージ6の3ターン目の敵（5列とも）
         public static readonly (string 名前, int パワー, int ダメージ, int バフ) シャドウ = ("シャドウ", 300, 0, 0);
 
+        // チュートリアルの敵（1〜5列目に最初からいる。名前は効果のない敵）
+        public static readonly (string 名前, int パワー, int ダメージ, int バフ)[] チュートリアルの敵 =
+        {
+            ("ザコA", 3, 0, 0), ("ザコB", 2, 0, 0), ("ザコC", 6, 0, 0), ("ザコD", 5, 0, 0), ("ザコE", 4, 0, 0),
+        };
+
         // ボススキル: 名前（ステージN+ボス記号-名前、ボススキルの生成が名前で選ぶ）, ダメージ, バフ
         public static readonly (string 名前, int ダメージ, int バフ)[] ボススキル =
         {

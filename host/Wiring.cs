@@ -45,9 +45,9 @@ namespace Host
         // else the object given to Name under the field's name without its leading '_' (the object, its transform
         // or its component of the field's type), else a new child named so holding that component (GameObject: the
         // child itself; Transform: its transform; an asset type such as AudioMixer: a new instance). Engine
-        // components (Text, Image, Slider…) are otherwise never shared: each field gets its own child. New children's project
-        // components are filled the same way; a project type is created at most once (after that the scene holds
-        // one), so reference cycles end.
+        // components (Text, Image, Slider…) are otherwise never shared: each field gets its own child. New
+        // children's project components are filled the same way; a project type is created at most once (after
+        // that the scene holds one), so reference cycles end.
         public static void Fill(params GameObject[] roots)
         {
             if (roots.Length == 0) roots = Engine.Roots.ToArray();

@@ -9,12 +9,6 @@ namespace Host.Scenes
 {
     public static class チュートリアル
     {
-        // 台本の敵（チュートリアルでは生成しない。最初から場にいる）: 名前, パワー
-        static readonly (string 名前, int パワー)[] 敵 =
-        {
-            ("ザコA", 3), ("ザコB", 2), ("ザコC", 6), ("ザコD", 5), ("ザコE", 4),
-        };
-
         public static void Build()
         {
             // チュートリアルマネジャーを最初に作る: その Awake（_チュートリアル中）がセーブとロードの処理の Awake より先に走り、
@@ -72,9 +66,8 @@ namespace Host.Scenes
             五列目.GetComponent<Image>().sprite = Resources.Load<Sprite>("果物/いちご");
             五列目.SetActive(true);
 
-            // 台本の敵（効果なし）
-            for (int i = 0; i < 5; i++)
-                新しい敵((敵[i].名前, 敵[i].パワー, 0, 0), b.敵[i], b.敵詳細, b.名前["畏怖説明"].transform);
+            // 台本の敵（生成しない。最初から1〜5列目にいる）
+            for (int i = 0; i < 5; i++) 新しい敵(チュートリアルの敵[i], b.敵[i], b.敵詳細, b.名前["畏怖説明"].transform);
 
             b.仕上げ();
         }

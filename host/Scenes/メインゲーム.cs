@@ -18,7 +18,7 @@ namespace Host.Scenes
             b.仕上げ();
         }
 
-        // 盤面: メインゲームとチュートリアルに共通の物。名前（欄の名前から先頭の _ を除いたもの）→ 物の表を持つ
+        // 盤面: メインゲームとチュートリアルに共通の物（チュートリアルの作り手が使う物と、欄の名前 → 物の表）
         public sealed class 盤面
         {
             public readonly Dictionary<string, GameObject> 名前 = new Dictionary<string, GameObject>();
@@ -26,7 +26,7 @@ namespace Host.Scenes
             public ゲームマネジャー マネジャー;
             public GameObject ゲーム画面;
             public Transform[] 控え = new Transform[5], 味方 = new Transform[5], 敵 = new Transform[5];
-            public Transform 敵リスト, カード一覧, 特殊カード一覧, スキル一覧, スキル情報一覧, ボススキル一覧, 特殊イベント一覧;
+            public Transform カード一覧, 特殊カード一覧, スキル一覧, スキル情報一覧, 特殊イベント一覧;
             public GameObject 交代場所, 交代可能パネル, 敵詳細;
 
             // 多くの部品が欄の名前で指していた物（Wiring.Name）
@@ -59,7 +59,7 @@ namespace Host.Scenes
             GameObject 画面 = b.登録(Child("ゲーム画面", null), "親"); // 詳細表示・拡大の複製の親
             b.ゲーム画面 = 画面;
             GameObject カード一覧 = b.登録(Child("カード一覧", 画面.transform));
-            var カードリスト = カード一覧.AddComponent<カードリスト>();
+            カード一覧.AddComponent<カードリスト>(); // カード一覧の子からプールを作る
             b.カード一覧 = カード一覧.transform;
             b.特殊カード一覧 = b.登録(Child("特殊カード一覧", 画面.transform)).transform;
 
@@ -130,15 +130,14 @@ namespace Host.Scenes
             Transform 敵 = b.登録(Child("敵", 画面.transform)).transform;
             Transform 設置物 = b.登録(Child("設置物", 画面.transform)).transform;
             Transform 控え = b.登録(Child("控え", 画面.transform)).transform;
-            Transform プレイ済み = b.登録(Child("プレイ済みカード", 画面.transform)).transform;
+            b.登録(Child("プレイ済みカード", 画面.transform));
             GameObject 味方テンプレート = 味方の札(画面.transform, b);
             for (int i = 0; i < 5; i++)
             {
                 GameObject 列 = b.登録(Child("味方配置場所" + i, 味方), "味方" + (i + 1) + "列目");
                 Child("味方ロケーション", 列.transform);
                 Transform 果物 = Child("果物", 列.transform).transform;
-                GameObject 可能 = Child("プレイ可能", 列.transform);
-                可能.AddComponent<Image>().enabled = false;
+                Child("プレイ可能", 列.transform).AddComponent<Image>().enabled = false;
                 Child("プレイ不可能", 列.transform).AddComponent<Image>().enabled = false;
                 var 処理 = 列.AddComponent<カードプレイ時の処理>();
                 for (int k = 0; k < 5; k++)
@@ -206,14 +205,13 @@ namespace Host.Scenes
             // 敵: 敵リスト（番号 = 敵の生成の数）と道連れのない敵リスト、ステージ6のシャドウ
             GameObject 敵詳細 = b.敵詳細 = 新しい敵詳細(型.transform);
             Transform 畏怖説明 = b.名前["畏怖説明"].transform;
-            b.敵リスト = Child("敵リスト", 型.transform).transform;
-            var 敵の一覧 = Content.敵.Select(row => 新しい敵(row, b.敵リスト, 敵詳細, 畏怖説明)).ToList();
+            Transform 敵リスト = Child("敵リスト", 型.transform).transform;
+            var 敵の一覧 = Content.敵.Select(row => 新しい敵(row, 敵リスト, 敵詳細, 畏怖説明)).ToList();
             GameObject シャドウ = 新しい敵(Content.シャドウ, 型.transform, 敵詳細, 畏怖説明);
 
             // ボススキルの生成: ボススキルの札は自分の子（名前で探す）
             GameObject ボススキルの生成 = Child("ボススキルの生成", null);
             var 生成 = ボススキルの生成.AddComponent<ボススキルの生成>();
-            b.ボススキル一覧 = ボススキルの生成.transform;
             foreach (var row in ボススキル) 新しいボススキル(row, ボススキルの生成.transform);
 
             // 場面の処理
