@@ -58,6 +58,10 @@ namespace Host
             {
                 Component c = queue.Dequeue();
                 if (!seen.Add(c)) continue;
+                // A scene file holds no null string or list: an empty one.
+                foreach (FieldInfo f in Fields(c.GetType(), false))
+                    if (f.GetValue(c) == null)
+                        f.SetValue(c, f.FieldType == typeof(string) ? "" : f.FieldType.IsArray ? Array.CreateInstance(f.FieldType.GetElementType(), 0) : Activator.CreateInstance(f.FieldType));
                 foreach (FieldInfo f in Fields(c.GetType()))
                 {
                     if (f.GetValue(c) != null || _left.Contains((c, f.Name))) continue;
@@ -114,11 +118,14 @@ namespace Host
         static bool Project(Component c) => Project(c.GetType());
 
         // What Unity serializes: public or [SerializeField] instance fields, base classes' included.
-        static IEnumerable<FieldInfo> Fields(Type type)
+        // (references = false: the string, List and array fields instead.)
+        static IEnumerable<FieldInfo> Fields(Type type, bool references = true)
         {
             for (Type t = type; t != null && Project(t); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(Instance))
-                    if (typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType) && !f.IsInitOnly
+                    if ((references ? typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType)
+                            : f.FieldType == typeof(string) || f.FieldType.IsArray || f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>))
+                        && !f.IsInitOnly
                         && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)))
                         yield return f;
         }

@@ -179,6 +179,8 @@ public class 初期スキル習得 : MonoBehaviour
             {
                 // Only the final stage releases _選択中, _処理中 and _スタート処理中; the earlier stages leave
                 // them set so the next stage inherits the busy state.
+                // 習得したスキルをスキルスロットに配る（イベント終了と同じ。抜けていたので1ターン目はスキルが空のままだった）
+                _スキルの生成._スキル準備();
                 ゲームマネジャー._選択中 = false;
                 ゲームマネジャー._処理中 = false;
                 ゲームマネジャー._スタート処理中 = false;

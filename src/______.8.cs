@@ -439,6 +439,8 @@ public partial class スキルの処理 : MonoBehaviour
                         }
                         // This card is destroyed last, after the queued cards, so it is still
                         // alive for the whole callback.
+                        // 破棄はフレームの終わり：それまでのこのフレームの Update で（フラグが下りた後に）もう一度発動しないように止める
+                        enabled = false;
                         Destroy(this.gameObject);
                     });
                 }
@@ -457,6 +459,7 @@ public partial class スキルの処理 : MonoBehaviour
                             }
                             ゲームマネジャー._金の雨で削除するスキルリスト = new List<GameObject>();
                         }
+                        enabled = false;
                         Destroy(this.gameObject);
                     });
                 }
@@ -475,6 +478,7 @@ public partial class スキルの処理 : MonoBehaviour
                             }
                             ゲームマネジャー._金の雨で削除するスキルリスト = new List<GameObject>();
                         }
+                        enabled = false;
                         Destroy(this.gameObject);
                     });
                 }
@@ -493,6 +497,7 @@ public partial class スキルの処理 : MonoBehaviour
                             }
                             ゲームマネジャー._金の雨で削除するスキルリスト = new List<GameObject>();
                         }
+                        enabled = false;
                         Destroy(this.gameObject);
                     });
                 }
@@ -511,6 +516,7 @@ public partial class スキルの処理 : MonoBehaviour
                             }
                             ゲームマネジャー._金の雨で削除するスキルリスト = new List<GameObject>();
                         }
+                        enabled = false;
                         Destroy(this.gameObject);
                     });
                 }

@@ -608,14 +608,12 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
     {
       // Both grades of タマちゃん share one ability call.
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
-      _sequence.AppendCallback(() =>
-      {
-        _カード効果終了();
-      });
+      //宝箱を閉じるときに_処理中がtrueに戻るので、効果の終了は閉じたあと（先に終了すると操作できなくなる）
       _sequence.AppendInterval(0.5f);
       _sequence.AppendCallback(() =>
       {
         _w._宝箱イベントを呼び出す();
+        _イベント後に効果終了();
       });
     }
     //アンコ-海猿
@@ -1175,14 +1173,12 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
     else if (_対象カード名 == "レジェンド-アーニャン")
     {
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
-      _sequence.AppendCallback(() =>
-      {
-        _カード効果終了();
-      });
+      //特殊イベント⑥〜⑨を閉じるときに_処理中がtrueに戻るので、効果の終了は閉じたあと（先に終了すると操作できなくなる）
       _sequence.AppendInterval(0.5f);
       _sequence.AppendCallback(() =>
       {
         レジェンド_アーニャン();
+        _イベント後に効果終了();
       });
     }
     //レア-カミノオトシゴ
@@ -1406,14 +1402,12 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
     else if (_対象カード名 == "特殊レジェンド-シンリュウ")
     {
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
-      _sequence.AppendCallback(() =>
-      {
-        _カード効果終了();
-      });
+      //特殊イベント⑤を閉じるときに_処理中がtrueに戻るので、効果の終了は閉じたあと（先に終了すると操作できなくなる）
       _sequence.AppendInterval(0.5f);
       _sequence.AppendCallback(() =>
       {
         特殊レジェンド_シンリュウ();
+        _イベント後に効果終了();
       });
     }
     else if (チュートリアルマネジャー._チュートリアル中)
@@ -1569,6 +1563,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
     //チュートリアルでは次の段階へ進めて効果終了
     if (チュートリアルマネジャー._チュートリアル中)
     {
+      _チュートリアルのミッション達成();
       _カード効果50(_カード効果終了);
     }
   }
@@ -1655,7 +1650,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
     _カード効果終了();
   }
 
-  //特殊レジェンド-シンリュウ：特殊イベント⑤（4つの願いから1つ）を発生させる（終了は分岐側で呼び済み）
+  //特殊レジェンド-シンリュウ：特殊イベント⑤（4つの願いから1つ）を発生させる（終了は分岐側がイベントのあとに呼ぶ）
   void 特殊レジェンド_シンリュウ()
   {
     ゲームマネジャー._処理中 = false;
@@ -1665,29 +1660,52 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
     _イベント.transform.localPosition = Vector3.zero;
   }
 
+  //チュートリアルのミッション達成：その段階のミッションと矢印を消し、次のセリフを出す（14段階目は_カード効果49がする）
+  void _チュートリアルのミッション達成()
+  {
+    int _段階 = チュートリアルマネジャー._進行度;
+    if (_段階 == 14)
+    {
+      _カード効果49(_カード効果終了);
+    }
+    else if (_段階 == 4 || _段階 == 10 || _段階 == 12)
+    {
+      int _番号 = _段階 == 4 ? 0 : _段階 == 10 ? 1 : 2;
+      _チュートリアルマネジャー._ミッションリスト[_番号].SetActive(false);
+      _チュートリアルマネジャー._セリフリスト[_段階 + 1].SetActive(true);
+      _チュートリアルマネジャー._セリフリスト[_段階 + 1].transform.GetComponent<CanvasGroup>().alpha = 0;
+      _チュートリアルマネジャー._矢印リスト[_番号].SetActive(false);
+    }
+  }
+
   //チュートリアルのカード：チュートリアルを次の段階へ進めて効果終了
   void チュートリアル_フウタ()
   {
+    _チュートリアルのミッション達成();
     _カード効果50(_カード効果終了);
   }
 
   void チュートリアル_マリー()
   {
+    _チュートリアルのミッション達成();
     _カード効果50(_カード効果終了);
   }
 
   void チュートリアル_カタオチ()
   {
+    _チュートリアルのミッション達成();
     _カード効果50(_カード効果終了);
   }
 
   void チュートリアル_カメさん()
   {
+    _チュートリアルのミッション達成();
     _カード効果50(_カード効果終了);
   }
 
   void チュートリアル_ドンビキガエル()
   {
+    _チュートリアルのミッション達成();
     _カード効果50(_カード効果終了);
   }
 }

@@ -550,6 +550,11 @@ public partial class スキルの処理 : MonoBehaviour
         {
             _シーケンス.AppendCallback(() => _毒カレープレイ(_終了));
         }
+        else if (name == "Cアンコ-第3の目")
+        {
+            // 次の博打のカードを全て当たりにする（_第3の目 は博打が読んで戻す）。発動後は使用済みへ移らず消える（card.cs）
+            _シーケンス.AppendCallback(() => _味方スキル88(_終了));
+        }
         else
         {
             _シーケンス.AppendCallback(k._効果終了);

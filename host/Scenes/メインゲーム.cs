@@ -260,6 +260,7 @@ namespace Host.Scenes
             foreach (var (名前, クラス) in イベント)
             {
                 GameObject e = パネル(名前, クラス, イベント一覧);
+                foreach (var (_, 価格) in イベントの価格.Where(r => r.名前 == 名前)) Wiring.Set(e.GetComponents<MonoBehaviour>().First(c => c.GetType() == クラス), "_価格", 価格);
                 種類[名前.Substring(0, 名前.IndexOf("イベント"))].Add(e);
             }
             Wiring.Set(イベントの生成, "_コモンイベントリスト", 種類["コモン"]);
@@ -373,6 +374,8 @@ namespace Host.Scenes
             foreach (var (_, 欄, 部品) in パネルの部品.Where(r => r.クラス == クラス))
             {
                 Component 付けた = Child(欄.TrimStart('_'), panel.transform).AddComponent(部品);
+                if (付けた is CanvasGroup 結果 && (欄.Contains("後画面") || 欄 == "_スキル獲得画面")) 結果.alpha = 0; // 結果の画面は選んだ後にフェードインする
+                if (付けた is Text 場所) 場所.enabled = false; // 選択肢の場所の文字はスキルが入ったときに出る
                 bool 位置 = クラス.GetField(欄, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FieldType == typeof(Transform);
                 Wiring.Set(c, 欄, 位置 ? 付けた.transform : 付けた);
             }

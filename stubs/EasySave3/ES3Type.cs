@@ -86,7 +86,7 @@ public class ES3Type_Text : ES3ComponentType
     protected override void ReadComponent<T>(ES3Reader reader, object obj) => reader.ReadMembers(obj);
 }
 
-// GameObject は木ごと書く: 名前、タグ、レイヤー、activeSelf、コンポーネント、子
+// GameObject は木ごと書く: 名前、複製の元（参照）、タグ、レイヤー、activeSelf、コンポーネント、子
 public class ES3Type_GameObject : ES3Type
 {
     public static ES3Type Instance;
@@ -99,10 +99,10 @@ public class ES3Type_GameObject : ES3Type
             components.Add(new JsonObject { ["type"] = c.GetType().FullName, ["value"] = ((ES3ComponentType)ES3TypeMgr.GetOrCreateES3Type(c.GetType())).Write(c) });
         var children = new JsonArray();
         foreach (Transform child in go.transform) children.Add(Write(child.gameObject));
-        return new JsonObject { ["name"] = go.name, ["tag"] = go.tag, ["layer"] = go.layer, ["active"] = go.activeSelf, ["components"] = components, ["children"] = children };
+        return new JsonObject { ["name"] = go.name, ["source"] = ES3Writer.Ref(go._source), ["tag"] = go.tag, ["layer"] = go.layer, ["active"] = go.activeSelf, ["components"] = components, ["children"] = children };
     }
 
-    // 先に木の形（子とコンポーネント）を作り、次にデータを読む（木の中への参照が見つかるように）、最後に activeSelf を上から戻す
+    // 先に木の形（子とコンポーネント。今ない子は複製の元が見つかればその複製、なければ空の物）を作り、次にデータを読む（木の中への参照が見つかるように）、最後に activeSelf を上から戻す
     internal static void ReadInto(JsonObject tree, GameObject go)
     {
         var reads = new List<(Component, JsonObject)>();
@@ -136,6 +136,7 @@ public class ES3Type_GameObject : ES3Type
             var t = old.FirstOrDefault(x => x.name == name);
             GameObject child;
             if (t != null) { old.Remove(t); child = t.gameObject; }
+            else if (ES3Reader.Resolve(childTree["source"], typeof(GameObject)) is GameObject source) child = UnityEngine.Object.Instantiate(source, go.transform);
             else { child = new GameObject(name); child.SetActive(false); child.transform.SetParent(go.transform, false); }
             child.transform.SetSiblingIndex(i++);
             Build(childTree.AsObject(), child, reads, actives);

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the copy behind Object.Instantiate (object tree, components, serialized fields).
+// Stand-in for the Unity engine: the copy behind Object.Instantiate (object tree, components, serialized fields, link to the source).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -27,6 +27,8 @@ namespace UnityEngine.StandIn
             foreach (var (_, to) in pairs)
                 if (to is MonoBehaviour mb) Engine.Register(mb);
             copy.gameObject.name = copy.gameObject.name + "(Clone)";
+            GameObject src = SourceTransform(original).gameObject;
+            copy.gameObject._source = src._source ? src._source : src;
             result = (T)map[original];
             return copy;
         }

@@ -52,6 +52,8 @@ namespace UnityEngine
         internal bool _started;
         // Start waits for the frame after the one in which Awake ran.
         internal int _awakeFrame;
+        // Update, bound once.
+        internal System.Action _update;
 
         // Awake once the object is active in the loaded scene, then OnEnable/OnDisable as it turns on and off.
         internal void UpdateState()

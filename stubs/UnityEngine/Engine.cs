@@ -31,6 +31,7 @@ namespace UnityEngine.StandIn
         static readonly List<(Object target, MonoBehaviour owner, string method, float due, int frame)> _timers
             = new List<(Object, MonoBehaviour, string, float, int)>();
         static readonly List<Object> _destroyQueue = new List<Object>();
+        static bool _destroyedSome;
         static readonly List<(string scene, AsyncOperation op)> _loads = new List<(string, AsyncOperation)>();
         static readonly Dictionary<string, Action> _scenes = new Dictionary<string, Action>();
         static readonly Dictionary<(Type, string), MethodInfo> _methods = new Dictionary<(Type, string), MethodInfo>();
@@ -127,7 +128,24 @@ namespace UnityEngine.StandIn
                 Send(mb, "Start");
             }
             foreach (MonoBehaviour mb in all)
-                if (mb._started && FindMethod(mb.GetType(), "Update") is MethodInfo update && mb.IsActiveAndEnabled) Call(mb, update);
+                if (mb._started && UpdateOf(mb) is Action update && mb.IsActiveAndEnabled)
+                {
+                    try
+                    {
+                        update();
+                    }
+                    catch (Exception e)
+                    {
+                        ReportError(e);
+                    }
+                }
+        }
+
+        // The behaviour's Update as a delegate, made once (null when it has none).
+        static Action UpdateOf(MonoBehaviour mb)
+        {
+            if (mb._update == null && FindMethod(mb.GetType(), "Update") is MethodInfo m) mb._update = (Action)Delegate.CreateDelegate(typeof(Action), mb, m);
+            return mb._update;
         }
 
         public static void Reset()
@@ -247,13 +265,15 @@ namespace UnityEngine.StandIn
         {
             while (_destroyQueue.Count > 0)
                 foreach (Object obj in TakeAll(_destroyQueue)) DestroyNow(obj);
-            _behaviours.RemoveAll(mb => mb._destroyed);
+            if (_destroyedSome) _behaviours.RemoveAll(mb => mb._destroyed);
+            _destroyedSome = false;
             _coroutines.RemoveAll(c => c._done);
         }
 
         internal static void DestroyNow(Object obj)
         {
             if (obj is null || obj._destroyed || RefusedTransform(obj)) return;
+            _destroyedSome = true;
             if (obj is Component c)
             {
                 if (c is MonoBehaviour one)

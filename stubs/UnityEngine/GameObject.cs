@@ -11,6 +11,8 @@ namespace UnityEngine
         internal bool _activeSelf = true;
         // Set on the root of a prefab asset (Engine.Asset).
         internal bool _isAsset;
+        // Set on the root of an Instantiate copy: the object it was made from (a copy of a copy keeps that one's), like a prefab link.
+        internal GameObject _source;
         readonly RectTransform _transform;
 
         public GameObject() : this("New Game Object") { }
