@@ -148,6 +148,19 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
+    // J7 (b): オプションの言語ドロップダウン（選んだ値はドロップダウンが持ち、リスナーがそれを読む）
+    [Fact]
+    public void オプションの言語ドロップダウンで英語にすると保存され表示が英語になる()
+    {
+        メニュー画面へ();
+        Run("call メニューマネジャー _オプションを表示");
+        Find<Dropdown>("オプション画面/言語設定ドロップダウン").value = 1;
+        Run("call オプション _言語切り替え", "call メニューマネジャー _メニュー画面を表示");
+        Assert.Equal("en", ES3.Load<string>("現在の言語"));
+        Assert.Equal("You've already cleared this mode 0 times.", Find<Text>("メニュー画面/今までクリアした回数テキスト").text);
+        Assert.Empty(Engine.Errors);
+    }
+
     // J8
     [Fact]
     public void 音量はメニューのセーブで保存され次の起動でスライダーに戻る()
