@@ -12,9 +12,10 @@ public static class ES3
 {
     public enum Location { File, Cache }
 
-    // キャッシュはファイルのパスごとに一つ（ES3 の cached file と同じ）
-    static readonly Dictionary<string, JsonObject> cache = new Dictionary<string, JsonObject>();
-    static readonly JsonSerializerOptions fileOptions = new JsonSerializerOptions { WriteIndented = true, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
+    // キャッシュは今のファイルの一つだけ（ES3 の cached file と同じ。ファイルのパスが変われば読み直す）
+    static string cachePath;
+    static JsonObject cache;
+    static readonly JsonSerializerOptions fileOptions = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
     static string FilePath => Path.Combine(Application.persistentDataPath, "SaveFile.es3");
 
@@ -37,7 +38,11 @@ public static class ES3
 
     public static bool KeyExists(string key) => ReadFile().ContainsKey(key);
 
-    public static void CacheFile() => cache[FilePath] = ReadFile();
+    public static void CacheFile()
+    {
+        cachePath = FilePath;
+        cache = ReadFile();
+    }
 
     // キャッシュのキーをファイルに書き足す（キャッシュにないファイルのキーは残る）
     public static void StoreCachedFile()
@@ -49,8 +54,8 @@ public static class ES3
 
     static JsonObject Cached()
     {
-        if (!cache.TryGetValue(FilePath, out var c)) cache[FilePath] = c = ReadFile();
-        return c;
+        if (cachePath != FilePath) CacheFile();
+        return cache;
     }
 
     static JsonObject ReadFile() => File.Exists(FilePath) ? JsonNode.Parse(File.ReadAllText(FilePath)).AsObject() : new JsonObject();

@@ -281,6 +281,7 @@ public class 特殊イベントのテスト
         int コイン = ゲームマネジャー._所持コイン;
         Run("call 支援者が現れた _3つ目を獲得", "wait 1");
         Assert.Equal(候補[2], 所持アイテム().First());
+        Assert.Equal(コイン, ゲームマネジャー._所持コイン); // ただでくれる
         Assert.Null(画面("レアイベント21"));
         Assert.Empty(Engine.Errors);
     }
@@ -298,7 +299,9 @@ public class 特殊イベントのテスト
         Assert.StartsWith("コモン-", 品);
         Run("call ブラック企業からオファーが来た _獲得", "wait 1");
         Assert.Equal(品, 所持アイテム().First());
+        // パワーが0になった味方は列から消える
         Assert.Equal(0, Find<カードプレイ時の処理>("ゲーム画面/味方/味方配置場所2")._味方のパワー);
+        Assert.Empty(子の名前("ゲーム画面/味方/味方配置場所2/味方ロケーション"));
         Assert.Null(画面("コモンイベント18"));
         Assert.Empty(Engine.Errors);
     }
@@ -578,58 +581,4 @@ public class 特殊イベントのテスト
         Assert.False(Find<ゲームマネジャー>("ゲームマネジャー")._アイテム消去処理中);
         Assert.Empty(Engine.Errors);
     }
-}
-public class 特殊イベント探索
-{
-    [Fact]
-    public void 探索()
-    {
-        起動.シーン("メインゲーム");
-        UnityEngine.Random.InitState(3);
-        起動.Run("wait 2.6", "call ボス登場 クリック", "wait 1.5", "call ライフ追加 _クリック", "wait 1");
-        for (int i = 0; i < 3; i++) 起動.Run("call 初期スキル習得 _1つ目を習得", "wait 1.2");
-        起動.Run("wait 1");
-        Transform 一覧 = Engine.Roots.First(r => r.name == "イベント一覧").transform;
-        Transform slot = GameObject.Find("ゲーム画面/アイテムスロット/Scroll View/Viewport/Content").transform;
-        var rows = new (string, string, string)[] {
-            ("アンコイベント25","除霊師が現れた","_除去する"),("レアイベント25","除霊師が現れた","_除去する"),
-            ("アンコイベント22","ハゲタカファンドが現れた","_売却する"),("レアイベント20","ハゲタカファンドが現れた","_売却する"),
-            ("コモンイベント22","商店の鍵が開いていた","_盗む"),("レジェンドイベント15","商店の鍵が開いていた","_盗む"),
-            ("アンコイベント28","秘伝書を盗むことにした","_4つ目を習得"),("レアイベント27","秘伝書を盗むことにした","_3つ目を習得"),
-            ("アンコイベント11","はぐれ講師が現れた","_獲得"),("アンコイベント12","はぐれ魔導師が現れた","_獲得"),("レアイベント10","はぐれ魔導師が現れた","_獲得"),
-            ("アンコイベント13","修行の成果が出てきた","_アップグレード"),("レアイベント11","修行の成果が出てきた","_アップグレード"),
-            ("アンコイベント6","控えの仲間が友達を連れてきた","_入れ替える"),("レジェンドイベント14","支援者が現れた","_4つ目を獲得"),
-            ("アンコイベント19","ブラック企業からオファーが来た","_獲得"),("レアイベント17","ブラック企業からオファーが来た","_獲得"),("レジェンドイベント11","ブラック企業からオファーが来た","_獲得"),
-        };
-        foreach (var (名前, クラス, ボタン) in rows)
-        {
-            foreach (var it in new[] { "特殊-呪われし兜", "コモン-ダンベル" })
-            {
-                GameObject g = Object.Instantiate(Engine.Roots.First(r => r.name == "アイテム一覧").transform.Find(it).gameObject, slot, false);
-                g.name = it;
-            }
-            ゲームマネジャー._信用ポイント = 50; ゲームマネジャー._所持コイン = 20;
-            if (GameObject.Find("ゲーム画面/味方/味方配置場所2/味方ロケーション").transform.childCount == 0)
-            {
-                Transform 控え = GameObject.Find("ゲーム画面/控え/控え場所0").transform;
-                foreach (Transform c in 控え.Cast<Transform>().ToList()) Object.DestroyImmediate(c.gameObject);
-                GameObject card = Object.Instantiate(GameObject.Find("ゲーム画面/カード一覧").transform.Find("レジェンド-ウルフトラマン").gameObject, 控え, false);
-                card.name = "レジェンド-ウルフトラマン"; card.GetComponent<カードコントローラー>().enabled = true;
-                foreach (敵の処理 e in GameObject.Find("ゲーム画面/敵").GetComponentsInChildren<敵の処理>()) { e._効果あり = false; e.transform.Find("効果あり/効果無効").GetComponent<Image>().enabled = true; }
-                起動.Run("wait 0.1", "drag ゲーム画面/控え/控え場所0/レジェンド-ウルフトラマン ゲーム画面/味方/味方配置場所2", "wait 2");
-                Find<カードプレイ時の処理>("ゲーム画面/味方/味方配置場所2")._味方のパワー = 99;
-            }
-            ゲームマネジャー._選択中 = true;
-            GameObject ev = Object.Instantiate(一覧.Find(名前).gameObject, GameObject.Find("ゲーム画面").transform, false);
-            ev.name = 名前; ev.transform.localPosition = Vector3.zero;
-            起動.Run("wait 0.2");
-            string open = string.Join(",", GameObject.Find("ゲーム画面").transform.Cast<Transform>().Skip(24).Select(t => t.name));
-            起動.Run($"call {クラス} {ボタン}", "wait 3");
-            Console.WriteLine($"{名前} open [{open}] after [{string.Join(",", GameObject.Find("ゲーム画面").transform.Cast<Transform>().Skip(24).Select(t => t.name))}] 選択中 {ゲームマネジャー._選択中} 処理中 {ゲームマネジャー._処理中} errors {Engine.Errors.Count}");
-            foreach (var e in Engine.Errors) Console.WriteLine(e);
-            Engine.Errors.Clear();
-            ゲームマネジャー._処理中 = false; ゲームマネジャー._選択中 = false;
-        }
-    }
-    static T Find<T>(string p) => GameObject.Find(p).GetComponent<T>();
 }
