@@ -40,19 +40,18 @@ namespace Host
             return go;
         }
 
-        // Every null [SerializeField] or public field of a UnityEngine.Object type on the project's components under
-        // the roots (default: the loaded scene) gets: the scene's component of that project type when there is one,
+        // Every null [SerializeField] or public field of a UnityEngine.Object type on the project's components in
+        // the loaded scene gets: the scene's component of that project type when there is one,
         // else the object given to Name under the field's name without its leading '_' (the object, its transform
         // or its component of the field's type), else a new child named so holding that component (GameObject: the
         // child itself; Transform: its transform; an asset type such as AudioMixer: a new instance). Engine
         // components (Text, Image, Slider…) are otherwise never shared: each field gets its own child. New
         // children's project components are filled the same way; a project type is created at most once (after
         // that the scene holds one), so reference cycles end.
-        public static void Fill(params GameObject[] roots)
+        public static void Fill()
         {
-            if (roots.Length == 0) roots = Engine.Roots.ToArray();
-            List<Component> scene = Tree(Engine.Roots.Union(roots)).SelectMany(go => go.GetComponents<Component>()).ToList();
-            var queue = new Queue<Component>(Tree(roots).SelectMany(go => go.GetComponents<Component>()).Where(Project));
+            List<Component> scene = Tree(Engine.Roots).SelectMany(go => go.GetComponents<Component>()).ToList();
+            var queue = new Queue<Component>(scene.Where(Project));
             var seen = new HashSet<Component>();
             while (queue.Count > 0)
             {
@@ -104,7 +103,7 @@ namespace Host
         }
 
         // The objects of the trees, parents first, inactive ones included.
-        static IEnumerable<GameObject> Tree(IEnumerable<GameObject> roots)
+        internal static IEnumerable<GameObject> Tree(IEnumerable<GameObject> roots)
         {
             foreach (GameObject r in roots)
             {
@@ -119,7 +118,7 @@ namespace Host
 
         // What Unity serializes: public or [SerializeField] instance fields, base classes' included.
         // (references = false: the string, List and array fields instead.)
-        static IEnumerable<FieldInfo> Fields(Type type, bool references = true)
+        internal static IEnumerable<FieldInfo> Fields(Type type, bool references = true)
         {
             for (Type t = type; t != null && Project(t); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(Instance))

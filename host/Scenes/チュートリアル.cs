@@ -59,7 +59,7 @@ namespace Host.Scenes
 
             // スキルスロットには最初からスキルが1枚（発動アイコンは5列ともいちご: 進行度42のミッションで5列がそろうと発動し、
             // チュートリアルのスキルとして進行度を19にする）
-            GameObject ボルト = 本編のスキル(Content.スキル.First(s => s.名前 == "Aコモン-ボルト"), b.名前["スキルスロット"].transform);
+            GameObject ボルト = 本編のスキル(Content.スキル.First(s => s.名前 == "Aコモン-ボルト"), b.ゲーム画面.transform.Find("スキルスロット"));
             for (int i = 0; i < 5; i++) ボルト.transform.Find("発動アイコン" + i).GetComponent<Image>().sprite = Resources.Load<Sprite>("果物/いちご");
             // 5列目は味方を置かないが、果物の印は最初からいちご（4列目にカメ仙人を出すと5列がそろう）
             GameObject 五列目 = b.味方[4].Find("果物/0").gameObject;
@@ -67,7 +67,7 @@ namespace Host.Scenes
             五列目.SetActive(true);
 
             // 台本の敵（生成しない。最初から1〜5列目にいる）
-            for (int i = 0; i < 5; i++) 新しい敵(チュートリアルの敵[i], b.敵[i], b.敵詳細, b.名前["畏怖説明"].transform);
+            for (int i = 0; i < 5; i++) 新しい敵(チュートリアルの敵[i], b.敵[i], b.敵詳細, b.ゲーム画面.transform.Find("ボタン・ステータス/畏怖説明"));
 
             b.仕上げ();
         }

@@ -18,10 +18,9 @@ namespace Host.Scenes
             b.仕上げ();
         }
 
-        // 盤面: メインゲームとチュートリアルに共通の物（チュートリアルの作り手が使う物と、欄の名前 → 物の表）
+        // 盤面: メインゲームとチュートリアルに共通の物（チュートリアルの作り手が使う物）
         public sealed class 盤面
         {
-            public readonly Dictionary<string, GameObject> 名前 = new Dictionary<string, GameObject>();
             public readonly List<GameObject> 隠す = new List<GameObject>();
             public ゲームマネジャー マネジャー;
             public GameObject ゲーム画面;
@@ -30,12 +29,7 @@ namespace Host.Scenes
             public GameObject 交代場所, 交代可能パネル, 敵詳細;
 
             // 多くの部品が欄の名前で指していた物（Wiring.Name）
-            public GameObject 登録(GameObject go, params string[] 別名)
-            {
-                名前[go.name] = go;
-                foreach (string n in 別名) 名前[n] = go;
-                return Wiring.Name(go, 別名);
-            }
+            public GameObject 登録(GameObject go, params string[] 別名) => Wiring.Name(go, 別名);
 
             // 参照を結び、最初に見えない物を隠す
             public void 仕上げ()
@@ -97,8 +91,8 @@ namespace Host.Scenes
             コイン.gameObject.AddComponent<コイン説明表示>();
             Text 信用 = Label(ステータス, "信用ポイントテキスト", "");
             信用.gameObject.AddComponent<信用ポイント説明表示>();
-            Label(ステータス, "ターン数テキスト", "");
-            Label(ステータス, "ステージ番号テキスト", "");
+            Text ターン数 = Label(ステータス, "ターン数テキスト", "");
+            Text ステージ番号 = Label(ステータス, "ステージ番号テキスト", "");
             Text ステージターン数 = Label(ステータス, "ステージターン数テキスト", "5"); // 1ステージ5ターン（ステージ6は3）
             Text モード = Label(ステータス, "モードテキスト", "");
             Text セーブ中 = Label(ステータス, "セーブテキスト", "セーブ中…");
@@ -110,8 +104,8 @@ namespace Host.Scenes
             Wiring.Set(b.マネジャー, "_ライフポイントテキスト", ライフ);
             Wiring.Set(b.マネジャー, "_所持コインテキスト", コイン);
             Wiring.Set(b.マネジャー, "_信用ポイントテキスト", 信用);
-            Wiring.Set(b.マネジャー, "_ターン数テキスト", ステータス.Find("ターン数テキスト").GetComponent<Text>());
-            Wiring.Set(b.マネジャー, "_ステージ番号テキスト", ステータス.Find("ステージ番号テキスト").GetComponent<Text>());
+            Wiring.Set(b.マネジャー, "_ターン数テキスト", ターン数);
+            Wiring.Set(b.マネジャー, "_ステージ番号テキスト", ステージ番号);
             foreach (string 説明 in new[] { "ライフポイント説明", "コイン説明", "信用ポイント説明", "毒説明", "罠説明", "畏怖説明" })
                 b.登録(Child(説明, ステータス)).AddComponent<CanvasGroup>().alpha = 0; // 押している間だけフェードイン
             // 交代の可否: ドラッグ中だけ Image が点く
@@ -131,7 +125,7 @@ namespace Host.Scenes
             Transform 設置物 = b.登録(Child("設置物", 画面.transform)).transform;
             Transform 控え = b.登録(Child("控え", 画面.transform)).transform;
             b.登録(Child("プレイ済みカード", 画面.transform));
-            GameObject 味方テンプレート = 味方の札(画面.transform, b);
+            GameObject 味方テンプレート = 味方の札(b);
             for (int i = 0; i < 5; i++)
             {
                 GameObject 列 = b.登録(Child("味方配置場所" + i, 味方), "味方" + (i + 1) + "列目");
@@ -204,7 +198,7 @@ namespace Host.Scenes
 
             // 敵: 敵リスト（番号 = 敵の生成の数）と道連れのない敵リスト、ステージ6のシャドウ
             GameObject 敵詳細 = b.敵詳細 = 新しい敵詳細(型.transform);
-            Transform 畏怖説明 = b.名前["畏怖説明"].transform;
+            Transform 畏怖説明 = ステータス.Find("畏怖説明");
             Transform 敵リスト = Child("敵リスト", 型.transform).transform;
             var 敵の一覧 = Content.敵.Select(row => 新しい敵(row, 敵リスト, 敵詳細, 畏怖説明)).ToList();
             GameObject シャドウ = 新しい敵(Content.シャドウ, 型.transform, 敵詳細, 畏怖説明);
@@ -343,7 +337,7 @@ namespace Host.Scenes
             if (チュートリアル == null)
             {
                 // チュートリアルの物はこの場面に無い（Fill が新しく作ると、その Awake がチュートリアル中にしてしまう）
-                foreach (GameObject go in 全部(Engine.Roots))
+                foreach (GameObject go in Wiring.Tree(Engine.Roots))
                     foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>())
                         空のまま(c, f => f.FieldType == typeof(チュートリアルマネジャー));
                 Wiring.Leave(b.マネジャー, "_市長登場パネル");
@@ -352,7 +346,7 @@ namespace Host.Scenes
         }
 
         // 場の味方（カードプレイ時の処理._味方）: 置かれたカードの絵・名前・パワーを写す。押すと最後のカードの詳細
-        static GameObject 味方の札(Transform parent, 盤面 b)
+        static GameObject 味方の札(盤面 b)
         {
             GameObject 型 = Child("味方", null);
             b.隠す.Add(型);
@@ -404,20 +398,8 @@ namespace Host.Scenes
         // 欄を空のままにする（Wiring.Fill が触らない）
         static void 空のまま(MonoBehaviour c, System.Func<FieldInfo, bool> 条件)
         {
-            if (c.GetType().Assembly == typeof(GameObject).Assembly) return;
-            for (System.Type t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (typeof(Object).IsAssignableFrom(f.FieldType) && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && 条件(f))
-                        Wiring.Leave(c, f.Name);
-        }
-
-        internal static IEnumerable<GameObject> 全部(IEnumerable<GameObject> roots)
-        {
-            foreach (GameObject r in roots)
-            {
-                yield return r;
-                foreach (GameObject go in 全部(r.transform.Cast<Transform>().Select(t => t.gameObject))) yield return go;
-            }
+            foreach (FieldInfo f in Wiring.Fields(c.GetType()))
+                if (条件(f)) Wiring.Leave(c, f.Name);
         }
     }
 }

@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
-using Host;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
@@ -14,31 +13,23 @@ using Random = UnityEngine.Random;
 
 public class イベントのテスト
 {
-    const string アイテムスロット = "ゲーム画面/アイテムスロット/Scroll View/Viewport/Content";
-
     // 新しいランの最初のターン（ボス登場・ライフ追加・初期スキル3つを終え、スキルスロットと手札が揃ったところ。コイン20、ライフ6、信用0）
     static void 最初のターン()
     {
         シーン("メインゲーム");
         Random.InitState(1);
-        Run("wait 2.6", "call ボス登場 クリック", "wait 1.5", "call ライフ追加 _クリック", "wait 1");
-        for (int i = 0; i < 3; i++) Run("call 初期スキル習得 _1つ目を習得", "wait 1.2");
+        手番へ();
         Run("wait 2");
     }
 
     // イベントの生成 がターンの始めと同じように開く（Inspector の _テスト で型を決める）。種は開くときの乱数
     static GameObject 開く(string 名前, int 種 = 0)
     {
-        var 生成 = Find<イベントの生成>("イベントの生成");
-        Wiring.Set(生成, "_テスト", true);
-        Wiring.Set(生成, "_テストするイベント", 型("イベント一覧", 名前));
+        次のイベント(名前);
         Random.InitState(種);
         Run("call イベントの生成 _イベントの生成", "wait 0.1");
         return 画面(名前);
     }
-
-    // 見えない一覧（イベント一覧・特殊イベント一覧・アイテム一覧）の子
-    static GameObject 型(string 一覧, string 名前) => Engine.Roots.First(r => r.name == 一覧).transform.Find(名前).gameObject;
 
     static GameObject 画面(string 名前) => GameObject.Find("ゲーム画面/" + 名前);
 
@@ -54,17 +45,6 @@ public class イベントのテスト
 
     static int[] 控えのパワー() => Enumerable.Range(0, 5)
         .Select(i => int.Parse(GameObject.Find($"ゲーム画面/控え/控え場所{i}").transform.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text)).ToArray();
-
-    // イベントがするように、アイテム一覧の物をアイテムスロットの先頭に写す
-    static void 持たせる(string 名前)
-    {
-        GameObject g = Object.Instantiate(型("アイテム一覧", 名前), GameObject.Find(アイテムスロット).transform, false);
-        g.name = 名前;
-        g.transform.SetAsFirstSibling();
-        Run("wait 0.1");
-    }
-
-    static string セーブファイル => Path.Combine(Environment.GetEnvironmentVariable("GAME_DATA_DIR"), "SaveFile.es3");
 
     // 閉じたときのオートセーブに書かれたもの: ゲームマネジャーの数と、物の子の名前
     static int セーブした数(string 欄) => JsonNode.Parse(File.ReadAllText(セーブファイル))["ゲームマネジャー"]["value"][欄].GetValue<int>();
@@ -719,10 +699,9 @@ public class イベントのテスト
     public void ターンの始まりにイベントの生成が開いたイベントを閉じるとそのターンでセーブされる()
     {
         最初のターン();
+        敵の効果を消す();
         var マネジャー = Find<ゲームマネジャー>("ゲームマネジャー");
-        var 生成 = Find<イベントの生成>("イベントの生成");
-        Wiring.Set(生成, "_テスト", true);
-        Wiring.Set(生成, "_テストするイベント", 型("イベント一覧", "コモンイベント1"));
+        次のイベント("コモンイベント1");
         Run("call ゲームマネジャー _ターン終了時の処理");
         for (int i = 0; i < 600 && 画面("コモンイベント1") == null; i++) Run("wait 0.05");
         Run("wait 0.1");

@@ -6,6 +6,7 @@ using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
 using static 起動;
+using static メインゲームのテスト;
 
 public class カードのテスト
 {
@@ -14,9 +15,8 @@ public class カードのテスト
     {
         シーン("メインゲーム");
         Random.InitState(7);
-        Run("wait 2.6", "call ボス登場 クリック", "wait 1.5", "call ライフ追加 _クリック", "wait 1");
-        for (int i = 0; i < 3; i++) Run("call 初期スキル習得 _習得しない", "wait 1.2");
-        for (int i = 0; i < 5; i++) 敵を置く(i, "食いしん坊");
+        手番へ(_ => "_習得しない");
+        for (int i = 0; i < 5; i++) 置く(i, "食いしん坊");
     }
 
     // 手札の列にカード一覧（特殊なら特殊カード一覧）のカードを置く（補充の抽選で引くまでの道は長い。補充は J16 の試験）
@@ -30,18 +30,6 @@ public class カードのテスト
         カード.GetComponent<カードコントローラー>().enabled = true;
         Run("wait 0.1");
         return "ゲーム画面/控え/控え場所" + 列 + "/" + 名前;
-    }
-
-    // 敵の列に決まった敵を置く（敵の生成は System.Random で選ぶので試験から決められない。生成は J22 の試験）
-    static 敵の処理 敵を置く(int 列, string 名前)
-    {
-        Transform 場所 = GameObject.Find("ゲーム画面/敵/敵配置場所" + 列).transform;
-        foreach (Transform t in 場所.Cast<Transform>().ToList()) Object.DestroyImmediate(t.gameObject);
-        Transform 型 = Engine.Roots.First(r => r.name == "型").transform;
-        GameObject 敵 = Object.Instantiate(型.Find("敵リスト/" + 名前).gameObject, 場所, false);
-        敵.name = 名前;
-        Run("wait 0.1");
-        return 敵.GetComponent<敵の処理>();
     }
 
     // 手札の列のカードを味方の列へドラッグして効果が終わるまで待つ
@@ -100,7 +88,7 @@ public class カードのテスト
         Assert.Equal("4", 味方のパワー(0));
 
         // キモイラがいる間、そのランダムなタイプのカードは空いた列にも置けない
-        敵の処理 キモイラ = 敵を置く(4, "キモイラ");
+        敵の処理 キモイラ = 置く(4, "キモイラ");
         Transform 禁止 = GameObject.Find("ゲーム画面/カード一覧").transform.Cast<Transform>().First(t => t.tag == キモイラ._ランダムなタイプ);
         string カード = 手札に(3, 禁止.name);
         プレイ(カード, 1);
@@ -123,7 +111,7 @@ public class カードのテスト
         Assert.True(にわか == null);
         Assert.Equal(1, GameObject.Find("ゲーム画面/控え/控え場所0").transform.childCount);
 
-        敵を置く(4, "ロビット");
+        置く(4, "ロビット");
         Run("drag " + 手札に(1, "コモン-にわか") + " ゲーム画面/ボタン・ステータス/交代場所", "wait 1");
         Assert.Equal(17, ゲームマネジャー._所持コイン);
         Assert.Equal(信用 + 2, ゲームマネジャー._信用ポイント);
@@ -227,7 +215,7 @@ public class カードのテスト
     public void 威圧する敵の対面では効果が出ない()
     {
         手番まで();
-        敵を置く(0, "テラノサウルス");
+        置く(0, "テラノサウルス");
         プレイ(手札に(0, "コモン-よっちゃん"), 0);
         Assert.Equal("よっちゃん", 味方の名前(0));
         Assert.Equal(18, ゲームマネジャー._所持コイン);

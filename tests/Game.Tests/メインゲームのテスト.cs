@@ -15,8 +15,7 @@ public class メインゲームのテスト
     {
         Random.InitState(1);
         シーン("メインゲーム", () => メニューマネジャー._プレイモード = "ノーマル"); // メニューで選んだモード
-        Run("wait 2.6", "call ボス登場 クリック", "wait 1.5", "call ライフ追加 _クリック", "wait 1");
-        for (int i = 0; i < 3; i++) Run("call 初期スキル習得 _1つ目を習得", "wait 1.2");
+        手番へ();
     }
 
     internal static Transform 場所(string 名前) => GameObject.Find("ゲーム画面/" + 名前).transform;
@@ -32,9 +31,6 @@ public class メインゲームのテスト
     // 手札のカードを場の列に出す
     internal static void 出す(int 控え, int 列) =>
         Run("drag ゲーム画面/控え/控え場所" + 控え + "/" + 手札(控え).name + " ゲーム画面/味方/味方配置場所" + 列, "wait 1");
-
-    // 見えない型（敵リスト、アイテム一覧、イベント一覧…）の物
-    internal static GameObject 型(string 根, string 名前) => Engine.Roots.First(r => r.name == 根).transform.Find(名前).gameObject;
 
     // 敵の生成と同じく敵リストの型をその列に出す（いた敵は消す）
     internal static 敵の処理 置く(int 列, string 名前)
@@ -53,6 +49,16 @@ public class メインゲームのテスト
         e.transform.Find("効果あり/効果無効").GetComponent<Image>().enabled = true;
         e._効果あり = e._戦闘前効果あり = e._プロテクション = e._追撃 = e._道連れ = e._不意打ち = e._威圧 = false;
         Run("wait 0.02"); // キモイラのタイプ禁止などのカウンターは次の Update で戻る
+    }
+
+    // 5列の敵を効果無効にしてパワーを30にする（味方のいない列は負ける）
+    internal static void 敵を強くする()
+    {
+        foreach (int i in Enumerable.Range(0, 5))
+        {
+            効果無効(敵(i));
+            敵(i)._敵のパワー = 30;
+        }
     }
 
     // 持ち物にする（イベントと同じくアイテム一覧の物をアイテムスロットの Content に写す）
@@ -138,12 +144,8 @@ public class メインゲームのテスト
     public void ターン終了でコインが信用になり負けた列の数だけライフが減って次のターンが始まる()
     {
         ラン開始();
+        敵を強くする();
         敵の処理[] 前の敵 = Enumerable.Range(0, 5).Select(敵).ToArray();
-        foreach (敵の処理 e in 前の敵)
-        {
-            効果無効(e);
-            e._敵のパワー = 30;
-        }
         出す(0, 0);
         int 味方 = 味方のパワー(0);
         敵(0)._敵のパワー = 味方 - 1; // 1列目だけ勝つ（ほかの列は味方がいないので負け）
@@ -333,11 +335,7 @@ public class メインゲームのテスト
     public void 戦闘で負けた列は1つライフを減らし追撃は2つ畏怖は0で引き分けは負けになる()
     {
         ラン開始();
-        foreach (int i in Enumerable.Range(0, 5))
-        {
-            効果無効(敵(i));
-            敵(i)._敵のパワー = 30;
-        }
+        敵を強くする();
         出す(0, 3);
         出す(1, 4);
         置く(0, "腐乱犬"); // 追撃: 2

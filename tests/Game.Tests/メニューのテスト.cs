@@ -9,6 +9,14 @@ using static 起動;
 
 public class メニューのテスト
 {
+    // 中断したランの残る起動（チュートリアル済み、ロードする、ロード可能回数）
+    static void 中断あり(int ロード可能回数) => メニュー(() =>
+    {
+        ES3.Save("チュートリアル済み", true);
+        ES3.Save("ロードする", true);
+        ES3.Save("ロード可能回数", ロード可能回数);
+    });
+
     // J1
     [Fact]
     public void 初回起動ではタイトルのクリックで言語の選択が出る()
@@ -55,12 +63,7 @@ public class メニューのテスト
     [Fact]
     public void 中断したゲームはタイトルのクリックで再開しロード可能回数が減る()
     {
-        メニュー(() =>
-        {
-            ES3.Save("チュートリアル済み", true);
-            ES3.Save("ロードする", true);
-            ES3.Save("ロード可能回数", 3);
-        });
+        中断あり(3);
         Run("wait 2.1", "call タイトル画面 _クリック");
         Assert.Equal("メインゲーム", Engine.ActiveScene);
         Assert.Equal(2, ES3.Load<int>("ロード可能回数"));
@@ -71,12 +74,7 @@ public class メニューのテスト
     [Fact]
     public void ロード可能回数が0ならロード不可パネルが出て中断データを捨てる()
     {
-        メニュー(() =>
-        {
-            ES3.Save("チュートリアル済み", true);
-            ES3.Save("ロードする", true);
-            ES3.Save("ロード可能回数", 0);
-        });
+        中断あり(0);
         Run("wait 2.1", "call タイトル画面 _クリック");
         Assert.Equal("メニュー", Engine.ActiveScene);
         Assert.NotNull(GameObject.Find("体験版パネルB"));
@@ -270,12 +268,7 @@ public class メニューのテスト
     [Fact]
     public void タイトルの連打でロード可能回数は一つしか減らない()
     {
-        メニュー(() =>
-        {
-            ES3.Save("チュートリアル済み", true);
-            ES3.Save("ロードする", true);
-            ES3.Save("ロード可能回数", 3);
-        });
+        中断あり(3);
         Run("wait 2.1");
         var タイトル = GameObject.Find("タイトル画面").GetComponent<タイトル画面>();
         タイトル._クリック();

@@ -1,6 +1,4 @@
 // Job J24 suspend/resume (notes/jobs.md §2, §4): a run suspended from the main game comes back from the title as it was.
-using System.Linq;
-using Host;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -14,12 +12,9 @@ public class 中断と再開のテスト
     {
         Random.InitState(1);
         シーン("メインゲーム", () => ES3.Save("チュートリアル済み", true));
-        Run("wait 2.6", "call ボス登場 クリック", "wait 1.5", "call ライフ追加 _クリック", "wait 1");
-        for (int i = 0; i < 3; i++) Run("call 初期スキル習得 _1つ目を習得", "wait 1.2");
+        手番へ();
         // ターン2のイベントはアイテム商人（イベントの生成のテスト用の欄）: 買って閉じるとスキルがスロットに出てオートセーブ
-        var 生成 = Find<イベントの生成>("イベントの生成");
-        Wiring.Set(生成, "_テスト", true);
-        Wiring.Set(生成, "_テストするイベント", Engine.Roots.First(r => r.name == "イベント一覧").transform.Find("コモンイベント3").gameObject);
+        次のイベント("コモンイベント3");
         // 敵は種を決められない System.Random で出る（src/____.4.cs:49）: 最初の戦闘で終わらないようライフを上限に
         ゲームマネジャー._ライフポイント = 10;
         Run("wait 1", "call ゲームマネジャー _ターン終了時の処理", "wait 20", "call アイテム商人が現れた _1つ目を購入", "wait 2");

@@ -12,8 +12,7 @@ public class 体験版のテスト
     {
         Random.InitState(seed);
         シーン("メインゲーム", () => ゲームマネジャー._カードのアップグレード可能数 = 3); // メニューから持ち越した残り
-        Run("wait 2.6", "call ボス登場 クリック", "wait 1.5", "call ライフ追加 _クリック", "wait 1");
-        for (int i = 0; i < 3; i++) Run("call 初期スキル習得 _1つ目を習得", "wait 1.5");
+        手番へ(間: "1.5");
         Run("wait 3");
     }
 
@@ -22,6 +21,7 @@ public class 体験版のテスト
     public void 体験版では実績の統計を書かない()
     {
         盤面へ(30);
+        敵の効果を消す();
         Assert.Equal("コモン-ナルシスト", GameObject.Find("ゲーム画面/控え/控え場所1").transform.GetChild(0).name);
         Run("drag ゲーム画面/控え/控え場所1/コモン-ナルシスト ゲーム画面/味方/味方配置場所2", "wait 2");
         Assert.Equal(6, Find<カードプレイ時の処理>("ゲーム画面/味方/味方配置場所2")._味方のパワー); // 4 + 自意識過剰の 2

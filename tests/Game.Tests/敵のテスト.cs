@@ -1,7 +1,6 @@
 // Issue 3: 敵の処理 (power text, removal at 0, counters, protection, pre-battle effects), スキルの生成._スキル準備 when an
 // event closes, and ボススキルの処理._ボススキル発動 at the end of a turn, each through the code that calls it.
 using System.Linq;
-using Host;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
@@ -84,11 +83,7 @@ public class 敵のテスト
     public void ビビリ箱は対面がそのタイプなら侵攻前に畏怖になりその列ではライフが減らない()
     {
         ラン開始();
-        foreach (int i in Enumerable.Range(0, 5))
-        {
-            効果無効(敵(i));
-            敵(i)._敵のパワー = 30;
-        }
+        敵を強くする();
         出す(0, 0);
         出す(1, 1);
         string タイプ0 = 場所("味方/味方配置場所0").GetChild(0).GetChild(0).tag;
@@ -107,9 +102,7 @@ public class 敵のテスト
     {
         ラン開始();
         // 2ターン目のイベントは はぐれ講師（イベントの生成のテスト用の欄）
-        var 生成 = Find<イベントの生成>("イベントの生成");
-        Wiring.Set(生成, "_テスト", true);
-        Wiring.Set(生成, "_テストするイベント", 型("イベント一覧", "コモンイベント10"));
+        次のイベント("コモンイベント10");
         foreach (int i in Enumerable.Range(0, 5)) 敵(i)._敵のパワー = 0;
         int 前 = 場所("スキルスロット").childCount;
         ターン終了();

@@ -13,25 +13,16 @@ using Random = UnityEngine.Random;
 
 public class 特殊イベントのテスト
 {
-    const string アイテムスロット = "ゲーム画面/アイテムスロット/Scroll View/Viewport/Content";
-
     // 新しいランの最初（ボス登場・ライフ追加・初期スキル3つ）を終えた盤面。名前 があればターン開始のイベントを
     // イベントの生成の Inspector のテスト用スイッチ（_テスト / _テストするイベント）でそれに決める
     static void 序盤(string 名前 = null)
     {
         シーン("メインゲーム");
         Random.InitState(3);
-        Run("wait 2.6", "call ボス登場 クリック", "wait 1.5", "call ライフ追加 _クリック", "wait 1");
-        for (int i = 0; i < 3; i++) Run("call 初期スキル習得 _1つ目を習得", "wait 1.2");
+        手番へ();
         Run("wait 1");
-        if (名前 == null) return;
-        var 生成 = Find<イベントの生成>("イベントの生成");
-        Wiring.Set(生成, "_テスト", true);
-        Wiring.Set(生成, "_テストするイベント", 型("イベント一覧", 名前));
+        if (名前 != null) 次のイベント(名前);
     }
-
-    // 見えない一覧（イベント一覧・特殊イベント一覧・アイテム一覧）の子
-    static GameObject 型(string 一覧, string 名前) => Engine.Roots.First(r => r.name == 一覧).transform.Find(名前).gameObject;
 
     // ターン終了 → 戦闘 → 次のターンの始まりにイベントの生成が開いたイベント（代わりのイベントに替わったあと）まで
     static void 次のターンへ()
@@ -44,31 +35,10 @@ public class 特殊イベントのテスト
         Run("wait 0.1");
     }
 
-    // 敵は System.Random で決まり InitState が効かないので、滅却のジェムが効いたときのように敵の効果を無効にして
-    // （追撃・戦闘前の効果・不意打ち・キモイラの使用不可なし）テストが敵の顔ぶれに左右されないようにする
-    static void 敵の効果を消す()
-    {
-        foreach (敵の処理 e in GameObject.Find("ゲーム画面/敵").GetComponentsInChildren<敵の処理>())
-        {
-            e._効果あり = false;
-            e.transform.Find("効果あり/効果無効").GetComponent<Image>().enabled = true;
-        }
-        Run("wait 0.05");
-    }
-
     static GameObject 画面(string 名前) => GameObject.Find("ゲーム画面/" + 名前);
     static string[] 子の名前(string パス) => GameObject.Find(パス).transform.Cast<Transform>().Select(t => t.name).ToArray();
     static string[] 所持アイテム() => 子の名前(アイテムスロット);
     static string[] 手札() => Enumerable.Range(0, 5).Select(i => 子の名前("ゲーム画面/控え/控え場所" + i).Single()).ToArray();
-
-    // イベントがするように、アイテム一覧の物をアイテムスロットの先頭に写す
-    static void 持たせる(string 名前)
-    {
-        GameObject g = Object.Instantiate(型("アイテム一覧", 名前), GameObject.Find(アイテムスロット).transform, false);
-        g.name = 名前;
-        g.transform.SetAsFirstSibling();
-        Run("wait 0.1");
-    }
 
     // 手札の補充がするように控え場所にカードを置いて、味方の列へドラッグしてプレイする
     static void プレイ(string 名前, int 場所 = 0, int 列 = 0)
@@ -91,8 +61,6 @@ public class 特殊イベントのテスト
         プレイ("レジェンド-ウルフトラマン", 0, 2);
         Find<カードプレイ時の処理>("ゲーム画面/味方/味方配置場所2")._味方のパワー = 99;
     }
-
-    static string セーブファイル => Path.Combine(Environment.GetEnvironmentVariable("GAME_DATA_DIR"), "SaveFile.es3");
 
     // ---- J28i 除霊師が現れた ----
 

@@ -1,5 +1,4 @@
 // J29 hold to see details (notes/jobs.md §6): pointer down shows, pointer up hides, with the host's down/up commands.
-using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
@@ -13,13 +12,10 @@ public class 詳細表示のテスト
     {
         Random.InitState(seed);
         シーン("メインゲーム");
-        Run("wait 2.6", "call ボス登場 クリック", "wait 1.5", "call ライフ追加 _クリック", "wait 1");
-        for (int i = 0; i < 3; i++) Run("call 初期スキル習得 _1つ目を習得", "wait 1.5");
+        手番へ(間: "1.5");
         Run("wait 3");
         Assert.False(ゲームマネジャー._処理中);
     }
-
-    static GameObject 型(string path) => Engine.Roots.First(r => r.name == path.Split('/')[0]).transform.Find(path.Substring(path.IndexOf('/') + 1)).gameObject;
 
     // 敵の生成は System.Random で敵を選ぶので、名前で決まる規則は敵の生成と同じ複製でその列に出して見る
     static 敵の処理 敵を出す(string 名前, int 列)
@@ -27,7 +23,7 @@ public class 詳細表示のテスト
         Transform 場所 = GameObject.Find("ゲーム画面/敵/敵配置場所" + 列).transform;
         Object.Destroy(場所.GetChild(0).gameObject);
         Engine.Frame();
-        GameObject 敵 = Object.Instantiate(型("型/敵リスト/" + 名前), 場所, false);
+        GameObject 敵 = Object.Instantiate(型("型", "敵リスト/" + 名前), 場所, false);
         敵.name = 名前;
         Engine.Frame();
         return 敵.GetComponent<敵の処理>();
@@ -36,7 +32,7 @@ public class 詳細表示のテスト
     // 店と同じく、アイテム一覧の物をアイテムスロットに出す
     static void アイテムを得る(string 名前)
     {
-        GameObject アイテム = Object.Instantiate(型("アイテム一覧/" + 名前), GameObject.Find("アイテムスロット/Scroll View/Viewport/Content").transform, false);
+        GameObject アイテム = Object.Instantiate(型("アイテム一覧", 名前), GameObject.Find("アイテムスロット/Scroll View/Viewport/Content").transform, false);
         アイテム.name = 名前;
         Engine.Frame();
     }

@@ -11,6 +11,7 @@ using UnityEngine;
 using UnityEngine.Localization;
 using UnityEngine.Localization.Settings;
 using UnityEngine.StandIn;
+using UnityEngine.UI;
 using Xunit;
 
 // The engine is static: one test at a time.
@@ -69,6 +70,50 @@ static class 起動
         Run("wait 2.1", "call タイトル画面 _クリック", "wait 3.5", "call 解放パネルの処理 _体験版パネルA非表示");
         Assert.Null(GameObject.Find("体験版パネルA"));
     }
+
+    // A new run of the main game taken to the player's first turn: the boss's entrance, the added life, then the three
+    // initial-skill screens, the n-th closed with the button 習得(n) (default _1つ目を習得), 間 seconds apart.
+    public static void 手番へ(Func<int, string> 習得 = null, string 間 = "1.2")
+    {
+        Run("wait 2.6", "call ボス登場 クリック", "wait 1.5", "call ライフ追加 _クリック", "wait 1");
+        for (int n = 1; n <= 3; n++) Run("call 初期スキル習得 " + (習得?.Invoke(n) ?? "_1つ目を習得"), "wait " + 間);
+    }
+
+    // A child of a hidden list (型, イベント一覧, 特殊イベント一覧, アイテム一覧, ボススキルの生成…).
+    public static GameObject 型(string 根, string 名前) => Engine.Roots.First(r => r.name == 根).transform.Find(名前).gameObject;
+
+    // The next event イベントの生成 opens is the one of イベント一覧 named so (its Inspector test switches).
+    public static void 次のイベント(string 名前)
+    {
+        var 生成 = Find<イベントの生成>("イベントの生成");
+        Wiring.Set(生成, "_テスト", true);
+        Wiring.Set(生成, "_テストするイベント", 型("イベント一覧", 名前));
+    }
+
+    // 敵は System.Random で決まり InitState が効かないので、滅却のジェムが効いたときのように敵の効果を無効にして
+    // （追撃・戦闘前の効果・不意打ち・キモイラの使用不可なし）テストが敵の顔ぶれに左右されないようにする
+    public static void 敵の効果を消す()
+    {
+        foreach (敵の処理 e in GameObject.Find("ゲーム画面/敵").GetComponentsInChildren<敵の処理>())
+        {
+            e._効果あり = false;
+            e.transform.Find("効果あり/効果無効").GetComponent<Image>().enabled = true;
+        }
+        Run("wait 0.05");
+    }
+
+    public const string アイテムスロット = "ゲーム画面/アイテムスロット/Scroll View/Viewport/Content";
+
+    // As an event gives an item: the one of アイテム一覧 copied to the front of the item slot.
+    public static void 持たせる(string 名前)
+    {
+        GameObject g = UnityEngine.Object.Instantiate(型("アイテム一覧", 名前), GameObject.Find(アイテムスロット).transform, false);
+        g.name = 名前;
+        g.transform.SetAsFirstSibling();
+        Run("wait 0.1");
+    }
+
+    public static string セーブファイル => Path.Combine(Environment.GetEnvironmentVariable("GAME_DATA_DIR"), "SaveFile.es3");
 
     public static string Run(params string[] lines) => string.Concat(lines.Select(Commands.Run));
 
