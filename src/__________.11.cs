@@ -290,10 +290,10 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 			ゲームマネジャー._選択中 = true;
 			ゲームマネジャー._処理中 = false;
 			ゲームマネジャー._効果によるイベント呼び出し = true;
-			GameObject 宝箱 = Instantiate<GameObject>(this.tj._特殊イベント一覧.Find("タマちゃんの宝箱").gameObject, this.tj._ゲーム画面, false);
+			GameObject _宝箱 = Instantiate<GameObject>(this.tj._特殊イベント一覧.Find("タマちゃんの宝箱").gameObject, this.tj._ゲーム画面, false);
 			//宝箱のスキップは名前でタマちゃんの宝箱を見分けるので、複製の「(Clone)」を外す（付いたままだとスキップでコインが増えていた）
-			宝箱.name = "タマちゃんの宝箱";
-			宝箱.transform.localPosition = Vector3.zero;
+			_宝箱.name = "タマちゃんの宝箱";
+			_宝箱.transform.localPosition = Vector3.zero;
 		}
 
 		internal void _効果終了を呼ぶ()
