@@ -24,6 +24,7 @@ public class スキルのテスト
             return "_" + (i + 1) + "つ目を習得";
         });
         Run("wait 1");
+        敵の効果を消す(); // キモイラのタイプ禁止などで全列にプレイできないことがある
     }
 
     static Transform 画面(string パス) => GameObject.Find("ゲーム画面/" + パス).transform;
