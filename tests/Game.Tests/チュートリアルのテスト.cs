@@ -65,10 +65,15 @@ public class チュートリアルのテスト
         台本(4);
         Assert.Equal("コモン-カメ仙人", 手札(0));
         Assert.False(GameObject.Find("ゲーム画面/控え/控え場所0").transform.GetChild(0).GetComponent<カードコントローラー>().enabled);
+        // カメ仙人とドンビキガエルのミッションのあとも次のセリフが見える
+        台本(5);
+        Assert.Equal(1f, Find<CanvasGroup>("セリフ/セリフ5").alpha);
         台本(10);
         Assert.Equal("コモン-コミュ障", 手札(2));
         台本(12);
         Assert.Equal("コモン-ドンビキガエル", 手札(3));
+        台本(13);
+        Assert.Equal(1f, Find<CanvasGroup>("セリフ/セリフ13").alpha);
 
         // 進行度18のセリフは38へ飛ぶ
         台本(18);
@@ -79,6 +84,7 @@ public class チュートリアルのテスト
         // 進行度42のミッションで5列がいちごにそろうとスキルが出て進行度19へ
         台本(19);
         Assert.True(見える("セリフ/セリフ19"));
+        Assert.False(見える("ミッション/ミッション5") || 見える("矢印/矢印9"));
 
         // 進行度22: 交代が解禁され、交代すると次のセリフへ
         台本(22);
