@@ -130,8 +130,8 @@ public partial class スキルの処理 : MonoBehaviour
         }
         else if (name == "Aコモン-聖なる矢")
         {
-            // このターンこれ以前に発動したスキルの数だけ繰り返す（0回なら効果なし）
-            for (int i = 0; i < _発動済みスキル数; i++)
+            // 1回出して、このターンこれ以前に発動したスキルの数だけ繰り返す
+            for (int i = 0; i <= _発動済みスキル数; i++)
             {
                 _シーケンス.AppendCallback(c.味方ランダム落雷強化);
                 _シーケンス.AppendInterval(0.35f);
@@ -140,7 +140,7 @@ public partial class スキルの処理 : MonoBehaviour
         }
         else if (name == "Aコモン-聖なる槍")
         {
-            for (int i = 0; i < _発動済みスキル数; i++)
+            for (int i = 0; i <= _発動済みスキル数; i++)
             {
                 _シーケンス.AppendCallback(c.控えランダム落雷強化);
                 _シーケンス.AppendInterval(0.35f);
@@ -179,15 +179,12 @@ public partial class スキルの処理 : MonoBehaviour
         else if (name == "Aレア-聖なる雨")
         {
             // 落雷（13番）はそれぞれ0.8秒後に効果が出る。終了は最後の効果の後に1回だけ呼ぶ。
-            for (int i = 0; i < _発動済みスキル数; i++)
+            for (int i = 0; i <= _発動済みスキル数; i++)
             {
                 _シーケンス.AppendCallback(() => _使用するスキルを振り分け(13, null, () => { }));
                 _シーケンス.AppendInterval(0.35f);
             }
-            if (_発動済みスキル数 > 0)
-            {
-                _シーケンス.AppendInterval(0.8f);
-            }
+            _シーケンス.AppendInterval(0.8f);
             _シーケンス.AppendCallback(k._効果終了);
         }
         else if (name == "Aレア-光の導き")
@@ -225,7 +222,7 @@ public partial class スキルの処理 : MonoBehaviour
         }
         else if (name == "Aレジェンド-龍の息吹")
         {
-            for (int i = 0; i < _発動済みスキル数; i++)
+            for (int i = 0; i <= _発動済みスキル数; i++)
             {
                 _シーケンス.AppendCallback(c.味方全列パワー1強化);
                 _シーケンス.AppendInterval(0.35f);

@@ -1,3 +1,4 @@
+using System.Collections;
 using DG.Tweening;
 using UnityEngine;
 
@@ -12,6 +13,13 @@ public class スキルの生成 : MonoBehaviour
     /// </summary>
     public void _スキル準備()
     {
+        // 閉じてから習得したスキルを未使用スキルへ写すイベントもあるので、配るのは次のフレーム（写したスキルも配られる）
+        StartCoroutine(_スキルを配る());
+    }
+
+    IEnumerator _スキルを配る()
+    {
+        yield return null;
         // スキルスロットの空き（発動できるのは0〜4番目の5枠）を未使用スキルから補充する
         // スロットに残っているスキルはそのまま（列の判定とランプは持ち越し）
         while (_スキルスロット.childCount < 5)

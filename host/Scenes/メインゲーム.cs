@@ -254,7 +254,17 @@ namespace Host.Scenes
             foreach (var (名前, クラス) in イベント)
             {
                 GameObject e = パネル(名前, クラス, イベント一覧);
-                foreach (var (_, 価格) in イベントの価格.Where(r => r.名前 == 名前)) Wiring.Set(e.GetComponents<MonoBehaviour>().First(c => c.GetType() == クラス), "_価格", 価格);
+                foreach (var (_, 価格) in イベントの価格.Where(r => r.名前 == 名前))
+                {
+                    MonoBehaviour c = e.GetComponents<MonoBehaviour>().First(m => m.GetType() == クラス);
+                    if (c is ハゲタカファンドが現れた)
+                    {
+                        // ハゲタカファンドは _売却価格。価格テキストはプレハブの文字（書くコードはない）
+                        Wiring.Set(c, "_売却価格", 価格);
+                        Wiring.Set(c, "_価格テキスト", Label(e.transform, "価格テキスト", 価格.ToString()));
+                    }
+                    else Wiring.Set(c, "_価格", 価格);
+                }
                 種類[名前.Substring(0, 名前.IndexOf("イベント"))].Add(e);
             }
             Wiring.Set(イベントの生成, "_コモンイベントリスト", 種類["コモン"]);

@@ -20,7 +20,7 @@ public class 体験版のテスト
     [Fact]
     public void 体験版では実績の統計を書かない()
     {
-        盤面へ(30);
+        盤面へ(14);
         敵の効果を消す();
         Assert.Equal("コモン-ナルシスト", GameObject.Find("ゲーム画面/控え/控え場所1").transform.GetChild(0).name);
         Run("drag ゲーム画面/控え/控え場所1/コモン-ナルシスト ゲーム画面/味方/味方配置場所2", "wait 2");

@@ -36,6 +36,7 @@ public class 特殊イベントのテスト
     }
 
     static GameObject 画面(string 名前) => GameObject.Find("ゲーム画面/" + 名前);
+    static int 価格(string 名前) => Content.イベントの価格.Single(r => r.名前 == 名前).価格; // Inspector の値（シーンの組み立て）
     static string[] 子の名前(string パス) => GameObject.Find(パス).transform.Cast<Transform>().Select(t => t.name).ToArray();
     static string[] 所持アイテム() => 子の名前(アイテムスロット);
     static string[] 手札() => Enumerable.Range(0, 5).Select(i => 子の名前("ゲーム画面/控え/控え場所" + i).Single()).ToArray();
@@ -68,16 +69,15 @@ public class 特殊イベントのテスト
     public void 除霊師は呪われしアイテムを価格と引き換えに除去する()
     {
         序盤("コモンイベント25");
-        Wiring.Set(型("イベント一覧", "コモンイベント25").GetComponent<除霊師が現れた>(), "_価格", 3); // Inspector の値（型の値は残っていない）
         持たせる("コモン-ダンベル");
         持たせる("特殊-呪われし首輪");
         次のターンへ();
         Assert.Equal(new[] { "特殊-呪われし首輪" }, 子の名前("ゲーム画面/コモンイベント25/呪いアイテムの場所"));
-        Assert.Equal("3", Find<Text>("ゲーム画面/コモンイベント25/価格テキスト").text);
+        Assert.Equal(価格("コモンイベント25").ToString(), Find<Text>("ゲーム画面/コモンイベント25/価格テキスト").text);
         int コイン = ゲームマネジャー._所持コイン;
         Run("call 除霊師が現れた _除去する", "wait 1");
         Assert.Equal(new[] { "コモン-ダンベル" }, 所持アイテム());
-        Assert.Equal(コイン - 3, ゲームマネジャー._所持コイン);
+        Assert.Equal(コイン - 価格("コモンイベント25"), ゲームマネジャー._所持コイン);
         Assert.Null(画面("コモンイベント25"));
         Assert.False(ゲームマネジャー._選択中);
         Assert.Empty(Engine.Errors);
@@ -89,14 +89,14 @@ public class 特殊イベントのテスト
     public void ハゲタカファンドは持っているアイテムを売却価格で買い取る()
     {
         序盤("コモンイベント20");
-        Wiring.Set(型("イベント一覧", "コモンイベント20").GetComponent<ハゲタカファンドが現れた>(), "_売却価格", 5); // Inspector の値
         持たせる("コモン-ダンベル");
         次のターンへ();
         Assert.Equal(new[] { "コモン-ダンベル" }, 子の名前("ゲーム画面/コモンイベント20/売却アイテムの場所"));
+        Assert.Equal(価格("コモンイベント20").ToString(), Find<Text>("ゲーム画面/コモンイベント20/価格テキスト").text);
         int コイン = ゲームマネジャー._所持コイン;
         Run("call ハゲタカファンドが現れた _売却する", "wait 1");
         Assert.Empty(所持アイテム());
-        Assert.Equal(コイン + 5, ゲームマネジャー._所持コイン);
+        Assert.Equal(コイン + 価格("コモンイベント20"), ゲームマネジャー._所持コイン);
         Assert.Null(画面("コモンイベント20"));
         Assert.Empty(Engine.Errors);
     }
@@ -132,7 +132,9 @@ public class 特殊イベントのテスト
         Assert.Equal("メガボルト", Find<Text>($"ゲーム画面/コモンイベント27/選択スキル{Array.IndexOf(候補, "Aアンコ-メガボルト")}/Aアンコ-メガボルト/テキスト（スキル名）").text);
         int 信用 = ゲームマネジャー._信用ポイント;
         Run("call 秘伝書を盗むことにした _2つ目を習得", "wait 1");
-        Assert.Equal(new[] { 候補[1] }, 子の名前("ゲーム画面/未使用スキル一覧"));
+        // 閉じてから写したスキルも、閉じるときのスキル準備でスロットの空きへ配られる
+        Assert.Equal(候補[1], 子の名前("ゲーム画面/スキルスロット").Last());
+        Assert.Empty(子の名前("ゲーム画面/未使用スキル一覧"));
         Assert.Equal(信用 - 6, ゲームマネジャー._信用ポイント);
         Assert.Null(画面("コモンイベント27"));
         Assert.Empty(Engine.Errors);
@@ -144,16 +146,15 @@ public class 特殊イベントのテスト
     public void はぐれ講師は見せたスキルを価格で教える()
     {
         序盤("コモンイベント10");
-        Wiring.Set(型("イベント一覧", "コモンイベント10").GetComponent<はぐれ講師が現れた>(), "_価格", 4); // Inspector の値
         次のターンへ();
         string スキル = 子の名前("ゲーム画面/コモンイベント10/スキル場所").Single();
         Assert.StartsWith("Aアンコ-", スキル);
-        Assert.Equal("4", Find<Text>("ゲーム画面/コモンイベント10/価格テキスト").text);
+        Assert.Equal(価格("コモンイベント10").ToString(), Find<Text>("ゲーム画面/コモンイベント10/価格テキスト").text);
         int コイン = ゲームマネジャー._所持コイン;
         Run("call はぐれ講師が現れた _獲得", "wait 1");
         // 未使用スキル一覧に入ったスキルは、閉じるときのスキル準備でスロットの空きへ移る
         Assert.Equal(スキル, 子の名前("ゲーム画面/スキルスロット").Last());
-        Assert.Equal(コイン - 4, ゲームマネジャー._所持コイン);
+        Assert.Equal(コイン - 価格("コモンイベント10"), ゲームマネジャー._所持コイン);
         Assert.Null(画面("コモンイベント10"));
         Assert.Empty(Engine.Errors);
     }
@@ -164,7 +165,6 @@ public class 特殊イベントのテスト
     public void はぐれ魔導師は払ってから引いたスキルを見せて教える()
     {
         序盤("コモンイベント11");
-        Wiring.Set(型("イベント一覧", "コモンイベント11").GetComponent<はぐれ魔導師が現れた>(), "_価格", 4); // Inspector の値
         次のターンへ();
         Assert.Empty(子の名前("ゲーム画面/コモンイベント11/獲得スキル表示場所"));
         int コイン = ゲームマネジャー._所持コイン;
@@ -172,7 +172,7 @@ public class 特殊イベントのテスト
         string スキル = 子の名前("ゲーム画面/未使用スキル一覧").Single();
         Assert.StartsWith("Aレア-", スキル);
         Assert.Equal(スキル.Substring(スキル.IndexOf('-') + 1), GameObject.Find("ゲーム画面/コモンイベント11/獲得スキル表示場所").GetComponentsInChildren<Text>().First(t => t.name == "テキスト（スキル名）").text);
-        Assert.Equal(コイン - 4, ゲームマネジャー._所持コイン);
+        Assert.Equal(コイン - 価格("コモンイベント11"), ゲームマネジャー._所持コイン);
         // 見せてから閉じ、スキル準備でスロットへ
         Run("wait 1.5");
         Assert.Null(画面("コモンイベント11"));
@@ -337,19 +337,20 @@ public class 特殊イベントのテスト
 
     // ---- 価格と選択の規則 ----
 
+    // はぐれ講師の価格（4）から割引を引き、0から所持コインまでに収める
     [Theory]
-    [InlineData(5, 7, 0)] // 割引で0未満にはならない
-    [InlineData(30, 0, 20)] // 持っているコインより高くはならない（ターンの始まりは20コイン）
-    public void 価格は割引を引き0から所持コインまでに収まる(int 価格, int 割引, int 払う)
+    [InlineData(7, 20, 0)] // 割引で0未満にはならない
+    [InlineData(0, 2, 2)] // 持っているコインより高くはならない（ターンの始まりのコインが2）
+    public void 価格は割引を引き0から所持コインまでに収まる(int 割引, int 開始コイン, int 払う)
     {
         序盤("コモンイベント10");
-        Wiring.Set(型("イベント一覧", "コモンイベント10").GetComponent<はぐれ講師が現れた>(), "_価格", 価格);
         ゲームマネジャー._コイン割引 = 割引;
+        ゲームマネジャー._ターン開始時のコイン = 開始コイン;
         次のターンへ();
-        Assert.Equal(20, ゲームマネジャー._所持コイン);
+        Assert.Equal(開始コイン, ゲームマネジャー._所持コイン);
         Assert.Equal(払う.ToString(), Find<Text>("ゲーム画面/コモンイベント10/価格テキスト").text);
         Run("call はぐれ講師が現れた _獲得", "wait 1");
-        Assert.Equal(20 - 払う, ゲームマネジャー._所持コイン);
+        Assert.Equal(開始コイン - 払う, ゲームマネジャー._所持コイン);
         Assert.Empty(Engine.Errors);
     }
 
@@ -360,7 +361,7 @@ public class 特殊イベントのテスト
         次のターンへ();
         int コイン = ゲームマネジャー._所持コイン;
         Run("call はぐれ魔導師が現れた _獲得", "wait 0.5", "call はぐれ魔導師が現れた _やめておく", "wait 2");
-        Assert.Equal(コイン, ゲームマネジャー._所持コイン);
+        Assert.Equal(コイン - 価格("コモンイベント11"), ゲームマネジャー._所持コイン); // やめておくの1コインは入らない
         Assert.Single(子の名前("ゲーム画面/スキルスロット"), n => n.StartsWith("Aレア-"));
         Assert.Null(画面("コモンイベント11"));
         Assert.Empty(Engine.Errors);
