@@ -45,6 +45,23 @@ namespace Host
                     if (source == null || target == null) return output.ToString();
                     Engine.Drag(source, target);
                     break;
+                case "pick":
+                    // the entry the player chose in a Dropdown (its listener is then run with call)
+                    string[] pick = rest.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                    if (pick.Length != 2 || !int.TryParse(pick[1], out int entry))
+                    {
+                        output.WriteLine("usage: pick <path> <entry>");
+                        return output.ToString();
+                    }
+                    GameObject box = Find(pick[0], output);
+                    if (box == null) return output.ToString();
+                    if (box.GetComponent<Dropdown>() is Dropdown dropdown) dropdown.value = entry;
+                    else
+                    {
+                        output.WriteLine("no Dropdown at " + pick[0]);
+                        return output.ToString();
+                    }
+                    break;
                 case "wait":
                     if (!float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
                         output.WriteLine("usage: wait <seconds>");
@@ -56,7 +73,7 @@ namespace Host
                 case "quit":
                     return "";
                 default:
-                    output.WriteLine("unknown command: " + words[0] + " (call, click, down, up, drag, wait, show, quit)");
+                    output.WriteLine("unknown command: " + words[0] + " (call, click, down, up, drag, pick, wait, show, quit)");
                     return output.ToString();
             }
             // The frame Unity runs after the input.

@@ -49,15 +49,8 @@ namespace Host.Scenes
             Wiring.Set(メニュー, "_体験版チェック", true); // 体験版ビルド（_トゥルーモード解放 は false のまま）
             var セーブ = Child("セーブとロードの処理", null).AddComponent<セーブとロードの処理>();
 
-            // ゲーム画面: イベントやパネルはこの直下に出る（名前で判定される）
-            GameObject 画面 = b.登録(Child("ゲーム画面", null), "親"); // 詳細表示・拡大の複製の親
-            b.ゲーム画面 = 画面;
-            GameObject カード一覧 = b.登録(Child("カード一覧", 画面.transform));
-            カード一覧.AddComponent<カードリスト>(); // カード一覧の子からプールを作る
-            b.カード一覧 = カード一覧.transform;
-            b.特殊カード一覧 = b.登録(Child("特殊カード一覧", 画面.transform)).transform;
-
-            // ゲームマネジャー: サウンド（子の番号 0〜133）と BGM（0 = 環境音、1〜6 = ステージ）
+            // ゲームマネジャー: サウンド（子の番号 0〜133）と BGM（0 = 環境音、1〜6 = ステージ）。カードリストより先に作る:
+            // Update もこの順で、信用ポイントを300までに収めてから、カードリストがそれでレア度の割合の表を引く
             GameObject マネジャー = b.登録(Child("ゲームマネジャー", null));
             b.マネジャー = マネジャー.AddComponent<ゲームマネジャー>();
             b.マネジャー._ステージ番号 = 1;
@@ -68,6 +61,14 @@ namespace Host.Scenes
             for (int i = 0; i < 7; i++) Child("BGM" + i, BGM).AddComponent<AudioSource>();
             b.登録(サウンド.gameObject);
             b.登録(BGM.gameObject);
+
+            // ゲーム画面: イベントやパネルはこの直下に出る（名前で判定される）
+            GameObject 画面 = b.登録(Child("ゲーム画面", null), "親"); // 詳細表示・拡大の複製の親
+            b.ゲーム画面 = 画面;
+            GameObject カード一覧 = b.登録(Child("カード一覧", 画面.transform));
+            カード一覧.AddComponent<カードリスト>(); // カード一覧の子からプールを作る
+            b.カード一覧 = カード一覧.transform;
+            b.特殊カード一覧 = b.登録(Child("特殊カード一覧", 画面.transform)).transform;
 
             GameObject 型 = Child("型", null); // 複製の元だけを置く場所（見えない）
             b.隠す.Add(型);
@@ -273,6 +274,7 @@ namespace Host.Scenes
             Wiring.Set(イベントの生成, "_レジェンドイベントリスト", 種類["レジェンド"]);
             Wiring.Leave(イベントの生成, "_テストするイベント");
             foreach (var (名前, クラス) in 特殊イベント) パネル(名前, クラス, b.特殊イベント一覧);
+            Wiring.Leave(b.特殊イベント一覧.Find("補充1").GetComponent<補充>(), "_選択肢3", "_選択肢4"); // 2枚の補充は選択肢が2つ
 
             // ランの流れのパネル（ゲームマネジャーなどが複製して出す）
             GameObject ボス登場 = b.登録(パネル("ボス登場", typeof(ボス登場), b.特殊イベント一覧));

@@ -1,6 +1,9 @@
 // The scene メニュー: title screen, menu, options, card collection and level-up, skill dictionary, notice panels.
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Localization;
+using UnityEngine.Localization.PropertyVariants;
+using UnityEngine.Localization.Settings;
 using UnityEngine.UI;
 using static Host.Content;
 
@@ -80,7 +83,7 @@ namespace Host.Scenes
             foreach (var (リーダー, 記号) in new[] { ("ジャスティン", 'A'), ("チェンチーラ", 'B'), ("ウォルター", 'C'), ("アリゲイツ", 'D') })
             {
                 Transform 一覧 = Child(リーダー + "のスキル一覧", 辞典.transform).transform;
-                foreach (var row in スキル.Where(s => s.名前[0] == 記号)) 新しいスキル(row, 一覧);
+                foreach (var row in スキル.Where(s => s.名前[0] == 記号)) 辞典の説明文(新しいスキル(row, 一覧));
                 Wiring.Set(辞典, "_" + 一覧.name, 一覧.gameObject);
             }
 
@@ -167,6 +170,27 @@ namespace Host.Scenes
                 体験版パネルA, パネルB.gameObject, アリゲイツ解禁パネル, マスターQ解禁パネル, トゥルーモード解禁パネル, ハードモード解禁パネル,
                 解除解禁パネル, 祝辞パネル, 市長イベントパネル, 辞典.gameObject, チュートリアル時ロード画面, コンタクト画面, クレジット画面 })
                 hidden.SetActive(false);
+        }
+
+        // 辞典の説明文: ゲームのコード（スキルの処理._テキストアップデート）が日本語と英語で書いた文字を、プレハブのローカライザーが
+        // ロケールごとに持つ（表示されると選ばれた言語の文字になる）
+        static void 辞典の説明文(GameObject skill)
+        {
+            Text 効果 = skill.transform.Find("フレーム/テキスト（スキル効果）").GetComponent<Text>();
+            var ローカライザー = 効果.gameObject.AddComponent<GameObjectLocalizer>();
+            ローカライザー.enabled = false; // 書くときは文字の大きさを直させない
+            var 処理 = skill.AddComponent<スキルの処理>();
+            Wiring.Set(処理, "_スキル効果テキスト", 効果);
+            Locale 選択 = LocalizationSettings.SelectedLocale;
+            foreach (string 言語 in new[] { "ja", "en" })
+            {
+                LocalizationSettings.SelectedLocale = Locale.CreateLocale(言語);
+                処理._テキストアップデート();
+                ローカライザー.TrackedText[言語] = 効果.text;
+            }
+            LocalizationSettings.SelectedLocale = 選択;
+            ローカライザー.enabled = true;
+            Object.DestroyImmediate(処理);
         }
 
         // 閉じるボタン（解放パネルの処理）を子に持つお知らせパネル

@@ -1,4 +1,6 @@
 // Replacement for Unity's Localization package: the selected locale and its identifier; the game's texts are written in code per locale.
+using System.Collections.Generic;
+
 namespace UnityEngine.Localization
 {
     // ロケールの識別子。"ja" などのコードで比べる
@@ -36,8 +38,15 @@ namespace UnityEngine.Localization.Settings
 
 namespace UnityEngine.Localization.PropertyVariants
 {
-    // テキストの上書きをするコンポーネント。ここでは有効・無効を持つだけ
-    public class GameObjectLocalizer : Behaviour
+    // テキストの上書きをするコンポーネント。ロケールごとの Text の文字（シーンに記録されたもの）を持ち、有効になると
+    // 選ばれたロケールの文字を当てる。記録のないもの（ゲームのコードが書くテキスト）は有効・無効を持つだけ
+    public class GameObjectLocalizer : MonoBehaviour
     {
+        public Dictionary<string, string> TrackedText { get; } = new Dictionary<string, string>();
+
+        void OnEnable()
+        {
+            if (TrackedText.TryGetValue(Settings.LocalizationSettings.SelectedLocale.Identifier.Code, out string text)) GetComponent<UI.Text>().text = text;
+        }
     }
 }

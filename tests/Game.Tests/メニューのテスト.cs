@@ -151,9 +151,7 @@ public class メニューのテスト
     public void オプションの言語ドロップダウンで英語にすると保存され表示が英語になる()
     {
         メニュー画面へ();
-        Run("call メニューマネジャー _オプションを表示");
-        Find<Dropdown>("オプション画面/言語設定ドロップダウン").value = 1;
-        Run("call オプション _言語切り替え", "call メニューマネジャー _メニュー画面を表示");
+        Run("call メニューマネジャー _オプションを表示", "pick オプション画面/言語設定ドロップダウン 1", "call オプション _言語切り替え", "call メニューマネジャー _メニュー画面を表示");
         Assert.Equal("en", ES3.Load<string>("現在の言語"));
         Assert.Equal("You've already cleared this mode 0 times.", Find<Text>("メニュー画面/今までクリアした回数テキスト").text);
         Assert.Empty(Engine.Errors);
@@ -239,6 +237,8 @@ public class メニューのテスト
         Assert.Null(GameObject.Find("スキル辞典/アリゲイツ"));
         Assert.Null(GameObject.Find("スキル辞典/ウォルターのスキル一覧"));
         Assert.Contains("\"ボルト\"", Run("show スキル辞典/ジャスティンのスキル一覧"));
+        // 説明文はゲームのコード（スキルの処理._テキストアップデート）が書いたもの
+        Assert.Equal("場の味方全てに1パワーを与える", Find<Text>("スキル辞典/ジャスティンのスキル一覧/Aコモン-鷹の息吹/フレーム/テキスト（スキル効果）").text);
         Assert.Empty(Engine.Errors);
     }
 

@@ -378,8 +378,9 @@ public class 特殊イベントのテスト
         序盤();
         プレイ(カード, 3, 1);
         Assert.True(ゲームマネジャー._効果によるイベント呼び出し);
-        string[] 候補 = Enumerable.Range(1, 4).SelectMany(i => 子の名前($"ゲーム画面/{パネル}/選択肢{i}")).ToArray();
-        Assert.Equal(枚数, 候補.Length);
+        // 補充1 の選択肢は2つ、補充2 は4つで、どれにもカードが1枚
+        Assert.Equal(枚数, GameObject.Find("ゲーム画面/" + パネル).transform.Cast<Transform>().Count(t => t.name.StartsWith("選択肢")));
+        string[] 候補 = Enumerable.Range(1, 枚数).Select(i => 子の名前($"ゲーム画面/{パネル}/選択肢{i}").Single()).ToArray();
         Assert.Empty(子の名前("ゲーム画面/控え/控え場所3"));
         Run($"call 補充 _{枚数}つ目選択", "wait 1.5");
         Transform 入った = GameObject.Find("ゲーム画面/控え/控え場所3").transform.GetChild(0);
