@@ -270,7 +270,7 @@ public partial class スキルの処理 : MonoBehaviour
     }
 
     /// <summary>
-    /// _獲得金額 is accepted but never read in the shown body. Only the damage is applied.
+    /// Damage is applied to each enemy, then _獲得金額 is added to the coins.
     /// </summary>
     public void _各列敵にダメージ延獲得(int _ダメージ,int _獲得金額) => StartCoroutine(_各列敵にダメージ延獲得_I(_ダメージ, _獲得金額));
     IEnumerator _各列敵にダメージ延獲得_I(int _ダメージ, int _獲得金額)
@@ -305,6 +305,7 @@ public partial class スキルの処理 : MonoBehaviour
             _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(32);
             _エフェクトの処理._5列目敵エフェクト("ボルト-黄");
         }
+        ゲームマネジャー._所持コイン += _獲得金額;
         yield return null;
     }
     public void _インテリが多い分獲得(int _インテリの数) => StartCoroutine(_インテリが多い分獲得_I(_インテリの数));
@@ -553,10 +554,10 @@ public partial class スキルの処理 : MonoBehaviour
         if (gameObject.tag == "プレイアブル")
         {
 
-            // Subtracting 1 before Next excludes the last card from the random pick, because
-            // Next(n) returns a value from 0 to n-1. With a single card, Next(0) returns 0. With
-            // an empty deck, Next(-1) throws an exception.
-            int _数 = _敵情報.transform.Find("デッキ").transform.childCount - 1;
+            // Next(n) returns a value from 0 to n-1, so every card in the deck can be picked. An
+            // empty deck leaves the method without adding a card.
+            int _数 = _敵情報.transform.Find("デッキ").transform.childCount;
+            if (_数 == 0) yield break;
             _選択したカードの名前 = ("デッキ数", _敵情報.transform.Find("デッキ").GetChild(ゲームマネジャー._乱数.Next(_数)).tag);
             GameObject _補充カード = Instantiate(ゲームマネジャー._プレファブ_名前からカード作る, _自分のデッキ.transform, false);
             _補充カード.GetComponent<図鑑>()._カード名 = _選択したカードの名前;
@@ -575,7 +576,8 @@ public partial class スキルの処理 : MonoBehaviour
         }
         else
         {
-            int _数 = _プレイアブル情報.transform.Find("デッキ").transform.childCount - 1;
+            int _数 = _プレイアブル情報.transform.Find("デッキ").transform.childCount;
+            if (_数 == 0) yield break;
             _選択したカードの名前 = ("デッキ数", _プレイアブル情報.transform.Find("デッキ").GetChild(ゲームマネジャー._乱数.Next(_数)).tag);
             // A copy added to the enemy deck calls _良好 and never enables a カードコントローラー, unlike the
             // copy added to the player's own deck.
@@ -618,15 +620,11 @@ public partial class スキルの処理 : MonoBehaviour
                 GameObject _アイテム消去 = Instantiate(_特殊イベント一覧.Find("アイテム消去").gameObject, _ゲーム画面, false);
                 _アイテム消去.transform.localPosition = Vector3.zero;
                 _アイテム消去.GetComponent<アイテム消去>()._アイテム消去(_ランダムなアイテム.gameObject.name);
-                Destroy(_ランダムなアイテム.gameObject);
             })
             .AppendInterval(2.25f)
             .Append(DOTweenModuleUI.DOFade(_ランダムなアイテム.GetComponent<CanvasGroup>(), 0f, 0.5f))
             .AppendCallback(() =>
             {
-                GameObject _アイテム消去 = Instantiate(_特殊イベント一覧.Find("アイテム消去").gameObject, _ゲーム画面, false);
-                _アイテム消去.transform.localPosition = Vector3.zero;
-                _アイテム消去.GetComponent<アイテム消去>()._アイテム消去(_ランダムなアイテム.gameObject.name);
                 Destroy(_ランダムなアイテム.gameObject);
             })
             .AppendInterval(0.35f)
