@@ -743,8 +743,8 @@ public partial class ターンごとのアイテムの処理 : MonoBehaviour
                 _アイテム.DOPunchScale(Vector3.one * this._拡大率, this._間隔, 2, 1f);
                 yield return new WaitForSeconds(this._間隔);
                 _アイテム.GetComponent<Canvas>().overrideSorting = false;
-                // A power stays at 0 when its slot is empty, so an empty slot is tested against
-                // the maximum as if its power were 0.
+                // A power stays at 0 when its slot is empty, so only occupied slots are tested
+                // against the maximum.
                 int _パワー0 = 0;
                 int _パワー1 = 0;
                 int _パワー2 = 0;
@@ -783,23 +783,23 @@ public partial class ターンごとのアイテムの処理 : MonoBehaviour
                 List<Transform> _候補一覧 = new List<Transform>();
                 // Ties are allowed, and one of the equally strongest enemies is chosen at random.
                 // Example: powers 5, 9 and 9 put both 9s in the candidate list.
-                if (_最大パワー == _パワー0)
+                if (this._敵配置場所0.childCount > 0 && _最大パワー == _パワー0)
                 {
                     _候補一覧.Add(this._敵配置場所0.GetChild(0));
                 }
-                if (_最大パワー == _パワー1)
+                if (this._敵配置場所1.childCount > 0 && _最大パワー == _パワー1)
                 {
                     _候補一覧.Add(this._敵配置場所1.GetChild(0));
                 }
-                if (_最大パワー == _パワー2)
+                if (this._敵配置場所2.childCount > 0 && _最大パワー == _パワー2)
                 {
                     _候補一覧.Add(this._敵配置場所2.GetChild(0));
                 }
-                if (_最大パワー == _パワー3)
+                if (this._敵配置場所3.childCount > 0 && _最大パワー == _パワー3)
                 {
                     _候補一覧.Add(this._敵配置場所3.GetChild(0));
                 }
-                if (_最大パワー == _パワー4)
+                if (this._敵配置場所4.childCount > 0 && _最大パワー == _パワー4)
                 {
                     _候補一覧.Add(this._敵配置場所4.GetChild(0));
                 }
