@@ -488,7 +488,7 @@ public class 特殊10 : MonoBehaviour
             {
                 _未使用スキル一覧.Find(_1つ目のスキル.name).GetComponent<スキルの処理>()._忘却();
             }
-            else if (_1つ目の親の名前 == "使用済みスキル一覧" && _使用済みスキル一覧.Find(_1つ目のスキル.name).gameObject != null)
+            else if (_1つ目の親の名前 == "使用済みスキル一覧" && _使用済みスキル一覧.Find(_1つ目のスキル.name) != null)
             {
                 _使用済みスキル一覧.Find(_1つ目のスキル.name).GetComponent<スキルの処理>()._忘却();
             }
@@ -513,7 +513,7 @@ public class 特殊10 : MonoBehaviour
             {
                 _未使用スキル一覧.Find(_2つ目のスキル.name).GetComponent<スキルの処理>()._忘却();
             }
-            else if (_2つ目の親の名前 == "使用済みスキル一覧" && _使用済みスキル一覧.Find(_2つ目のスキル.name).gameObject != null)
+            else if (_2つ目の親の名前 == "使用済みスキル一覧" && _使用済みスキル一覧.Find(_2つ目のスキル.name) != null)
             {
                 _使用済みスキル一覧.Find(_2つ目のスキル.name).GetComponent<スキルの処理>()._忘却();
             }
@@ -537,7 +537,7 @@ public class 特殊10 : MonoBehaviour
             {
                 _未使用スキル一覧.Find(_3つ目のスキル.name).GetComponent<スキルの処理>()._忘却();
             }
-            else if (_3つ目の親の名前 == "使用済みスキル一覧" && _使用済みスキル一覧.Find(_3つ目のスキル.name).gameObject != null)
+            else if (_3つ目の親の名前 == "使用済みスキル一覧" && _使用済みスキル一覧.Find(_3つ目のスキル.name) != null)
             {
                 _使用済みスキル一覧.Find(_3つ目のスキル.name).GetComponent<スキルの処理>()._忘却();
             }
@@ -561,7 +561,7 @@ public class 特殊10 : MonoBehaviour
             {
                 _未使用スキル一覧.Find(_4つ目のスキル.name).GetComponent<スキルの処理>()._忘却();
             }
-            else if (_4つ目の親の名前 == "使用済みスキル一覧" && _使用済みスキル一覧.Find(_4つ目のスキル.name).gameObject != null)
+            else if (_4つ目の親の名前 == "使用済みスキル一覧" && _使用済みスキル一覧.Find(_4つ目のスキル.name) != null)
             {
                 _使用済みスキル一覧.Find(_4つ目のスキル.name).GetComponent<スキルの処理>()._忘却();
             }
