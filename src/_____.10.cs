@@ -675,6 +675,7 @@ public class 敵詳細表示 : MonoBehaviour, IPointerDownHandler, IPointerUpHan
     /// </summary>
     void _効果無効表示()
     {
+        bool _個別判定あり = true;
         //ジェム
         if (name == "いたずらっ子" || name == "ターミネーサン" || name == "チュパチュパカブラ")
         {
@@ -839,14 +840,17 @@ public class 敵詳細表示 : MonoBehaviour, IPointerDownHandler, IPointerUpHan
                 }
             }
         }
+        else
+        {
+            _個別判定あり = false;
+        }
 
         //全ての効果
         if (GetComponent<敵の処理>()._戦闘前効果あり == true)
         {
             // This general check runs after the name-specific ones and writes to the same "効果無効"
-            // image, so for a card with a pre-battle effect its result replaces whatever the
-            // name-specific branch set. With no 封印 gem, the mark is hidden even if an earlier
-            // branch had shown it.
+            // image. With a 封印 gem the mark is shown. With no 封印 gem, the mark is hidden only
+            // when no name-specific branch has already set it.
             var _instance効果無効画像 = _instance化された敵詳細.transform.Find("効果無効");
             Image _image = _instance効果無効画像.GetComponent<Image>();
             if (_image != null)
@@ -855,7 +859,7 @@ public class 敵詳細表示 : MonoBehaviour, IPointerDownHandler, IPointerUpHan
                 {
                     _image.enabled = true;
                 }
-                else
+                else if (_個別判定あり == false)
                 {
                     _image.enabled = false;
                 }
