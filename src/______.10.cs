@@ -467,23 +467,23 @@ public partial class スキルの処理 : MonoBehaviour
 
                 List<Transform> _最低場リスト2 = new List<Transform>();
 
-                if( い == 控え1列目のパワー )
+                if( _控え1列目.childCount > 0 && い == 控え1列目のパワー )
                 {
                     _最低場リスト2.Add( _控え1列目.transform );
                 }
-                if( い == 控え2列目のパワー )
+                if( _控え2列目.childCount > 0 && い == 控え2列目のパワー )
                 {
                     _最低場リスト2.Add( _控え2列目.transform );
                 }
-                if( い == 控え3列目のパワー )
+                if( _控え3列目.childCount > 0 && い == 控え3列目のパワー )
                 {
                     _最低場リスト2.Add( _控え3列目.transform );
                 }
-                if( い == 控え4列目のパワー )
+                if( _控え4列目.childCount > 0 && い == 控え4列目のパワー )
                 {
                     _最低場リスト2.Add( _控え4列目.transform );
                 }
-                if( い == 控え5列目のパワー )
+                if( _控え5列目.childCount > 0 && い == 控え5列目のパワー )
                 {
                     _最低場リスト2.Add( _控え5列目.transform );
                 }
@@ -545,7 +545,7 @@ public partial class スキルの処理 : MonoBehaviour
                 // depends on.
                 あ.gameObject.name = あ.gameObject.name.Replace( "(Clone)", "" );
             }
-            else if( _スキルスロット.GetChild( 1 ) == transform && _スキルスロット.childCount >= 3 )
+            else if( _スキルスロット.childCount >= 3 && _スキルスロット.GetChild( 1 ) == transform )
             {
                 _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(69);
                 _エフェクトの処理._リーダーエフェクト( "チャージ-緑" );
@@ -553,7 +553,7 @@ public partial class スキルの処理 : MonoBehaviour
                 GameObject あ = Instantiate( _スキル一覧.Find( _スキルスロット.GetChild( 2 ).gameObject.name ).gameObject, _未使用スキル一覧, false );
                 あ.gameObject.name = あ.gameObject.name.Replace( "(Clone)", "" );
             }
-            else if( _スキルスロット.GetChild( 2 ) == transform && _スキルスロット.childCount >= 4 )
+            else if( _スキルスロット.childCount >= 4 && _スキルスロット.GetChild( 2 ) == transform )
             {
                 _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(69);
                 _エフェクトの処理._リーダーエフェクト( "チャージ-緑" );
@@ -561,7 +561,7 @@ public partial class スキルの処理 : MonoBehaviour
                 GameObject あ = Instantiate( _スキル一覧.Find( _スキルスロット.GetChild( 3 ).gameObject.name ).gameObject, _未使用スキル一覧, false );
                 あ.gameObject.name = あ.gameObject.name.Replace( "(Clone)", "" );
             }
-            else if( _スキルスロット.GetChild( 3 ) == transform && _スキルスロット.childCount == 5 )
+            else if( _スキルスロット.childCount == 5 && _スキルスロット.GetChild( 3 ) == transform )
             {
                 _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(69);
                 _エフェクトの処理._リーダーエフェクト( "チャージ-緑" );
