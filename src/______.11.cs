@@ -581,6 +581,7 @@ public partial class スキルの処理 : MonoBehaviour
 					_エフェクトの処理._5列目味方エフェクト("魔法-赤黒");
 				}
 			}
+			_スキル効果終了();
 		}
 	}
 }
