@@ -429,23 +429,23 @@ public partial class スキルの処理 : MonoBehaviour
             List<Transform> _候補 = new List<Transform>();
             // Every lane whose power equals the maximum becomes a candidate, so a tie is settled
             // at random below.
-            if (_最大数値 == _パワー1)
+            if (_敵1列目.childCount > 0 && _最大数値 == _パワー1)
             {
                 _候補.Add(_敵1列目.GetChild(0));
             }
-            if (_最大数値 == _パワー2)
+            if (_敵2列目.childCount > 0 && _最大数値 == _パワー2)
             {
                 _候補.Add(_敵2列目.GetChild(0));
             }
-            if (_最大数値 == _パワー3)
+            if (_敵3列目.childCount > 0 && _最大数値 == _パワー3)
             {
                 _候補.Add(_敵3列目.GetChild(0));
             }
-            if (_最大数値 == _パワー4)
+            if (_敵4列目.childCount > 0 && _最大数値 == _パワー4)
             {
                 _候補.Add(_敵4列目.GetChild(0));
             }
-            if (_最大数値 == _パワー5)
+            if (_敵5列目.childCount > 0 && _最大数値 == _パワー5)
             {
                 _候補.Add(_敵5列目.GetChild(0));
             }
@@ -555,23 +555,23 @@ public partial class スキルの処理 : MonoBehaviour
             List<Transform> _候補 = new List<Transform>();
             // Enemies tied for the lowest power are all candidates, and one of them is chosen at
             // random.
-            if (_最大数値 == _パワー1)
+            if (_敵1列目.childCount > 0 && _最大数値 == _パワー1)
             {
                 _候補.Add(_敵1列目.GetChild(0));
             }
-            if (_最大数値 == _パワー2)
+            if (_敵2列目.childCount > 0 && _最大数値 == _パワー2)
             {
                 _候補.Add(_敵2列目.GetChild(0));
             }
-            if (_最大数値 == _パワー3)
+            if (_敵3列目.childCount > 0 && _最大数値 == _パワー3)
             {
                 _候補.Add(_敵3列目.GetChild(0));
             }
-            if (_最大数値 == _パワー4)
+            if (_敵4列目.childCount > 0 && _最大数値 == _パワー4)
             {
                 _候補.Add(_敵4列目.GetChild(0));
             }
-            if (_最大数値 == _パワー5)
+            if (_敵5列目.childCount > 0 && _最大数値 == _パワー5)
             {
                 _候補.Add(_敵5列目.GetChild(0));
             }
