@@ -38,7 +38,7 @@ public partial class スキルの処理 : MonoBehaviour {
                 _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(79);
             }
         }
-        else if(transform == _スキルスロット.GetChild(1) && _スキルスロット.childCount >= 3) {
+        else if(_スキルスロット.childCount >= 3 && transform == _スキルスロット.GetChild(1)) {
             Transform _子カード2 = _スキルスロット.GetChild(2);
             if(_子カード2.GetComponent<スキルの処理>()._チャージポイントテキスト.enabled == true && _子カード2.GetComponent<スキルの処理>()._チャージポイント > 0) {
                 _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(78);
@@ -58,7 +58,7 @@ public partial class スキルの処理 : MonoBehaviour {
                 _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(79);
             }
         }
-        else if(transform == _スキルスロット.GetChild(2) && _スキルスロット.childCount >= 4) {
+        else if(_スキルスロット.childCount >= 4 && transform == _スキルスロット.GetChild(2)) {
             Transform _子カード3 = _スキルスロット.GetChild(3);
             if(_子カード3.GetComponent<スキルの処理>()._チャージポイントテキスト.enabled == true && _子カード3.GetComponent<スキルの処理>()._チャージポイント > 0) {
                 _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(78);
@@ -78,7 +78,7 @@ public partial class スキルの処理 : MonoBehaviour {
                 _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(79);
             }
         }
-        else if(transform == _スキルスロット.GetChild(3) && _スキルスロット.childCount == 5) {
+        else if(_スキルスロット.childCount == 5 && transform == _スキルスロット.GetChild(3)) {
             Transform _子カード4 = _スキルスロット.GetChild(4);
             if(_子カード4.GetComponent<スキルの処理>()._チャージポイントテキスト.enabled == true && _子カード4.GetComponent<スキルの処理>()._チャージポイント > 0) {
                 _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(78);
