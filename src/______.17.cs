@@ -14,9 +14,8 @@ public partial class スキルの処理 : MonoBehaviour
         //スキルの威力
         int bbb = 36 + (ゲームマネジャー._追加スキルダメージ + (int)_このスキルの追加ダメージ);
 
-        // Each row's value stays 0 when that row has no enemy, so an empty row also matches the
-        // minimum whenever the lowest live power is 0; that row's GetChild(0) then throws because
-        // it has no child.
+        // Each row's value stays 0 when that row has no enemy, so the matching below also checks
+        // that the row still has a child before reading GetChild(0).
         int _このスキルの移動先1 = 0;
         int _このスキルの移動先2 = 0;
         int _このスキルの移動先3 = 0;
@@ -60,15 +59,15 @@ public partial class スキルの処理 : MonoBehaviour
 
         // Every row that ties at the minimum is collected, so that one of them can be picked at
         // random.
-        if (min == _このスキルの移動先1)
+        if (this._敵1列目.childCount > 0 && min == _このスキルの移動先1)
         { _最も近い敵の置き場一覧.Add(this._敵1列目.GetChild(0)); }
-        if (min == _このスキルの移動先2)
+        if (this._敵2列目.childCount > 0 && min == _このスキルの移動先2)
         { _最も近い敵の置き場一覧.Add(this._敵2列目.GetChild(0)); }
-        if (min == _このスキルの移動先3)
+        if (this._敵3列目.childCount > 0 && min == _このスキルの移動先3)
         { _最も近い敵の置き場一覧.Add(this._敵3列目.GetChild(0)); }
-        if (min == _このスキルの移動先4)
+        if (this._敵4列目.childCount > 0 && min == _このスキルの移動先4)
         { _最も近い敵の置き場一覧.Add(this._敵4列目.GetChild(0)); }
-        if (min == _このスキルの移動先5)
+        if (this._敵5列目.childCount > 0 && min == _このスキルの移動先5)
         { _最も近い敵の置き場一覧.Add(this._敵5列目.GetChild(0)); }
 
         Transform _移動先Transform = null;
