@@ -177,7 +177,7 @@ public partial class スキルの処理 : MonoBehaviour
 
         // The coin is counted only after the ripple, sound and particle effect have started, so
         // the effects and the counter change together.
-        _ゲームマネジャー.GetComponent<ゲームマネジャー>()._所持コイン++;
+        ゲームマネジャー._所持コイン++;
 
         yield return new WaitForSeconds(0.01f); // サウンドが再生されるのを待つ
 
