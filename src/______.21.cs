@@ -267,6 +267,7 @@ public partial class スキルの処理 : MonoBehaviour
                     
                 });
 
+                _スキル効果終了();
                 return;
             }
             else
@@ -288,6 +289,8 @@ public partial class スキルの処理 : MonoBehaviour
                     
                 });
             }
+
+            _スキル効果終了();
         }
         else if ( _番号 == 1 ) // 味方全体パワーアップ
         {

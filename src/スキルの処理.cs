@@ -463,8 +463,8 @@ public partial class スキルの処理 : MonoBehaviour
         }
         else if (name == "Cレア-取引")
         {
-            // 控えをお邪魔ロボに入れ替え（_テストの0番、終了は呼ばない）、入れ替えの演出の後に場の味方を強化する
-            _シーケンス.AppendCallback(() => _テスト(0, null));
+            // 控えをお邪魔ロボに入れ替え（_テストの0番。終了は最後に1回だけ呼ぶ）、入れ替えの演出の後に場の味方を強化する
+            _シーケンス.AppendCallback(() => _テスト(0, () => { }));
             _シーケンス.AppendInterval(_効果の間隔);
             _シーケンス.AppendCallback(k._取引のパワー);
             _シーケンス.AppendInterval(_効果の間隔);
