@@ -205,7 +205,8 @@ public partial class スキルの処理 : MonoBehaviour
     /// <summary>
     /// Refreshes the reserve slots that hold a card, drawing each new card by the current rarity
     /// odds. Empty slots are left empty. Unlike the legendary skill, the finish callback is not
-    /// called at the end of the method body. It is called from inside slot 5's fade-out callback.
+    /// called at the end of the method body. It is called from inside slot 5's fade-out callback,
+    /// or after a matching 0.5 s delay when slot 5 is empty.
     /// </summary>
     public void _リセットスキル(System.Action _スキル効果終了)
     {
@@ -350,8 +351,8 @@ public partial class スキルの処理 : MonoBehaviour
             });
 
         }
-        // Slot 5's fade-out completion is the only place the finish callback is reached in this
-        // method.
+        // The finish callback is reached from slot 5's fade-out completion, or after a matching
+        // delay when slot 5 is empty.
         if (_控え5列目.childCount > 0)
         {
             _控え5列目.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, 0.5f).OnComplete(() =>
@@ -387,6 +388,10 @@ public partial class スキルの処理 : MonoBehaviour
                 // enabling may still be running.
                 _スキル効果終了();
             });
+        }
+        else
+        {
+            DOVirtual.DelayedCall(0.5f, () => _スキル効果終了());
         }
     }
 }
