@@ -230,24 +230,24 @@ public partial class スキルの処理 : MonoBehaviour
             _エフェクトの処理._3列目敵エフェクト("ガンマ-青");
             _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(57);
 
-            if (_敵1列目.GetChild(0).childCount > 0)
+            if (_敵1列目.childCount > 0)
             {
                 // Power is set to 999 outright rather than adjusted.
                 _敵1列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー = 999;
             }
-            if (_敵2列目.GetChild(0).childCount > 0)
+            if (_敵2列目.childCount > 0)
             {
                 _敵2列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー = 999;
             }
-            if (_敵3列目.GetChild(0).childCount > 0)
+            if (_敵3列目.childCount > 0)
             {
                 _敵3列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー = 999;
             }
-            if (_敵4列目.GetChild(0).childCount > 0)
+            if (_敵4列目.childCount > 0)
             {
                 _敵4列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー = 999;
             }
-            if (_敵5列目.GetChild(0).childCount > 0)
+            if (_敵5列目.childCount > 0)
             {
                 _敵5列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー = 999;
             }
@@ -395,7 +395,7 @@ public partial class スキルの処理 : MonoBehaviour
     //死
     public void _ねこの死プレイ(System.Action _スキル効果終了)
     {
-        // Empty columns keep 0 here. They are left out of the list but still compared against the
+        // Empty columns keep 0 here. They are left out of the list and skipped when matching the
         // minimum below.
         int _1列目敵の値 = 0;
         int _2列目敵の値 = 0;
@@ -440,23 +440,23 @@ public partial class スキルの処理 : MonoBehaviour
         List<Transform> _リストの最小値のオブジェクト = new List<Transform>();
         // Every column whose value equals the minimum is collected, so two enemies tied at 3 each
         // have an even chance.
-        if (_最小値 == _1列目敵の値)
+        if (_敵1列目.childCount > 0 && _最小値 == _1列目敵の値)
         {
             _リストの最小値のオブジェクト.Add(_敵1列目.GetChild(0));
         }
-        if(_最小値 == _2列目敵の値)
+        if(_敵2列目.childCount > 0 && _最小値 == _2列目敵の値)
         {
             _リストの最小値のオブジェクト.Add(_敵2列目.GetChild(0));
         }
-        if(_最小値 == _3列目敵の値)
+        if(_敵3列目.childCount > 0 && _最小値 == _3列目敵の値)
         {
             _リストの最小値のオブジェクト.Add(_敵3列目.GetChild(0));
         }
-        if(_最小値 == _4列目敵の値)
+        if(_敵4列目.childCount > 0 && _最小値 == _4列目敵の値)
         {
             _リストの最小値のオブジェクト.Add(_敵4列目.GetChild(0));
         }
-        if(_最小値 == _5列目敵の値)
+        if(_敵5列目.childCount > 0 && _最小値 == _5列目敵の値)
         {
             _リストの最小値のオブジェクト.Add(_敵5列目.GetChild(0));
         }
