@@ -158,43 +158,43 @@ public partial class スキルの処理 : MonoBehaviour
                 // strongest card. Ties are collected below and one of them is picked at random.
                 int パワーの最大値 = パワーリスト.Max();
                 List<Transform> 攻撃対象 = new List<Transform>();
-                if(パワーの最大値 == _敵1列目パワー)
+                if(パワーの最大値 == _敵1列目パワー && _敵1列目.childCount > 0)
                 {
                     攻撃対象.Add(_敵1列目.GetChild(0));
                 }
-                if (パワーの最大値 == _敵2列目パワー)
+                if (パワーの最大値 == _敵2列目パワー && _敵2列目.childCount > 0)
                 {
                     攻撃対象.Add(_敵2列目.GetChild(0));
                 }
-                if (パワーの最大値 == _敵3列目パワー)
+                if (パワーの最大値 == _敵3列目パワー && _敵3列目.childCount > 0)
                 {
                     攻撃対象.Add(_敵3列目.GetChild(0));
                 }
-                if (パワーの最大値 == _敵4列目パワー)
+                if (パワーの最大値 == _敵4列目パワー && _敵4列目.childCount > 0)
                 {
                     攻撃対象.Add(_敵4列目.GetChild(0));
                 }
-                if (パワーの最大値 == _敵5列目パワー)
+                if (パワーの最大値 == _敵5列目パワー && _敵5列目.childCount > 0)
                 {
                     攻撃対象.Add(_敵5列目.GetChild(0));
                 }
-                if (パワーの最大値 == _味方1列目パワー)
+                if (パワーの最大値 == _味方1列目パワー && _味方1列目.transform.GetChild(0).childCount > 0)
                 {
                     攻撃対象.Add(_味方1列目.transform);
                 }
-                if (パワーの最大値 == _味方2列目パワー)
+                if (パワーの最大値 == _味方2列目パワー && _味方2列目.transform.GetChild(0).childCount > 0)
                 {
                     攻撃対象.Add(_味方2列目.transform);
                 }
-                if (パワーの最大値 == _味方3列目パワー)
+                if (パワーの最大値 == _味方3列目パワー && _味方3列目.transform.GetChild(0).childCount > 0)
                 {
                     攻撃対象.Add(_味方3列目.transform);
                 }
-                if (パワーの最大値 == _味方4列目パワー)
+                if (パワーの最大値 == _味方4列目パワー && _味方4列目.transform.GetChild(0).childCount > 0)
                 {
                     攻撃対象.Add(_味方4列目.transform);
                 }
-                if (パワーの最大値 == _味方5列目パワー)
+                if (パワーの最大値 == _味方5列目パワー && _味方5列目.transform.GetChild(0).childCount > 0)
                 {
                     攻撃対象.Add(_味方5列目.transform);
                 }
