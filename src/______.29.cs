@@ -266,9 +266,9 @@ public partial class スキルの処理 : MonoBehaviour
          })
          .AppendCallback(() =>
          {
-             // Runs as the last step of the sequence and passes the sum as it stands at that
-             // moment.
-             _相手の強カードに残りのパワーをぶつける(_控えのカードのパワー合計値);
+             // Runs as the last step of the sequence and waits for the 0.5 s fade-outs to finish,
+             // so the sum includes every sacrificed card.
+             DOVirtual.DelayedCall(0.5f, () => _相手の強カードに残りのパワーをぶつける(_控えのカードのパワー合計値));
          });
     }
     /// <summary>
