@@ -14,34 +14,42 @@ public partial class スキルの処理 : MonoBehaviour
             ___ドラッグ中ではない_オブジェクト削除(_味方1列目.transform.GetChild(0).gameObject);
             // 未出現カードを削除する前に、そのジェネレーターの結果を生成に使う。順序を逆にすると元の参照を失う。生成位置は列から270下。
             _補充カード = Instantiate(_味方1列目.GetComponent<カードプレイ時の処理>()._未出現カード.ジェネレーター.結果, _味方1列目.GetComponent<RectTransform>().anchoredPosition + new Vector2(0f, -270f), Quaternion.identity, _味方1列目.transform);
+            _補充カードを有効化(_補充カード);
             _味方1列目.GetComponent<カードプレイ時の処理>()._未出現カード._未出現カードを削除();
         }
         if (_味方2列目.transform.GetChild(0).gameObject.layer == 11)
         {
             ___ドラッグ中ではない_オブジェクト削除(_味方2列目.transform.GetChild(0).gameObject);
             _補充カード = Instantiate(_味方2列目.GetComponent<カードプレイ時の処理>()._未出現カード.ジェネレーター.結果, _味方2列目.GetComponent<RectTransform>().anchoredPosition + new Vector2(0f, -270f), Quaternion.identity, _味方2列目.transform);
+            _補充カードを有効化(_補充カード);
             _味方2列目.GetComponent<カードプレイ時の処理>()._未出現カード._未出現カードを削除();
         }
         if (_味方3列目.transform.GetChild(0).gameObject.layer == 11)
         {
             ___ドラッグ中ではない_オブジェクト削除(_味方3列目.transform.GetChild(0).gameObject);
             _補充カード = Instantiate(_味方3列目.GetComponent<カードプレイ時の処理>()._未出現カード.ジェネレーター.結果, _味方3列目.GetComponent<RectTransform>().anchoredPosition + new Vector2(0f, -270f), Quaternion.identity, _味方3列目.transform);
+            _補充カードを有効化(_補充カード);
             _味方3列目.GetComponent<カードプレイ時の処理>()._未出現カード._未出現カードを削除();
         }
         if (_味方4列目.transform.GetChild(0).gameObject.layer == 11)
         {
             ___ドラッグ中ではない_オブジェクト削除(_味方4列目.transform.GetChild(0).gameObject);
             _補充カード = Instantiate(_味方4列目.GetComponent<カードプレイ時の処理>()._未出現カード.ジェネレーター.結果, _味方4列目.GetComponent<RectTransform>().anchoredPosition + new Vector2(0f, -270f), Quaternion.identity, _味方4列目.transform);
+            _補充カードを有効化(_補充カード);
             _味方4列目.GetComponent<カードプレイ時の処理>()._未出現カード._未出現カードを削除();
         }
         if (_味方5列目.transform.GetChild(0).gameObject.layer == 11)
         {
             ___ドラッグ中ではない_オブジェクト削除(_味方5列目.transform.GetChild(0).gameObject);
             _補充カード = Instantiate(_味方5列目.GetComponent<カードプレイ時の処理>()._未出現カード.ジェネレーター.結果, _味方5列目.GetComponent<RectTransform>().anchoredPosition + new Vector2(0f, -270f), Quaternion.identity, _味方5列目.transform);
+            _補充カードを有効化(_補充カード);
             _味方5列目.GetComponent<カードプレイ時の処理>()._未出現カード._未出現カードを削除();
         }
-        // _補充カードには最後に補充した列のカードが残る。0.1秒後にそのカードのコントローラーを有効にする。
-        DOVirtual.DelayedCall(0.1f, () => _補充カード.transform.GetComponent<カードコントローラー>().enabled = true);
+        // 補充した各列のカードは、0.1秒後にそれぞれのコントローラーを有効にする。
+    }
+    private void _補充カードを有効化(GameObject _カード)
+    {
+        DOVirtual.DelayedCall(0.1f, () => _カード.transform.GetComponent<カードコントローラー>().enabled = true);
     }
     public void _コモンスキル_F発動()
     {
