@@ -1931,7 +1931,7 @@ public class アイテムの処理 : MonoBehaviour
                         Text _テキスト = _カード一覧.GetChild(i).Find("テキスト（パワー）").GetComponent<Text>();
                         int _今のパワー;
                         int.TryParse(_テキスト.text, out _今のパワー);
-                        _今のパワー -= 2;
+                        _今のパワー -= 4;
                         if (_今のパワー <= 1)
                         {
                             _今のパワー = 1;
@@ -1947,7 +1947,7 @@ public class アイテムの処理 : MonoBehaviour
                         Text _テキスト = _特殊カード一覧.GetChild(i).Find("テキスト（パワー）").GetComponent<Text>();
                         int _今のパワー;
                         int.TryParse(_テキスト.text, out _今のパワー);
-                        _今のパワー -= 2;
+                        _今のパワー -= 4;
                         if (_今のパワー <= 1)
                         {
                             _今のパワー = 1;
@@ -1961,7 +1961,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -1974,7 +1974,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -1987,7 +1987,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2000,7 +2000,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2013,7 +2013,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2031,7 +2031,7 @@ public class アイテムの処理 : MonoBehaviour
                         Text _テキスト = _カード一覧.GetChild(i).Find("テキスト（パワー）").GetComponent<Text>();
                         int _今のパワー;
                         int.TryParse(_テキスト.text, out _今のパワー);
-                        _今のパワー -= 2;
+                        _今のパワー -= 4;
                         if (_今のパワー <= 1)
                         {
                             _今のパワー = 1;
@@ -2047,7 +2047,7 @@ public class アイテムの処理 : MonoBehaviour
                         Text _テキスト = _特殊カード一覧.GetChild(i).Find("テキスト（パワー）").GetComponent<Text>();
                         int _今のパワー;
                         int.TryParse(_テキスト.text, out _今のパワー);
-                        _今のパワー -= 2;
+                        _今のパワー -= 4;
                         if (_今のパワー <= 1)
                         {
                             _今のパワー = 1;
@@ -2061,7 +2061,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2074,7 +2074,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2087,7 +2087,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2100,7 +2100,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2113,7 +2113,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2132,7 +2132,7 @@ public class アイテムの処理 : MonoBehaviour
                         Text _テキスト = _カード一覧.GetChild(i).Find("テキスト（パワー）").GetComponent<Text>();
                         int _今のパワー;
                         int.TryParse(_テキスト.text, out _今のパワー);
-                        _今のパワー -= 2;
+                        _今のパワー -= 4;
                         if (_今のパワー <= 1)
                         {
                             _今のパワー = 1;
@@ -2149,7 +2149,7 @@ public class アイテムの処理 : MonoBehaviour
                         Text _テキスト = _特殊カード一覧.GetChild(i).Find("テキスト（パワー）").GetComponent<Text>();
                         int _今のパワー;
                         int.TryParse(_テキスト.text, out _今のパワー);
-                        _今のパワー -= 2;
+                        _今のパワー -= 4;
                         if (_今のパワー <= 1)
                         {
                             _今のパワー = 1;
@@ -2163,7 +2163,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2176,7 +2176,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2189,7 +2189,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2202,7 +2202,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2215,7 +2215,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2233,7 +2233,7 @@ public class アイテムの処理 : MonoBehaviour
                         Text _テキスト = _カード一覧.GetChild(i).Find("テキスト（パワー）").GetComponent<Text>();
                         int _今のパワー;
                         int.TryParse(_テキスト.text, out _今のパワー);
-                        _今のパワー -= 2;
+                        _今のパワー -= 4;
                         if (_今のパワー <= 1)
                         {
                             _今のパワー = 1;
@@ -2249,7 +2249,7 @@ public class アイテムの処理 : MonoBehaviour
                         Text _テキスト = _特殊カード一覧.GetChild(i).Find("テキスト（パワー）").GetComponent<Text>();
                         int _今のパワー;
                         int.TryParse(_テキスト.text, out _今のパワー);
-                        _今のパワー -= 2;
+                        _今のパワー -= 4;
                         if (_今のパワー <= 1)
                         {
                             _今のパワー = 1;
@@ -2263,7 +2263,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2276,7 +2276,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2289,7 +2289,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2302,7 +2302,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
@@ -2315,7 +2315,7 @@ public class アイテムの処理 : MonoBehaviour
                     Text _テキスト = _控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>();
                     int _今のパワー;
                     int.TryParse(_テキスト.text, out _今のパワー);
-                    _今のパワー -= 2;
+                    _今のパワー -= 4;
                     if (_今のパワー <= 1)
                     {
                         _今のパワー = 1;
