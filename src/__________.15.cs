@@ -410,7 +410,8 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                         .Join(_対面の敵.
                         Find("シャドウ").
                         GetComponent<CanvasGroup>().
-                        DOFade(1, 0.35f));
+                        DOFade(1, 0.35f))
+                        .AppendCallback(_カード効果終了);
 
 
                 }
