@@ -326,8 +326,8 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                                         if (_味方のパワー != 0)
                                         {
                                             // Any of the three double flags triggers one extra
-                                            // run. The one-shot flags are cleared only in the
-                                            // second run's callback.
+                                            // run. The next-card flag is cleared only in the
+                                            // second run's callback, the roll's flag on every path.
                                             if (ゲームマネジャー._次のカード効果2回発動 == true || ゲームマネジャー._カード効果2回発動成功 == true || ゲームマネジャー._カード効果2回発動 == true)
                                             {
                                                 _カード効果(() =>
@@ -516,6 +516,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                                                 _果物4.gameObject.SetActive(true);
                                             }
                                             _発動条件達成 = false;
+                                            ゲームマネジャー._カード効果2回発動成功 = false;
                                             if (ゲームマネジャー._シンリュウ選択肢1 == true)
                                             {
                                                 ゲームマネジャー._カード効果2回発動 = true;
@@ -582,6 +583,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                                             _果物4.gameObject.SetActive(true);
                                         }
                                         _発動条件達成 = false;
+                                        ゲームマネジャー._カード効果2回発動成功 = false;
                                         if (ゲームマネジャー._シンリュウ選択肢1 == true)
                                         {
                                             ゲームマネジャー._カード効果2回発動 = true;
