@@ -811,23 +811,23 @@ public partial class ターンごとのアイテムの処理 : MonoBehaviour
                     // All enemies that share the highest power are collected, and one of them is
                     // chosen at random. For example, with powers 8, 12 and 12, one of the two 12s
                     // is picked.
-                    if (_高いほうのパワー == _敵1のパワー)
+                    if (_敵配置場所0.childCount > 0 && _高いほうのパワー == _敵1のパワー)
                     {
                         _エフェクトリスト.Add(_敵配置場所0.GetChild(0));
                     }
-                    if (_高いほうのパワー == _敵2のパワー)
+                    if (_敵配置場所1.childCount > 0 && _高いほうのパワー == _敵2のパワー)
                     {
                         _エフェクトリスト.Add(_敵配置場所1.GetChild(0));
                     }
-                    if (_高いほうのパワー == _敵3のパワー)
+                    if (_敵配置場所2.childCount > 0 && _高いほうのパワー == _敵3のパワー)
                     {
                         _エフェクトリスト.Add(_敵配置場所2.GetChild(0));
                     }
-                    if (_高いほうのパワー == _敵4のパワー)
+                    if (_敵配置場所3.childCount > 0 && _高いほうのパワー == _敵4のパワー)
                     {
                         _エフェクトリスト.Add(_敵配置場所3.GetChild(0));
                     }
-                    if (_高いほうのパワー == _敵5のパワー)
+                    if (_敵配置場所4.childCount > 0 && _高いほうのパワー == _敵5のパワー)
                     {
                         _エフェクトリスト.Add(_敵配置場所4.GetChild(0));
                     }
