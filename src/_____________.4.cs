@@ -333,23 +333,23 @@ public partial class ターンごとのアイテムの処理 : MonoBehaviour
                     int maxValue = _敵のパワーリスト.Max();
                     List<Transform> _最もパワーの高い敵リスト = new List<Transform>();
 
-                    if (maxValue == _敵配置場所0敵のパワー)
+                    if (_敵配置場所0.childCount > 0 && maxValue == _敵配置場所0敵のパワー)
                     {
                         _最もパワーの高い敵リスト.Add(_敵配置場所0.GetChild(0));
                     }
-                    if (maxValue == _敵配置場所1敵のパワー)
+                    if (_敵配置場所1.childCount > 0 && maxValue == _敵配置場所1敵のパワー)
                     {
                         _最もパワーの高い敵リスト.Add(_敵配置場所1.GetChild(0));
                     }
-                    if (maxValue == _敵配置場所2敵のパワー)
+                    if (_敵配置場所2.childCount > 0 && maxValue == _敵配置場所2敵のパワー)
                     {
                         _最もパワーの高い敵リスト.Add(_敵配置場所2.GetChild(0));
                     }
-                    if (maxValue == _敵配置場所3敵のパワー)
+                    if (_敵配置場所3.childCount > 0 && maxValue == _敵配置場所3敵のパワー)
                     {
                         _最もパワーの高い敵リスト.Add(_敵配置場所3.GetChild(0));
                     }
-                    if (maxValue == _敵配置場所4敵のパワー)
+                    if (_敵配置場所4.childCount > 0 && maxValue == _敵配置場所4敵のパワー)
                     {
                         _最もパワーの高い敵リスト.Add(_敵配置場所4.GetChild(0));
                     }
@@ -1055,23 +1055,23 @@ public partial class ターンごとのアイテムの処理 : MonoBehaviour
                         int maxValue = _敵のパワーリスト.Max();
                         List<Transform> _最もパワーの高い敵リスト = new List<Transform>();
 
-                        if (maxValue == _敵配置場所0敵のパワー)
+                        if (_敵配置場所0.childCount > 0 && maxValue == _敵配置場所0敵のパワー)
                         {
                             _最もパワーの高い敵リスト.Add(_敵配置場所0.GetChild(0));
                         }
-                        if (maxValue == _敵配置場所1敵のパワー)
+                        if (_敵配置場所1.childCount > 0 && maxValue == _敵配置場所1敵のパワー)
                         {
                             _最もパワーの高い敵リスト.Add(_敵配置場所1.GetChild(0));
                         }
-                        if (maxValue == _敵配置場所2敵のパワー)
+                        if (_敵配置場所2.childCount > 0 && maxValue == _敵配置場所2敵のパワー)
                         {
                             _最もパワーの高い敵リスト.Add(_敵配置場所2.GetChild(0));
                         }
-                        if (maxValue == _敵配置場所3敵のパワー)
+                        if (_敵配置場所3.childCount > 0 && maxValue == _敵配置場所3敵のパワー)
                         {
                             _最もパワーの高い敵リスト.Add(_敵配置場所3.GetChild(0));
                         }
-                        if (maxValue == _敵配置場所4敵のパワー)
+                        if (_敵配置場所4.childCount > 0 && maxValue == _敵配置場所4敵のパワー)
                         {
                             _最もパワーの高い敵リスト.Add(_敵配置場所4.GetChild(0));
                         }
