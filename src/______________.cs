@@ -153,7 +153,7 @@ public class 控えの仲間が友達を連れてきた : MonoBehaviour
             if (this.name == "コモンイベント5")
             {
                 // With an empty pool no replacement is made and the field stays null, which the
-                // swap step later moves and reparents.
+                // swap button then ignores.
                 if (カードリスト._レアカードリスト.Count > 0)
                 {
                     _交換するカード = Instantiate(カードリスト._レアカードリスト[UnityEngine.Random.Range(0, カードリスト._レアカードリスト.Count)], _交換するカード場所, false);
@@ -174,7 +174,7 @@ public class 控えの仲間が友達を連れてきた : MonoBehaviour
     //入れ替えるボタン
     public void _入れ替える()
     {
-        if (!ゲームマネジャー._イベント終了中 && !_選択終了)
+        if (!ゲームマネジャー._イベント終了中 && !_選択終了 && _交換するカード != null)
         {
             _ゲームマネジャー._サウンド呼び出し(6);
             // Set before the animation starts, so a second click, or a hover zoom, during the swap
