@@ -403,27 +403,27 @@ public partial class スキルの処理 : MonoBehaviour
                     // Every row whose front enemy ties for the highest power joins the candidates.
                     // With powers 8, 12, 12 in rows 1 to 3, the target is row 2 or row 3, chosen
                     // at random.
-                    if (num7 == num2)
+                    if (bth.ags._敵1列目.childCount > 0 && num7 == num2)
                     {
                         list2.Add(bth.ags._敵1列目.GetChild(0));
                     }
 
-                    if (num7 == num3)
+                    if (bth.ags._敵2列目.childCount > 0 && num7 == num3)
                     {
                         list2.Add(bth.ags._敵2列目.GetChild(0));
                     }
 
-                    if (num7 == num4)
+                    if (bth.ags._敵3列目.childCount > 0 && num7 == num4)
                     {
                         list2.Add(bth.ags._敵3列目.GetChild(0));
                     }
 
-                    if (num7 == num5)
+                    if (bth.ags._敵4列目.childCount > 0 && num7 == num5)
                     {
                         list2.Add(bth.ags._敵4列目.GetChild(0));
                     }
 
-                    if (num7 == num6)
+                    if (bth.ags._敵5列目.childCount > 0 && num7 == num6)
                     {
                         list2.Add(bth.ags._敵5列目.GetChild(0));
                     }
