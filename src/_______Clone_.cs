@@ -383,7 +383,7 @@ public partial class スキルの処理 : MonoBehaviour
 
                 ags._スキルスロット.GetChild(1).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
             }
-            else if (ags.transform == ags._スキルスロット.GetChild(1) && ags._スキルスロット.childCount >= 3)
+            else if (ags._スキルスロット.childCount >= 3 && ags.transform == ags._スキルスロット.GetChild(1))
             {
                 if (ags._スキルスロット.GetChild(2).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
                 {
@@ -392,7 +392,7 @@ public partial class スキルの処理 : MonoBehaviour
 
                 ags._スキルスロット.GetChild(2).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
             }
-            else if (ags.transform == ags._スキルスロット.GetChild(2) && ags._スキルスロット.childCount >= 4)
+            else if (ags._スキルスロット.childCount >= 4 && ags.transform == ags._スキルスロット.GetChild(2))
             {
                 if (ags._スキルスロット.GetChild(3).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
                 {
@@ -401,7 +401,7 @@ public partial class スキルの処理 : MonoBehaviour
 
                 ags._スキルスロット.GetChild(3).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
             }
-            else if (ags.transform == ags._スキルスロット.GetChild(3) && ags._スキルスロット.childCount == 5)
+            else if (ags._スキルスロット.childCount == 5 && ags.transform == ags._スキルスロット.GetChild(3))
             {
                 if (ags._スキルスロット.GetChild(4).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
                 {
