@@ -493,7 +493,7 @@ public partial class スキルの処理 : MonoBehaviour
             {
                 this._エフェクトの処理._5列目敵エフェクト("ボルト-青");
             }
-            // メガボルトの説明文（Bug.cs）と同じく、3に追加スキルダメージ・追加ボルトダメージ・このスキルの追加ダメージを足す。
+            // メガボルトの説明文（スキルの処理.テキストアップデート.cs）と同じく、3に追加スキルダメージ・追加ボルトダメージ・このスキルの追加ダメージを足す。
             _敵カード配置場所.GetComponent<敵の処理>()._敵のパワー -= 3 + ゲームマネジャー._追加スキルダメージ + ゲームマネジャー._追加ボルトダメージ + _このスキルの追加ダメージ;
         }
         // Static and cumulative, so each use of this skill adds another 2 on top of the earlier
