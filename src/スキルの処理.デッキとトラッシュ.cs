@@ -311,7 +311,7 @@ public partial class スキルの処理 : MonoBehaviour
     public void _インテリが多い分獲得(int _インテリの数) => StartCoroutine(_インテリが多い分獲得_I(_インテリの数));
     IEnumerator _インテリが多い分獲得_I(int _インテリの数)
     {
-        // The sound and effect play only for a positive count, but the add on line 302 always
+        // The sound and effect play only for a positive count, but the add below always
         // runs. A negative count would therefore lower the coins without any feedback.
         if (_インテリの数 > 0)
         {
@@ -480,7 +480,7 @@ public partial class スキルの処理 : MonoBehaviour
                    .Append(_トラッシュ置き場画像[1].transform.DOScale(フィールド上カードの大きさ倍率, 0.2f).SetEase(DG.Tweening.Ease.Linear));
 
                 // The name is taken from the opponent's first discard child before that child is
-                // destroyed on line 460. The order matters because the tag must be read while the
+                // destroyed further down. The order matters because the tag must be read while the
                 // object still exists.
                 _選択したカードの名前 = ("デッキ数", _相手のトラッシュ.transform.GetChild(0).gameObject.tag);
                 GameObject _補充カード = Instantiate(ゲームマネジャー._プレファブ_名前からカード作る, _自分のデッキ.transform, false);
@@ -663,7 +663,7 @@ public partial class スキルの処理 : MonoBehaviour
             {
                 GameObject _アイテム消去 = Instantiate(_特殊イベント一覧.Find("うごめく間隙.個の簒奪").gameObject, _ゲーム画面, false);
                 _アイテム消去.transform.localPosition = Vector3.zero;
-                // This message reads 図鑑._うごめく間隙_レート倍率, but line 612 writes _うごめく間隙_レート倍率. The
+                // This message reads 図鑑._うごめく間隙_レート倍率, but the item branch above writes _うごめく間隙_レート倍率. The
                 // displayed figure comes from whatever the former holds at this moment.
                 _アイテム消去.GetComponent<アイテム消去>()._アイテム消去("コインの雨UP×" + 図鑑._うごめく間隙_レート倍率);
                 バフドレイン._うごめく間隙_コイン倍率図鑑 += ++_うごめく間隙_コイン倍率;

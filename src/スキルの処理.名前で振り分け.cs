@@ -24,8 +24,8 @@ public partial class スキルの処理 : MonoBehaviour
                         foreach (Transform 外部のカード2 in _スペシャルカード一覧指示1)
                         {
                               // The special cards are moved under _カード一覧 so that the name lookup
-                              // for the deck copy can also find a special card. Lines 323-325 move
-                              // them back after the buff.
+                              // for the deck copy can also find a special card. The loop after the
+                              // buff moves them back.
                               外部のカード2.SetParent(_カード一覧);
                         }
 
@@ -93,7 +93,7 @@ public partial class スキルの処理 : MonoBehaviour
                               Transform _自分のカード1 = _カード一覧.Find(_控え1列目.GetChild(0).name);
 
                               // The deck copy is found by GameObject name under _カード一覧, including
-                              // any special cards moved there at line 26. This expects a child
+                              // any special cards moved there above. This expects a child
                               // with that exact name. If none exists, Find returns null and the
                               // next line throws, so the cards are not moved back and the
                               // completion callback is not invoked.
@@ -340,7 +340,7 @@ public partial class スキルの処理 : MonoBehaviour
                               //---------------------------
                         }
 
-                        // This restores every card moved at line 26 to _特殊カード一覧. It runs even when
+                        // This restores every card moved above to _特殊カード一覧. It runs even when
                         // the chosen reserve column was empty and no branch above ran.
                         foreach (Transform 外部のカード2 in _スペシャルカード一覧指示1)
                         {

@@ -58,7 +58,7 @@ public class ラスボス登場 : MonoBehaviour
             _ゲームマネジャー._サウンド呼び出し(5);
 
             // At a count of 7 the next click closes the dialogue, so the list needs at least 8
-            // entries; line 501 reads index count+1.
+            // entries; the else branch below reads index count+1.
             if (_セリフのカウント >= 7 && !_クリック済み)
             {
                 _クリック済み = true;

@@ -1,4 +1,4 @@
-// ランダムイベントの前半（notes/jobs.md §5 の J25〜J28h: 宝箱〜吸血コウモリ）と、その規則のテスト。
+// ランダムイベントの前半（宝箱〜吸血コウモリ）と、その規則のテスト。
 using System;
 using System.IO;
 using System.Linq;
@@ -52,7 +52,7 @@ public class イベントのテスト
     static string[] セーブした子(string キー) =>
         JsonNode.Parse(File.ReadAllText(セーブファイル))[キー]["children"].AsArray().Select(c => (string)c["name"]).ToArray();
 
-    // ---- J25 宝箱を発見した ----
+    // ---- 宝箱を発見した ----
 
     [Fact]
     public void 宝箱のお宝はコインに替わり閉じるとオートセーブされる()
@@ -91,7 +91,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // 閉じるときのスキル準備（J21）: 習得したスキルは未使用スキル一覧からスキルスロットの空きに配られる
+    // 閉じるときのスキル準備: 習得したスキルは未使用スキル一覧からスキルスロットの空きに配られる
     [Fact]
     public void 宝箱のスキルを習得すると閉じるときスキルスロットに配られる()
     {
@@ -194,7 +194,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // ---- J26 秘伝書を発見した ----
+    // ---- 秘伝書を発見した ----
 
     [Fact]
     public void 秘伝書はそのレア度の別々のスキル4つを見せ選んだ1つを閉じるときスキルスロットに配る()
@@ -235,7 +235,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // ---- J27 忘却の書を発見した ----
+    // ---- 忘却の書を発見した ----
 
     [Fact]
     public void 忘却の書で選んだスロットのスキルが消えレア度のコインが入る()
@@ -291,7 +291,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // ---- J28a アイテム商人が現れた ----
+    // ---- アイテム商人が現れた ----
 
     [Fact]
     public void アイテム商人で買うと価格だけコインが減りアイテムがスロットの先頭に入る()
@@ -345,7 +345,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // ---- J28b 闇商人が現れた ----
+    // ---- 闇商人が現れた ----
 
     [Fact]
     public void 闇商人はコインと信用で一つ上のレア度のアイテムを売る()
@@ -393,7 +393,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // ---- J28c ガチャガチャを発見 ----
+    // ---- ガチャガチャを発見 ----
 
     [Fact]
     public void ガチャは価格を払ってアイテムを一つ出し見せてから閉じる()
@@ -412,7 +412,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // ---- J28d スロットマシーンを発見 ----
+    // ---- スロットマシーンを発見 ----
 
     [Fact]
     public void スロットに当たると賭けたコインの2倍が戻る()
@@ -458,7 +458,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // ---- J28e 博打（スキルやカードの効果が特殊イベント一覧の型をそのまま出す。名前に「(Clone)」が残る） ----
+    // ---- 博打（スキルやカードの効果が特殊イベント一覧の型をそのまま出す。名前に「(Clone)」が残る） ----
 
     static void 博打を出す(string 名前, int 種)
     {
@@ -512,7 +512,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // ---- J28f 天使と悪魔が現れた ----
+    // ---- 天使と悪魔が現れた ----
 
     [Fact]
     public void 天使はコイン3枚を悪魔はコイン7枚と引き換えに控えのパワーを1にする()
@@ -593,7 +593,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // ---- J28g 凄腕の医者が現れた ----
+    // ---- 凄腕の医者が現れた ----
 
     [Fact]
     public void 医者は価格と引き換えにライフを1増やす()
@@ -624,7 +624,7 @@ public class イベントのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // ---- J28h 吸血コウモリが現れた ----
+    // ---- 吸血コウモリが現れた ----
 
     [Fact]
     public void 吸血コウモリにライフを吸わせると一つ上のレア度のアイテムをくれる()

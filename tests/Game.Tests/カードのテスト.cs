@@ -1,4 +1,4 @@
-// The cards of the scene メインゲーム (notes/jobs.md J17, J18; issue 7): playing a hand card on a lane, swapping it,
+// The cards of the scene メインゲーム: playing a hand card on a lane, swapping it,
 // and the kinds of ability the card effects rest on.
 using System.Linq;
 using UnityEngine;
@@ -19,7 +19,7 @@ public class カードのテスト
         for (int i = 0; i < 5; i++) 置く(i, "食いしん坊");
     }
 
-    // 手札の列にカード一覧（特殊なら特殊カード一覧）のカードを置く（補充の抽選で引くまでの道は長い。補充は J16 の試験）
+    // 手札の列にカード一覧（特殊なら特殊カード一覧）のカードを置く（補充の抽選で引くまでの道は長い。補充はメインゲームのテストで見る）
     static string 手札に(int 列, string 名前)
     {
         Transform 控え = GameObject.Find("ゲーム画面/控え/控え場所" + 列).transform;
@@ -41,7 +41,6 @@ public class カードのテスト
     static int 味方の数(int 列) => GameObject.Find("ゲーム画面/味方/味方配置場所" + 列 + "/味方ロケーション").transform.childCount;
     static string 手札のパワー(int 列) => GameObject.Find("ゲーム画面/控え/控え場所" + 列).transform.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text;
 
-    // J17
     [Fact]
     public void 手札のカードを列に置くと2コイン払い列を取り効果が出る()
     {
@@ -62,7 +61,7 @@ public class カードのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J17: 置けないときは音だけで、何も払わず、カードは手札に戻る
+    // 置けないときは音だけで、何も払わず、カードは手札に戻る
     [Fact]
     public void コイン不足_キモイラの禁止タイプ_果物の合わない列には置けない()
     {
@@ -98,7 +97,6 @@ public class カードのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J18
     [Fact]
     public void 手札を交代すると1コイン払い信用1を得て補充され_ロビットがいると2コイン()
     {
@@ -118,7 +116,7 @@ public class カードのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J18: コインがないときと失敗作は交代できず、何も払わない
+    // コインがないときと失敗作は交代できず、何も払わない
     [Fact]
     public void コインがないときと失敗作は交代できない()
     {

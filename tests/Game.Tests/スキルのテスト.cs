@@ -1,4 +1,4 @@
-// Skills in the scene メインゲーム (notes/jobs.md J21, issue 6): a slot skill fires by itself when the five lanes' fruits
+// Skills in the scene メインゲーム: a slot skill fires by itself when the five lanes' fruits
 // match its icons; its effect by kind (damage, buff, coins and credit, a gamble panel, charge, no target); the skill list.
 using System.Linq;
 using Host;
@@ -77,7 +77,6 @@ public class スキルのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J21
     [Fact]
     public void 五列の果物がアイコンと揃うとスキルが自分で発動し使用済みへ移る()
     {
@@ -245,7 +244,7 @@ public class スキルのテスト
         終わっている(2);
     }
 
-    // J21 スキル一覧の表示
+    // スキル一覧の表示
     [Fact]
     public void スキル一覧は使用可能と使用済みを分けて数え開いている間はスキルが発動しない()
     {

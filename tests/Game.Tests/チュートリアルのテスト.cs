@@ -1,4 +1,4 @@
-// J30 the tutorial (scene チュートリアル, notes/jobs.md §7), driven with the host's commands.
+// The tutorial (scene チュートリアル), driven with the host's commands.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -50,7 +50,6 @@ public class チュートリアルのテスト
 
     static bool 見える(string path) => GameObject.Find(path) != null;
 
-    // J30
     [Fact]
     public void 市長の登場から台本どおりに進めるとチュートリアル済みを保存してメニューへ戻る()
     {

@@ -1,4 +1,4 @@
-// The scene メインゲーム (notes/jobs.md §4 J15–J24): a run's opening, the hand, the end of a turn and its battle, items,
+// The scene メインゲーム: a run's opening, the hand, the end of a turn and its battle, items,
 // enemies, the boss, and how a run ends, driven with the host's commands.
 using System.Linq;
 using Host;
@@ -83,7 +83,6 @@ public class メインゲームのテスト
         Run("wait 0.1"); // イベントは選択中になった 0.05 秒後に出る
     }
 
-    // J15
     [Fact]
     public void 新しいランはボス登場とライフ追加のあと3回スキルを選び習得したスキルを配って始まる()
     {
@@ -112,7 +111,6 @@ public class メインゲームのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J16
     [Fact]
     public void 手札は選択が終わってから5枚補充されプレイで空いた場所も補充される()
     {
@@ -139,7 +137,6 @@ public class メインゲームのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J19
     [Fact]
     public void ターン終了でコインが信用になり負けた列の数だけライフが減って次のターンが始まる()
     {
@@ -174,7 +171,6 @@ public class メインゲームのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J20
     [Fact]
     public void 持っているアイテムはターンの終わりと始めに効く()
     {
@@ -192,7 +188,6 @@ public class メインゲームのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J22
     [Fact]
     public void 敵の生成は1ターン目に敵リストの番号の合計が25になる5体を出す()
     {
@@ -203,7 +198,6 @@ public class メインゲームのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J23
     [Fact]
     public void ボスのターンのあとボス撃退でライフが増え次のステージのボス登場に進む()
     {
@@ -227,7 +221,7 @@ public class メインゲームのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J24（最終ターンの知らせ）
+    // 最終ターンの知らせ
     [Fact]
     public void ノーマルのステージ1の5ターン目には一度だけ最終ターンの知らせが出て保存される()
     {
@@ -249,7 +243,7 @@ public class メインゲームのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J24（ゲームクリア）
+    // ゲームクリア
     [Fact]
     public void ノーマルのステージ5のボスのターンが終わるとゲームクリアになりメニューに戻る()
     {
@@ -271,7 +265,7 @@ public class メインゲームのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J24（ゲームオーバー）
+    // ゲームオーバー
     [Fact]
     public void ライフが0になるとゲームオーバーになりランの続きを消してメニューに戻る()
     {
@@ -289,7 +283,7 @@ public class メインゲームのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J24（ギブアップ）
+    // ギブアップ
     [Fact]
     public void ギブアップはやめれば閉じ選べばランを終えてメニューに戻る()
     {
@@ -305,7 +299,7 @@ public class メインゲームのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J24（中断）
+    // 中断
     [Fact]
     public void 中断は残りのロード回数を見せ終了でランを保存してゲームを閉じる()
     {

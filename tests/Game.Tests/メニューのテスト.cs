@@ -1,4 +1,4 @@
-// Jobs J1–J14 of the scene メニュー (notes/jobs.md §3), driven with the host's commands.
+// The scene メニュー, driven with the host's commands.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Audio;
@@ -17,7 +17,6 @@ public class メニューのテスト
         ES3.Save("ロード可能回数", ロード可能回数);
     });
 
-    // J1
     [Fact]
     public void 初回起動ではタイトルのクリックで言語の選択が出る()
     {
@@ -28,7 +27,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J2
     [Fact]
     public void リーダーとモードを選ぶと表示が変わりメニューのセーブで保存される()
     {
@@ -48,7 +46,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J3
     [Fact]
     public void ゲーム開始でメニューをセーブしてメインゲームを読み込む()
     {
@@ -59,7 +56,7 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J3（J1 の途中再開）
+    // タイトルからの途中再開
     [Fact]
     public void 中断したゲームはタイトルのクリックで再開しロード可能回数が減る()
     {
@@ -70,7 +67,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J4
     [Fact]
     public void ロード可能回数が0ならロード不可パネルが出て中断データを捨てる()
     {
@@ -90,7 +86,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J5
     [Fact]
     public void 解禁パネルは閉じたときに表示済みになり保存される()
     {
@@ -108,7 +103,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J6
     [Fact]
     public void 残りレベルアップ回数があるとカードを選んでレベルアップし次の起動でも上がっている()
     {
@@ -134,7 +128,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J7
     [Fact]
     public void 初回起動で英語を選ぶと保存され表示が英語になる()
     {
@@ -146,7 +139,7 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J7 (b): オプションの言語ドロップダウン（選んだ値はドロップダウンが持ち、リスナーがそれを読む）
+    // オプションの言語ドロップダウン（選んだ値はドロップダウンが持ち、リスナーがそれを読む）
     [Fact]
     public void オプションの言語ドロップダウンで英語にすると保存され表示が英語になる()
     {
@@ -157,7 +150,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J8
     [Fact]
     public void 音量はメニューのセーブで保存され次の起動でスライダーに戻る()
     {
@@ -172,7 +164,7 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J8: -30 以下は消音
+    // -30 以下は消音
     [Fact]
     public void BGMを下げきるとミキサーは消音になる()
     {
@@ -184,7 +176,6 @@ public class メニューのテスト
         Assert.Equal(-80f, 音量);
     }
 
-    // J9
     [Fact]
     public void オプションで環境音とフルスクリーンを切り替えコンタクト画面を開閉する()
     {
@@ -203,7 +194,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J10
     [Fact]
     public void コンタクトのリンクを開く()
     {
@@ -213,7 +203,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J11
     [Fact]
     public void カード確認でクリックしたカードが一枚だけ拡大される()
     {
@@ -226,7 +215,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J12
     [Fact]
     public void スキル辞典は体験版のリーダーだけを見せる()
     {
@@ -242,7 +230,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J13
     [Fact]
     public void セーブして終了()
     {
@@ -253,7 +240,6 @@ public class メニューのテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J14
     [Fact]
     public void チュートリアルをもう一度遊ぶ()
     {

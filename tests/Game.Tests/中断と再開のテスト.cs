@@ -1,4 +1,4 @@
-// Job J24 suspend/resume (notes/jobs.md §2, §4): a run suspended from the main game comes back from the title as it was.
+// Suspend and resume: a run suspended from the main game comes back from the title as it was.
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -6,7 +6,6 @@ using static 起動;
 
 public class 中断と再開のテスト
 {
-    // J24
     [Fact]
     public void 中断したランはタイトルから同じ盤面で再開する()
     {

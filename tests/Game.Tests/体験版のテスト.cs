@@ -1,4 +1,4 @@
-// J31 Steam stats and J32 the trial limits on the main-game side (notes/jobs.md §7); the menu side is in メニューのテスト.cs.
+// Steam stats and the trial limits on the main-game side; the menu side is in メニューのテスト.cs.
 using Steamworks;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -16,7 +16,7 @@ public class 体験版のテスト
         Run("wait 3");
     }
 
-    // J31: 実績の統計はどれも体験版では書かない（製品版なら、ナルシストを3列目に置くと _自意識過剰 が立つ）
+    // 実績の統計はどれも体験版では書かない（製品版なら、ナルシストを3列目に置くと _自意識過剰 が立つ）
     [Fact]
     public void 体験版では実績の統計を書かない()
     {
@@ -29,7 +29,7 @@ public class 体験版のテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J32: 体験版のギブアップはアップグレードを残さず、タイトルなしのメニューに体験版パネルBを出す
+    // 体験版のギブアップはアップグレードを残さず、タイトルなしのメニューに体験版パネルBを出す
     [Fact]
     public void 体験版でギブアップするとアップグレードなしで体験版パネルBが出る()
     {
@@ -44,7 +44,7 @@ public class 体験版のテスト
         Assert.Empty(Engine.Errors);
     }
 
-    // J32: ゲームオーバーも同じ（ライフが尽きたとき）
+    // ゲームオーバーも同じ（ライフが尽きたとき）
     [Fact]
     public void 体験版でゲームオーバーになるとアップグレードなしで体験版パネルBが出る()
     {

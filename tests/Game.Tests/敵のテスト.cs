@@ -1,4 +1,4 @@
-// Issue 3: 敵の処理 (power text, removal at 0, counters, protection, pre-battle effects), スキルの生成._スキル準備 when an
+// 敵の処理 (power text, removal at 0, counters, protection, pre-battle effects), スキルの生成._スキル準備 when an
 // event closes, and ボススキルの処理._ボススキル発動 at the end of a turn, each through the code that calls it.
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// J29 hold to see details (notes/jobs.md §6): pointer down shows, pointer up hides, with the host's down/up commands.
+// Hold to see details: pointer down shows, pointer up hides, with the host's down/up commands.
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
@@ -39,7 +39,6 @@ public class 詳細表示のテスト
 
     static string 手札(int 列) => GameObject.Find("ゲーム画面/控え/控え場所" + 列).transform.GetChild(0).name;
 
-    // J29
     [Fact]
     public void 押している間だけ詳細が出て離すと消える()
     {
