@@ -17,7 +17,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
   {
     //外側の_カード効果終了()とwからも同じ終了処理を呼べるようにする
     _現在のカード効果終了 = _カード効果終了;
-    w _w = new w { tj = this, _カード効果終了 = _カード効果終了 };
+    カード効果の手順 _手順 = new カード効果の手順 { _レーン = this, _カード効果終了 = _カード効果終了 };
     // The sequence only advances on later tween updates, so steps appended after Play() in the
     // same frame still run in order.
     Sequence _sequence = DOTween.Sequence();
@@ -274,7 +274,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0f), _tween時間, 5, 1f));
 
       //ランダムな控え場所のカードを新しいカードと入れ替える
-      _sequence.AppendCallback(new y { ym = _w, _ランダムナンバー = _ランダムナンバー }.yn);
+      _sequence.AppendCallback(new 控えの入れ替え { _手順 = _手順, _ランダムナンバー = _ランダムナンバー }._控えを入れ替える);
       // This sets how long the ability runs before the effect ends.
       _sequence.AppendInterval(0.75f);
       _sequence.AppendCallback(() =>
@@ -362,7 +362,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        あ67(this, _ランダムナンバー, _カード効果終了);
+        _バフ赤の処理(this, _ランダムナンバー, _カード効果終了);
       });
     }
 
@@ -411,7 +411,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        _w._対面する敵に泡攻撃();
+        _手順._対面する敵に泡攻撃();
       });
     }
     //コモン-モグリ
@@ -421,7 +421,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        _w._次に補充するカードを強化();
+        _手順._次に補充するカードを強化();
       });
     }
     //コモン-ステラおばさん
@@ -431,7 +431,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        _w._敵全体を強化();
+        _手順._敵全体を強化();
       });
     }
     //コモン-ボロット
@@ -448,7 +448,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        _w._条件達成時に自分を強化();
+        _手順._条件達成時に自分を強化();
       });
     }
     //コモン-アルチュウ
@@ -459,7 +459,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       {
         _sequence.AppendCallback(() =>
         {
-          _w._ランダムな敵に毒液();
+          _手順._ランダムな敵に毒液();
         });
       }
       else
@@ -467,12 +467,12 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
         //チュートリアルでは4列目の敵に毒液を当て、次のミッションへ進める（ここで効果終了）
         _sequence.AppendCallback(() =>
         {
-          _w._4列目の敵に毒液();
+          _手順._4列目の敵に毒液();
         });
         _sequence.AppendInterval(0.25f);
         _sequence.AppendCallback(() =>
         {
-          _w._チュートリアルのミッションを進める();
+          _手順._チュートリアルのミッションを進める();
         });
       }
     }
@@ -506,7 +506,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        あ68(this, _ノウキンリスト, _カード効果終了);
+        _ノウキンバフの処理(this, _ノウキンリスト, _カード効果終了);
       });
     }
     //コモン-バッターフォックス
@@ -516,7 +516,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
       _sequence.AppendCallback(() =>
       {
-        _w._ノウキンの味方を強化();
+        _手順._ノウキンの味方を強化();
       });
     }
     //コモン-怒女
@@ -570,7 +570,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.AppendCallback(() =>
       {
 
-        あ69(this, _対象リスト, _カード効果終了);
+        _打撃黄の処理(this, _対象リスト, _カード効果終了);
       });
     }
     //コモン-ザック
@@ -590,7 +590,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        new aa { yo = _w, _追加パワー = _追加パワー }.yp();
+        new 効果なしの控えの強化 { _手順 = _手順, _追加パワー = _追加パワー }._効果なしの控えを強化();
       });
     }
     //コモン-ガリ勉
@@ -599,7 +599,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        _w._インテリの味方を強化();
+        _手順._インテリの味方を強化();
       });
     }
 
@@ -612,7 +612,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.AppendInterval(0.5f);
       _sequence.AppendCallback(() =>
       {
-        _w._宝箱イベントを呼び出す();
+        _手順._宝箱イベントを呼び出す();
         _イベント後に効果終了();
       });
     }
@@ -622,7 +622,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        _w._控え全体を強化();
+        _手順._控え全体を強化();
       });
     }
     //アンコ-カメラ小僧
@@ -645,7 +645,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       }
       _sequence.AppendCallback(() =>
       {
-        _w._次のカード効果を2回発動();
+        _手順._次のカード効果を2回発動();
       });
     }
     //アンコ-アルパカポネ
@@ -656,7 +656,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        _w._両隣の味方を強化();
+        _手順._両隣の味方を強化();
       });
     }
     //アンコ-金づる
@@ -665,7 +665,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        _w._ライフ1ならコイン獲得();
+        _手順._ライフ1ならコイン獲得();
       });
     }
     //アンコ-力石
@@ -732,8 +732,8 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
         //戦う敵がいないときは音だけ鳴らして戦闘を終える
         _sequence.AppendCallback(() =>
         {
-          _w._効果音を鳴らす();
-          _w._戦闘を終えて効果終了();
+          _手順._効果音を鳴らす();
+          _手順._戦闘を終えて効果終了();
         });
       }
     }
@@ -743,7 +743,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        _w._カリスマの味方を強化();
+        _手順._カリスマの味方を強化();
       });
     }
     //アンコ-首長族
@@ -752,7 +752,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        _w._奇数パワーの控えを強化();
+        _手順._奇数パワーの控えを強化();
       });
     }
     //アンコ-モモ太郎
@@ -761,7 +761,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        _w._偶数パワーの控えを強化();
+        _手順._偶数パワーの控えを強化();
       });
     }
     //アンコ-爆睡バク
@@ -1252,7 +1252,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
       _sequence.Append(_味方ロケーション.GetChild(_味方ロケーション.childCount - 1).transform.DOPunchScale(new Vector3(0.1f, 0.1f, 0.1f), _tween時間, 5, 1f));
       _sequence.AppendCallback(() =>
       {
-        あ66(this, _追加パワー, _カード効果終了);
+        _バフ白の処理(this, _追加パワー, _カード効果終了);
       });
     }
 

@@ -5,19 +5,19 @@ using UnityEngine.UI;
 
 public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandler
 {
-    private sealed partial class y
+    private sealed partial class 控えの入れ替え
     {
-        public w ym;
+        public カード効果の手順 _手順;
         //入れ替える控え場所（1～5）
         public int _ランダムナンバー;
 
-        internal void yn()
+        internal void _控えを入れ替える()
         {
             // The effect runs only if at least one reserve slot holds a card; with all five empty,
             // nothing happens, not even the sound or the stat.
-            if (ym.tj._控え場所0.transform.childCount > 0 || ym.tj._控え場所1.transform.childCount > 0 || ym.tj._控え場所2.transform.childCount > 0 || ym.tj._控え場所3.transform.childCount > 0 || ym.tj._控え場所4.transform.childCount > 0)
+            if (_手順._レーン._控え場所0.transform.childCount > 0 || _手順._レーン._控え場所1.transform.childCount > 0 || _手順._レーン._控え場所2.transform.childCount > 0 || _手順._レーン._控え場所3.transform.childCount > 0 || _手順._レーン._控え場所4.transform.childCount > 0)
             {
-                ym.tj._サウンド呼び出し(1);
+                _手順._レーン._サウンド呼び出し(1);
                 
                 // Values 1 to 5 select slots 0 to 4. The chosen slot is not checked for a child
                 // here, so GetChild(0) throws if that slot is empty. Any other value plays the
@@ -26,11 +26,11 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                 {
                     // The fade must finish before the card is destroyed, so the replacement is
                     // built inside OnComplete; the slot keeps its old child while the fade runs.
-                    ym.tj._控え場所0.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, .5f).OnComplete(() =>
+                    _手順._レーン._控え場所0.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, .5f).OnComplete(() =>
                     {
                         // Destroy takes effect at the end of the frame, so the old card is still
                         // child 0 when the new one is instantiated below it.
-                        Destroy(ym.tj._控え場所0.GetChild(0).gameObject);
+                        Destroy(_手順._レーン._控え場所0.GetChild(0).gameObject);
                         GameObject _補充カード;
                         // The rarity is drawn by picking one entry from the ratio list, so each
                         // value's weight is how many times it appears there. For example, a list
@@ -40,25 +40,25 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                         int _カードの種類 = カードリスト._現在のカード割合リスト[Random.Range(0, カードリスト._現在のカード割合リスト.Count)];
                         if (_カードの種類 == 0)
                         {
-                            _補充カード = Instantiate(カードリスト._コモンカードリスト[Random.Range(0, カードリスト._コモンカードリスト.Count)], ym.tj._控え場所0, false);
+                            _補充カード = Instantiate(カードリスト._コモンカードリスト[Random.Range(0, カードリスト._コモンカードリスト.Count)], _手順._レーン._控え場所0, false);
                         }
                         else if (_カードの種類 == 1)
                         {
-                            _補充カード = Instantiate(カードリスト._アンコカードリスト[Random.Range(0, カードリスト._アンコカードリスト.Count)], ym.tj._控え場所0, false);
+                            _補充カード = Instantiate(カードリスト._アンコカードリスト[Random.Range(0, カードリスト._アンコカードリスト.Count)], _手順._レーン._控え場所0, false);
                         }
                         else if (_カードの種類 == 2)
                         {
-                            _補充カード = Instantiate(カードリスト._レアカードリスト[Random.Range(0, カードリスト._レアカードリスト.Count)], ym.tj._控え場所0, false);
+                            _補充カード = Instantiate(カードリスト._レアカードリスト[Random.Range(0, カードリスト._レアカードリスト.Count)], _手順._レーン._控え場所0, false);
                         }
                         else if (_カードの種類 == 3)
                         {
-                            _補充カード = Instantiate(カードリスト._レジェンドカードリスト[Random.Range(0, カードリスト._レジェンドカードリスト.Count)], ym.tj._控え場所0, false);
+                            _補充カード = Instantiate(カードリスト._レジェンドカードリスト[Random.Range(0, カードリスト._レジェンドカードリスト.Count)], _手順._レーン._控え場所0, false);
                         }
                         else
                         {
                             // Any rarity value other than 0 to 3 falls through to this list, not
                             // just 4.
-                            _補充カード = Instantiate(カードリスト._エージェントカードリスト[Random.Range(0, カードリスト._エージェントカードリスト.Count)], ym.tj._控え場所0, false);
+                            _補充カード = Instantiate(カードリスト._エージェントカードリスト[Random.Range(0, カードリスト._エージェントカードリスト.Count)], _手順._レーン._控え場所0, false);
                         }
                         // Instantiate appends "(Clone)" to the name, and it is stripped so the
                         // card keeps its prefab name.
@@ -68,7 +68,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                         _補充カード.transform.GetComponent<CanvasGroup>().alpha = 0;
                         // The refill effect runs on the new card before the fade-in starts, while
                         // it is still invisible.
-                        ym.tj._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
+                        _手順._レーン._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
 
                         DG.Tweening.Sequence _スーケンス = DOTween.Sequence();
                         _スーケンス.Play().
@@ -83,34 +83,34 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                 }
                 else if (_ランダムナンバー == 2)
                 {
-                    ym.tj._控え場所1.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, .5f).OnComplete(() =>
+                    _手順._レーン._控え場所1.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, .5f).OnComplete(() =>
                     {
-                        Destroy(ym.tj._控え場所1.GetChild(0).gameObject);
+                        Destroy(_手順._レーン._控え場所1.GetChild(0).gameObject);
                         GameObject _補充カード;
                         int _カードの種類 = カードリスト._現在のカード割合リスト[Random.Range(0, カードリスト._現在のカード割合リスト.Count)];
                         if (_カードの種類 == 0)
                         {
-                            _補充カード = Instantiate(カードリスト._コモンカードリスト[Random.Range(0, カードリスト._コモンカードリスト.Count)], ym.tj._控え場所1, false);
+                            _補充カード = Instantiate(カードリスト._コモンカードリスト[Random.Range(0, カードリスト._コモンカードリスト.Count)], _手順._レーン._控え場所1, false);
                         }
                         else if (_カードの種類 == 1)
                         {
-                            _補充カード = Instantiate(カードリスト._アンコカードリスト[Random.Range(0, カードリスト._アンコカードリスト.Count)], ym.tj._控え場所1, false);
+                            _補充カード = Instantiate(カードリスト._アンコカードリスト[Random.Range(0, カードリスト._アンコカードリスト.Count)], _手順._レーン._控え場所1, false);
                         }
                         else if (_カードの種類 == 2)
                         {
-                            _補充カード = Instantiate(カードリスト._レアカードリスト[Random.Range(0, カードリスト._レアカードリスト.Count)], ym.tj._控え場所1, false);
+                            _補充カード = Instantiate(カードリスト._レアカードリスト[Random.Range(0, カードリスト._レアカードリスト.Count)], _手順._レーン._控え場所1, false);
                         }
                         else if (_カードの種類 == 3)
                         {
-                            _補充カード = Instantiate(カードリスト._レジェンドカードリスト[Random.Range(0, カードリスト._レジェンドカードリスト.Count)], ym.tj._控え場所1, false);
+                            _補充カード = Instantiate(カードリスト._レジェンドカードリスト[Random.Range(0, カードリスト._レジェンドカードリスト.Count)], _手順._レーン._控え場所1, false);
                         }
                         else
                         {
-                            _補充カード = Instantiate(カードリスト._エージェントカードリスト[Random.Range(0, カードリスト._エージェントカードリスト.Count)], ym.tj._控え場所1, false);
+                            _補充カード = Instantiate(カードリスト._エージェントカードリスト[Random.Range(0, カードリスト._エージェントカードリスト.Count)], _手順._レーン._控え場所1, false);
                         }
                         _補充カード.name = _補充カード.name.Replace("(Clone)", "");
                         _補充カード.transform.GetComponent<CanvasGroup>().alpha = 0;
-                        ym.tj._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
+                        _手順._レーン._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
 
                         DG.Tweening.Sequence _スーケンス = DOTween.Sequence();
                         _スーケンス.Play().
@@ -123,34 +123,34 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                 }
                 else if (_ランダムナンバー == 3)
                 {
-                    ym.tj._控え場所2.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, .5f).OnComplete(() =>
+                    _手順._レーン._控え場所2.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, .5f).OnComplete(() =>
                     {
-                        Destroy(ym.tj._控え場所2.GetChild(0).gameObject);
+                        Destroy(_手順._レーン._控え場所2.GetChild(0).gameObject);
                         GameObject _補充カード;
                         int _カードの種類 = カードリスト._現在のカード割合リスト[Random.Range(0, カードリスト._現在のカード割合リスト.Count)];
                         if (_カードの種類 == 0)
                         {
-                            _補充カード = Instantiate(カードリスト._コモンカードリスト[Random.Range(0, カードリスト._コモンカードリスト.Count)], ym.tj._控え場所2, false);
+                            _補充カード = Instantiate(カードリスト._コモンカードリスト[Random.Range(0, カードリスト._コモンカードリスト.Count)], _手順._レーン._控え場所2, false);
                         }
                         else if (_カードの種類 == 1)
                         {
-                            _補充カード = Instantiate(カードリスト._アンコカードリスト[Random.Range(0, カードリスト._アンコカードリスト.Count)], ym.tj._控え場所2, false);
+                            _補充カード = Instantiate(カードリスト._アンコカードリスト[Random.Range(0, カードリスト._アンコカードリスト.Count)], _手順._レーン._控え場所2, false);
                         }
                         else if (_カードの種類 == 2)
                         {
-                            _補充カード = Instantiate(カードリスト._レアカードリスト[Random.Range(0, カードリスト._レアカードリスト.Count)], ym.tj._控え場所2, false);
+                            _補充カード = Instantiate(カードリスト._レアカードリスト[Random.Range(0, カードリスト._レアカードリスト.Count)], _手順._レーン._控え場所2, false);
                         }
                         else if (_カードの種類 == 3)
                         {
-                            _補充カード = Instantiate(カードリスト._レジェンドカードリスト[Random.Range(0, カードリスト._レジェンドカードリスト.Count)], ym.tj._控え場所2, false);
+                            _補充カード = Instantiate(カードリスト._レジェンドカードリスト[Random.Range(0, カードリスト._レジェンドカードリスト.Count)], _手順._レーン._控え場所2, false);
                         }
                         else
                         {
-                            _補充カード = Instantiate(カードリスト._エージェントカードリスト[Random.Range(0, カードリスト._エージェントカードリスト.Count)], ym.tj._控え場所2, false);
+                            _補充カード = Instantiate(カードリスト._エージェントカードリスト[Random.Range(0, カードリスト._エージェントカードリスト.Count)], _手順._レーン._控え場所2, false);
                         }
                         _補充カード.name = _補充カード.name.Replace("(Clone)", "");
                         _補充カード.transform.GetComponent<CanvasGroup>().alpha = 0;
-                        ym.tj._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
+                        _手順._レーン._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
 
                         DG.Tweening.Sequence _スーケンス = DOTween.Sequence();
                         _スーケンス.Play().
@@ -163,34 +163,34 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                 }
                 else if (_ランダムナンバー == 4)
                 {
-                    ym.tj._控え場所3.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, .5f).OnComplete(() =>
+                    _手順._レーン._控え場所3.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, .5f).OnComplete(() =>
                     {
-                        Destroy(ym.tj._控え場所3.GetChild(0).gameObject);
+                        Destroy(_手順._レーン._控え場所3.GetChild(0).gameObject);
                         GameObject _補充カード;
                         int _カードの種類 = カードリスト._現在のカード割合リスト[Random.Range(0, カードリスト._現在のカード割合リスト.Count)];
                         if (_カードの種類 == 0)
                         {
-                            _補充カード = Instantiate(カードリスト._コモンカードリスト[Random.Range(0, カードリスト._コモンカードリスト.Count)], ym.tj._控え場所3, false);
+                            _補充カード = Instantiate(カードリスト._コモンカードリスト[Random.Range(0, カードリスト._コモンカードリスト.Count)], _手順._レーン._控え場所3, false);
                         }
                         else if (_カードの種類 == 1)
                         {
-                            _補充カード = Instantiate(カードリスト._アンコカードリスト[Random.Range(0, カードリスト._アンコカードリスト.Count)], ym.tj._控え場所3, false);
+                            _補充カード = Instantiate(カードリスト._アンコカードリスト[Random.Range(0, カードリスト._アンコカードリスト.Count)], _手順._レーン._控え場所3, false);
                         }
                         else if (_カードの種類 == 2)
                         {
-                            _補充カード = Instantiate(カードリスト._レアカードリスト[Random.Range(0, カードリスト._レアカードリスト.Count)], ym.tj._控え場所3, false);
+                            _補充カード = Instantiate(カードリスト._レアカードリスト[Random.Range(0, カードリスト._レアカードリスト.Count)], _手順._レーン._控え場所3, false);
                         }
                         else if (_カードの種類 == 3)
                         {
-                            _補充カード = Instantiate(カードリスト._レジェンドカードリスト[Random.Range(0, カードリスト._レジェンドカードリスト.Count)], ym.tj._控え場所3, false);
+                            _補充カード = Instantiate(カードリスト._レジェンドカードリスト[Random.Range(0, カードリスト._レジェンドカードリスト.Count)], _手順._レーン._控え場所3, false);
                         }
                         else
                         {
-                            _補充カード = Instantiate(カードリスト._エージェントカードリスト[Random.Range(0, カードリスト._エージェントカードリスト.Count)], ym.tj._控え場所3, false);
+                            _補充カード = Instantiate(カードリスト._エージェントカードリスト[Random.Range(0, カードリスト._エージェントカードリスト.Count)], _手順._レーン._控え場所3, false);
                         }
                         _補充カード.name = _補充カード.name.Replace("(Clone)", "");
                         _補充カード.transform.GetComponent<CanvasGroup>().alpha = 0;
-                        ym.tj._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
+                        _手順._レーン._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
 
                         DG.Tweening.Sequence _スーケンス = DOTween.Sequence();
                         _スーケンス.Play().
@@ -203,34 +203,34 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                 }
                 else if (_ランダムナンバー == 5)
                 {
-                    ym.tj._控え場所4.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, .5f).OnComplete(() =>
+                    _手順._レーン._控え場所4.GetChild(0).GetComponent<CanvasGroup>().DOFade(0, .5f).OnComplete(() =>
                     {
-                        Destroy(ym.tj._控え場所4.GetChild(0).gameObject);
+                        Destroy(_手順._レーン._控え場所4.GetChild(0).gameObject);
                         GameObject _補充カード;
                         int _カードの種類 = カードリスト._現在のカード割合リスト[Random.Range(0, カードリスト._現在のカード割合リスト.Count)];
                         if (_カードの種類 == 0)
                         {
-                            _補充カード = Instantiate(カードリスト._コモンカードリスト[Random.Range(0, カードリスト._コモンカードリスト.Count)], ym.tj._控え場所4, false);
+                            _補充カード = Instantiate(カードリスト._コモンカードリスト[Random.Range(0, カードリスト._コモンカードリスト.Count)], _手順._レーン._控え場所4, false);
                         }
                         else if (_カードの種類 == 1)
                         {
-                            _補充カード = Instantiate(カードリスト._アンコカードリスト[Random.Range(0, カードリスト._アンコカードリスト.Count)], ym.tj._控え場所4, false);
+                            _補充カード = Instantiate(カードリスト._アンコカードリスト[Random.Range(0, カードリスト._アンコカードリスト.Count)], _手順._レーン._控え場所4, false);
                         }
                         else if (_カードの種類 == 2)
                         {
-                            _補充カード = Instantiate(カードリスト._レアカードリスト[Random.Range(0, カードリスト._レアカードリスト.Count)], ym.tj._控え場所4, false);
+                            _補充カード = Instantiate(カードリスト._レアカードリスト[Random.Range(0, カードリスト._レアカードリスト.Count)], _手順._レーン._控え場所4, false);
                         }
                         else if (_カードの種類 == 3)
                         {
-                            _補充カード = Instantiate(カードリスト._レジェンドカードリスト[Random.Range(0, カードリスト._レジェンドカードリスト.Count)], ym.tj._控え場所4, false);
+                            _補充カード = Instantiate(カードリスト._レジェンドカードリスト[Random.Range(0, カードリスト._レジェンドカードリスト.Count)], _手順._レーン._控え場所4, false);
                         }
                         else
                         {
-                            _補充カード = Instantiate(カードリスト._エージェントカードリスト[Random.Range(0, カードリスト._エージェントカードリスト.Count)], ym.tj._控え場所4, false);
+                            _補充カード = Instantiate(カードリスト._エージェントカードリスト[Random.Range(0, カードリスト._エージェントカードリスト.Count)], _手順._レーン._控え場所4, false);
                         }
                         _補充カード.name = _補充カード.name.Replace("(Clone)", "");
                         _補充カード.transform.GetComponent<CanvasGroup>().alpha = 0;
-                        ym.tj._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
+                        _手順._レーン._ゲームマネジャー.GetComponent<ゲームマネジャー>()._補充時効果(_補充カード.transform);
 
                         DG.Tweening.Sequence _スーケンス = DOTween.Sequence();
                         _スーケンス.Play().
@@ -269,7 +269,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
     /// Holds the captured state for the buff that raises the power of reserve cards with no effect.
     /// _追加パワー is the amount added to each matching card.
     /// </summary>
-    private sealed class aa
+    private sealed class 効果なしの控えの強化
     {
         public int _1列目;
         public int _追加パワー;
@@ -277,9 +277,9 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
         public int _3列目;
         public int _4列目;
         public int _5列目;
-        public カードプレイ時の処理.w yo;
+        public カードプレイ時の処理.カード効果の手順 _手順;
 
-        public aa()
+        public 効果なしの控えの強化()
         {
         }
 
@@ -288,81 +288,81 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
         /// effect text object is tagged "効果なし". The completion event is invoked once at the end,
         /// whether zero or five cards matched.
         /// </summary>
-        internal void yp()
+        internal void _効果なしの控えを強化()
         {
-            if (yo.tj._控え場所0.childCount > 0)
+            if (_手順._レーン._控え場所0.childCount > 0)
             {
                 // Find returns null if the card has no child with this exact name, and reading
                 // .tag then throws.
-                if (yo.tj._控え場所0.GetChild(0).Find("テキスト（効果）").tag == "効果なし")
+                if (_手順._レーン._控え場所0.GetChild(0).Find("テキスト（効果）").tag == "効果なし")
                 {
                     // The sound and the effect play once for each buffed card, so several matching
                     // cards stack them.
-                    yo.tj._サウンド呼び出し(24);
-                    yo.tj._エフェクトの処理._1列目控えエフェクト("バフ-緑");
+                    _手順._レーン._サウンド呼び出し(24);
+                    _手順._レーン._エフェクトの処理._1列目控えエフェクト("バフ-緑");
                     // Power is kept only as the displayed text, so it is parsed, increased and
                     // written back. For example, "3" with _追加パワー 2 becomes "5". Text that is not
                     // an integer makes int.Parse throw.
-                    _1列目 = int.Parse(yo.tj._控え場所0.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text);
-                    yo.tj._控え場所0.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = (_1列目 + _追加パワー).ToString();
+                    _1列目 = int.Parse(_手順._レーン._控え場所0.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text);
+                    _手順._レーン._控え場所0.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = (_1列目 + _追加パワー).ToString();
 
                 }
             }
-            if (yo.tj._控え場所1.childCount > 0)
+            if (_手順._レーン._控え場所1.childCount > 0)
             {
-                if (yo.tj._控え場所1.GetChild(0).Find("テキスト（効果）").tag == "効果なし")
+                if (_手順._レーン._控え場所1.GetChild(0).Find("テキスト（効果）").tag == "効果なし")
                 {
-                    yo.tj._サウンド呼び出し(24);
-                    yo.tj._エフェクトの処理._2列目控えエフェクト("バフ-緑");
-                    _2列目 = int.Parse(yo.tj._控え場所1.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text);
-                    yo.tj._控え場所1.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = (_2列目 + _追加パワー).ToString();
+                    _手順._レーン._サウンド呼び出し(24);
+                    _手順._レーン._エフェクトの処理._2列目控えエフェクト("バフ-緑");
+                    _2列目 = int.Parse(_手順._レーン._控え場所1.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text);
+                    _手順._レーン._控え場所1.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = (_2列目 + _追加パワー).ToString();
 
                 }
             }
-            if (yo.tj._控え場所2.childCount > 0)
+            if (_手順._レーン._控え場所2.childCount > 0)
             {
-                if (yo.tj._控え場所2.GetChild(0).Find("テキスト（効果）").tag == "効果なし")
+                if (_手順._レーン._控え場所2.GetChild(0).Find("テキスト（効果）").tag == "効果なし")
                 {
-                    yo.tj._サウンド呼び出し(24);
-                    yo.tj._エフェクトの処理._3列目控えエフェクト("バフ-緑");
-                    _3列目 = int.Parse(yo.tj._控え場所2.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text);
-                    yo.tj._控え場所2.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = (_3列目 + _追加パワー).ToString();
+                    _手順._レーン._サウンド呼び出し(24);
+                    _手順._レーン._エフェクトの処理._3列目控えエフェクト("バフ-緑");
+                    _3列目 = int.Parse(_手順._レーン._控え場所2.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text);
+                    _手順._レーン._控え場所2.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = (_3列目 + _追加パワー).ToString();
 
                 }
             }
-            if (yo.tj._控え場所3.childCount > 0)
+            if (_手順._レーン._控え場所3.childCount > 0)
             {
-                if (yo.tj._控え場所3.GetChild(0).Find("テキスト（効果）").tag == "効果なし")
+                if (_手順._レーン._控え場所3.GetChild(0).Find("テキスト（効果）").tag == "効果なし")
                 {
-                    yo.tj._サウンド呼び出し(24);
-                    yo.tj._エフェクトの処理._4列目控えエフェクト("バフ-緑");
-                    _4列目 = int.Parse(yo.tj._控え場所3.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text);
-                    yo.tj._控え場所3.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = (_4列目 + _追加パワー).ToString();
+                    _手順._レーン._サウンド呼び出し(24);
+                    _手順._レーン._エフェクトの処理._4列目控えエフェクト("バフ-緑");
+                    _4列目 = int.Parse(_手順._レーン._控え場所3.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text);
+                    _手順._レーン._控え場所3.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = (_4列目 + _追加パワー).ToString();
 
                 }
             }
-            if (yo.tj._控え場所4.childCount > 0)
+            if (_手順._レーン._控え場所4.childCount > 0)
             {
-                if (yo.tj._控え場所4.GetChild(0).Find("テキスト（効果）").tag == "効果なし")
+                if (_手順._レーン._控え場所4.GetChild(0).Find("テキスト（効果）").tag == "効果なし")
                 {
-                    yo.tj._サウンド呼び出し(24);
-                    yo.tj._エフェクトの処理._5列目控えエフェクト("バフ-緑");
-                    _5列目 = int.Parse(yo.tj._控え場所4.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text);
-                    yo.tj._控え場所4.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = (_5列目 + _追加パワー).ToString();
+                    _手順._レーン._サウンド呼び出し(24);
+                    _手順._レーン._エフェクトの処理._5列目控えエフェクト("バフ-緑");
+                    _5列目 = int.Parse(_手順._レーン._控え場所4.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text);
+                    _手順._レーン._控え場所4.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = (_5列目 + _追加パワー).ToString();
 
                 }
             }
 
             // Signals that the card effect has finished. This runs after all five slots have been
             // handled, even when none changed.
-            yo._カード効果終了.Invoke();
+            _手順._カード効果終了.Invoke();
         }
     }
 
     private sealed partial class ab
     {
         public GameObject _回収カード;
-        public カードプレイ時の処理.w yq;
+        public カードプレイ時の処理.カード効果の手順 _手順;
         public TweenCallback yr;
         public TweenCallback ys;
         public TweenCallback yt;

@@ -9,10 +9,10 @@ using Random = UnityEngine.Random;
 
 public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandler
 {
-	private sealed partial class w
+	private sealed partial class カード効果の手順
 	{
 		//_カード効果を実行しているレーン
-		public カードプレイ時の処理 tj;
+		public カードプレイ時の処理 _レーン;
 		//実行中の_カード効果の終了処理
 		public System.Action _カード効果終了;
 
@@ -43,19 +43,19 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 			switch (列)
 			{
 			case 0:
-				this.tj._エフェクトの処理._1列目敵エフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._1列目敵エフェクト(エフェクト名);
 				break;
 			case 1:
-				this.tj._エフェクトの処理._2列目敵エフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._2列目敵エフェクト(エフェクト名);
 				break;
 			case 2:
-				this.tj._エフェクトの処理._3列目敵エフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._3列目敵エフェクト(エフェクト名);
 				break;
 			case 3:
-				this.tj._エフェクトの処理._4列目敵エフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._4列目敵エフェクト(エフェクト名);
 				break;
 			case 4:
-				this.tj._エフェクトの処理._5列目敵エフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._5列目敵エフェクト(エフェクト名);
 				break;
 			}
 		}
@@ -65,19 +65,19 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 			switch (列)
 			{
 			case 0:
-				this.tj._エフェクトの処理._1列目味方エフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._1列目味方エフェクト(エフェクト名);
 				break;
 			case 1:
-				this.tj._エフェクトの処理._2列目味方エフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._2列目味方エフェクト(エフェクト名);
 				break;
 			case 2:
-				this.tj._エフェクトの処理._3列目味方エフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._3列目味方エフェクト(エフェクト名);
 				break;
 			case 3:
-				this.tj._エフェクトの処理._4列目味方エフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._4列目味方エフェクト(エフェクト名);
 				break;
 			case 4:
-				this.tj._エフェクトの処理._5列目味方エフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._5列目味方エフェクト(エフェクト名);
 				break;
 			}
 		}
@@ -87,19 +87,19 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 			switch (列)
 			{
 			case 0:
-				this.tj._エフェクトの処理._1列目控えエフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._1列目控えエフェクト(エフェクト名);
 				break;
 			case 1:
-				this.tj._エフェクトの処理._2列目控えエフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._2列目控えエフェクト(エフェクト名);
 				break;
 			case 2:
-				this.tj._エフェクトの処理._3列目控えエフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._3列目控えエフェクト(エフェクト名);
 				break;
 			case 3:
-				this.tj._エフェクトの処理._4列目控えエフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._4列目控えエフェクト(エフェクト名);
 				break;
 			case 4:
-				this.tj._エフェクトの処理._5列目控えエフェクト(エフェクト名);
+				this._レーン._エフェクトの処理._5列目控えエフェクト(エフェクト名);
 				break;
 			}
 		}
@@ -108,11 +108,11 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 		{
 			return new Transform[]
 			{
-				this.tj._控え場所0,
-				this.tj._控え場所1,
-				this.tj._控え場所2,
-				this.tj._控え場所3,
-				this.tj._控え場所4
+				this._レーン._控え場所0,
+				this._レーン._控え場所1,
+				this._レーン._控え場所2,
+				this._レーン._控え場所3,
+				this._レーン._控え場所4
 			};
 		}
 
@@ -123,13 +123,13 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
 		internal void _対面する敵に泡攻撃()
 		{
-			if (this.tj._対面する敵の場所.transform.childCount > 0)
+			if (this._レーン._対面する敵の場所.transform.childCount > 0)
 			{
-				this.tj._サウンド呼び出し(43);
-				this.敵エフェクト(列番号(this.tj._対面する敵の場所.name, "敵配置場所"), "泡");
+				this._レーン._サウンド呼び出し(43);
+				this.敵エフェクト(列番号(this._レーン._対面する敵の場所.name, "敵配置場所"), "泡");
 				// The enemy loses 2 power, or 4 with the grade flag.
 				int 減少値 = カードのグレード._よっちゃん ? 4 : 2;
-				this.tj._対面する敵の場所.transform.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= 減少値;
+				this._レーン._対面する敵の場所.transform.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= 減少値;
 			}
 			this._カード効果終了();
 		}
@@ -147,7 +147,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 					this.控えエフェクト(i, "バフ-緑");
 				}
 			}
-			this.tj._サウンド呼び出し(24);
+			this._レーン._サウンド呼び出し(24);
 			ゲームマネジャー._次に補充するカードの追加パワー += カードのグレード._モグリ ? 5 : 4;
 			this._カード効果終了();
 		}
@@ -156,17 +156,17 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 		{
 			var 敵配置場所 = new[]
 			{
-				this.tj._敵配置場所0,
-				this.tj._敵配置場所1,
-				this.tj._敵配置場所2,
-				this.tj._敵配置場所3,
-				this.tj._敵配置場所4
+				this._レーン._敵配置場所0,
+				this._レーン._敵配置場所1,
+				this._レーン._敵配置場所2,
+				this._レーン._敵配置場所3,
+				this._レーン._敵配置場所4
 			};
 			for (int i = 0; i < 敵配置場所.Length; i++)
 			{
 				if (敵配置場所[i].transform.childCount > 0)
 				{
-					this.tj._サウンド呼び出し(24);
+					this._レーン._サウンド呼び出し(24);
 					this.敵エフェクト(i, "バフ-青");
 					敵配置場所[i].transform.GetChild(0).GetComponent<敵の処理>()._敵のパワー++;
 				}
@@ -176,11 +176,11 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
 		internal void _条件達成時に自分を強化()
 		{
-			if (this.tj._発動条件達成)
+			if (this._レーン._発動条件達成)
 			{
-				this.tj._サウンド呼び出し(24);
-				this.味方エフェクト(列番号(this.tj.name, "味方配置場所"), "バフ-白");
-				this.tj._味方のパワー = this.tj._味方のパワー + (カードのグレード._ボロット ? 6 : 4);
+				this._レーン._サウンド呼び出し(24);
+				this.味方エフェクト(列番号(this._レーン.name, "味方配置場所"), "バフ-白");
+				this._レーン._味方のパワー = this._レーン._味方のパワー + (カードのグレード._ボロット ? 6 : 4);
 			}
 			this._カード効果終了();
 		}
@@ -189,11 +189,11 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 		{
 			var 敵配置場所 = new[]
 			{
-				this.tj._敵配置場所0,
-				this.tj._敵配置場所1,
-				this.tj._敵配置場所2,
-				this.tj._敵配置場所3,
-				this.tj._敵配置場所4
+				this._レーン._敵配置場所0,
+				this._レーン._敵配置場所1,
+				this._レーン._敵配置場所2,
+				this._レーン._敵配置場所3,
+				this._レーン._敵配置場所4
 			};
 			List<Transform> 候補 = new List<Transform>();
 			foreach (var 場所 in 敵配置場所)
@@ -205,7 +205,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 			}
 			if (候補.Count > 0)
 			{
-				this.tj._サウンド呼び出し(44);
+				this._レーン._サウンド呼び出し(44);
 				// The integer Random.Range excludes its maximum, so any index from 0 to Count-1
 				// can be picked.
 				Transform 対象 = 候補[Random.Range(0, 候補.Count)];
@@ -230,20 +230,20 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 		/// </summary>
 		internal void _4列目の敵に毒液()
 		{
-			this.tj._サウンド呼び出し(44);
-			this.tj._エフェクトの処理._4列目敵エフェクト("毒液-紫");
-			this.tj._敵配置場所3.transform.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= 5;
+			this._レーン._サウンド呼び出し(44);
+			this._レーン._エフェクトの処理._4列目敵エフェクト("毒液-紫");
+			this._レーン._敵配置場所3.transform.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= 5;
 		}
 
 		internal void _チュートリアルのミッションを進める()
 		{
 			// Swaps tutorial mission 4 for 5 and arrow 8 for 9, then re-enables dragging of the
 			// first reserve card.
-			this.tj._チュートリアルマネジャー._ミッションリスト[4].SetActive(false);
-			this.tj._チュートリアルマネジャー._ミッションリスト[5].SetActive(true);
-			this.tj._チュートリアルマネジャー._矢印リスト[8].SetActive(false);
-			this.tj._チュートリアルマネジャー._矢印リスト[9].SetActive(true);
-			this.tj._控え場所0.GetChild(0).GetComponent<カードコントローラー>().enabled = true;
+			this._レーン._チュートリアルマネジャー._ミッションリスト[4].SetActive(false);
+			this._レーン._チュートリアルマネジャー._ミッションリスト[5].SetActive(true);
+			this._レーン._チュートリアルマネジャー._矢印リスト[8].SetActive(false);
+			this._レーン._チュートリアルマネジャー._矢印リスト[9].SetActive(true);
+			this._レーン._控え場所0.GetChild(0).GetComponent<カードコントローラー>().enabled = true;
 			this._カード効果終了();
 		}
 
@@ -251,19 +251,19 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 		{
 			var 味方配置場所 = new[]
 			{
-				this.tj._味方配置場所0,
-				this.tj._味方配置場所1,
-				this.tj._味方配置場所2,
-				this.tj._味方配置場所3,
-				this.tj._味方配置場所4
+				this._レーン._味方配置場所0,
+				this._レーン._味方配置場所1,
+				this._レーン._味方配置場所2,
+				this._レーン._味方配置場所3,
+				this._レーン._味方配置場所4
 			};
 			for (int i = 0; i < 味方配置場所.Length; i++)
 			{
 				// Skips the slot of the card being played. Only the first card in each slot has
 				// its tag checked. Every ally slot must have a child, or GetChild(0) throws.
-				if (this.tj.name != "味方配置場所" + i && 味方配置場所[i].transform.GetChild(0).childCount > 0 && 味方配置場所[i].transform.GetChild(0).GetChild(0).tag == タグ)
+				if (this._レーン.name != "味方配置場所" + i && 味方配置場所[i].transform.GetChild(0).childCount > 0 && 味方配置場所[i].transform.GetChild(0).GetChild(0).tag == タグ)
 				{
-					this.tj._サウンド呼び出し(効果音);
+					this._レーン._サウンド呼び出し(効果音);
 					this.味方エフェクト(i, エフェクト名);
 					味方配置場所[i].GetComponent<カードプレイ時の処理>()._味方のパワー += 上昇値;
 				}
@@ -284,13 +284,13 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
 		internal void _宝箱イベントを呼び出す()
 		{
-			this.tj._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(34);
+			this._レーン._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(34);
 			// Unlike the other effects, this one does not call _カード効果終了. It sets selection flags
 			// instead, and the spawned treasure event carries play on from there.
 			ゲームマネジャー._選択中 = true;
 			ゲームマネジャー._処理中 = false;
 			ゲームマネジャー._効果によるイベント呼び出し = true;
-			GameObject _宝箱 = Instantiate<GameObject>(this.tj._特殊イベント一覧.Find("タマちゃんの宝箱").gameObject, this.tj._ゲーム画面, false);
+			GameObject _宝箱 = Instantiate<GameObject>(this._レーン._特殊イベント一覧.Find("タマちゃんの宝箱").gameObject, this._レーン._ゲーム画面, false);
 			//宝箱のスキップは名前でタマちゃんの宝箱を見分けるので、複製の「(Clone)」を外す（付いたままだとスキップでコインが増えていた）
 			_宝箱.name = "タマちゃんの宝箱";
 			_宝箱.transform.localPosition = Vector3.zero;
@@ -309,7 +309,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 			{
 				if (控え場所[i].childCount > 0)
 				{
-					this.tj._サウンド呼び出し(45);
+					this._レーン._サウンド呼び出し(45);
 					this.控えエフェクト(i, "バフ-青");
 					Text パワー = 控えのパワーテキスト(控え場所[i]);
 					// Reserve power is kept only as the card's displayed text. int.Parse throws if
@@ -322,17 +322,17 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
 		internal void _次のカード効果を2回発動()
 		{
-			this.tj._サウンド呼び出し(28);
+			this._レーン._サウンド呼び出し(28);
 			ゲームマネジャー._次のカード効果2回発動 = true;
 			this._カード効果終了();
 		}
 
 		internal void _両隣の味方を強化()
 		{
-			if (this.tj._左の味方の場所 != null && this.tj._左の味方の場所.transform.GetChild(0).childCount > 0)
+			if (this._レーン._左の味方の場所 != null && this._レーン._左の味方の場所.transform.GetChild(0).childCount > 0)
 			{
-				this.tj._サウンド呼び出し(45);
-				int 列 = 列番号(this.tj._左の味方の場所.name, "味方配置場所");
+				this._レーン._サウンド呼び出し(45);
+				int 列 = 列番号(this._レーン._左の味方の場所.name, "味方配置場所");
 				// The left neighbour's visual is drawn only for columns 0 to 3, and the right
 				// neighbour's only for columns 1 to 4. The power bonus is applied either way.
 				if (列 <= 3)
@@ -341,17 +341,17 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 				}
 				// Each neighbour gains the full power of the played card. For example, a card with
 				// power 5 gives +5 to both the left and the right neighbour.
-				this.tj._左の味方の場所.GetComponent<カードプレイ時の処理>()._味方のパワー += this.tj._プレイするカードのパワー;
+				this._レーン._左の味方の場所.GetComponent<カードプレイ時の処理>()._味方のパワー += this._レーン._プレイするカードのパワー;
 			}
-			if (this.tj._右の味方の場所 != null && this.tj._右の味方の場所.transform.GetChild(0).childCount > 0)
+			if (this._レーン._右の味方の場所 != null && this._レーン._右の味方の場所.transform.GetChild(0).childCount > 0)
 			{
-				this.tj._サウンド呼び出し(45);
-				int 列 = 列番号(this.tj._右の味方の場所.name, "味方配置場所");
+				this._レーン._サウンド呼び出し(45);
+				int 列 = 列番号(this._レーン._右の味方の場所.name, "味方配置場所");
 				if (列 >= 1)
 				{
 					this.味方エフェクト(列, "バフ-白");
 				}
-				this.tj._右の味方の場所.GetComponent<カードプレイ時の処理>()._味方のパワー += this.tj._プレイするカードのパワー;
+				this._レーン._右の味方の場所.GetComponent<カードプレイ時の処理>()._味方のパワー += this._レーン._プレイするカードのパワー;
 			}
 			this._カード効果終了();
 		}
@@ -360,8 +360,8 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 		{
 			if (ゲームマネジャー._ライフポイント == 1)
 			{
-				this.tj._サウンド呼び出し(12);
-				this.味方エフェクト(列番号(this.tj.name, "味方配置場所"), "コインゲット");
+				this._レーン._サウンド呼び出し(12);
+				this.味方エフェクト(列番号(this._レーン.name, "味方配置場所"), "コインゲット");
 				ゲームマネジャー._所持コイン += カードのグレード._金づる ? 4 : 3;
 				if (!メニューマネジャー._体験版 && SteamManager.Initialized && SteamUserStats.RequestCurrentStats())
 				{
@@ -374,7 +374,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 
 		internal void _効果音を鳴らす()
 		{
-			this.tj._サウンド呼び出し(47);
+			this._レーン._サウンド呼び出し(47);
 		}
 
 		internal void _戦闘を終えて効果終了()
@@ -403,7 +403,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 					// becomes 5.
 					if ((現在値 % 2 != 0) == 奇数)
 					{
-						this.tj._サウンド呼び出し(45);
+						this._レーン._サウンド呼び出し(45);
 						this.控えエフェクト(i, エフェクト名);
 						パワー.text = (現在値 + 上昇値).ToString();
 					}

@@ -35,7 +35,7 @@ public partial class スキルの処理 : MonoBehaviour
             _終了 = () => 処理_チャージ消費(_スキル効果終了);
         }
 
-        ci c = new ci { ags = this, _スキル効果終了 = _終了 };
+        スキル効果の手順 c = new スキル効果の手順 { _本体 = this, _スキル効果終了 = _終了 };
         スキル効果の状態 k = new スキル効果の状態 { _親 = this, _スキル効果終了 = _終了 };
 
         // 説明文と同じく、発動した時点の追加値で数値を決める
@@ -68,8 +68,8 @@ public partial class スキルの処理 : MonoBehaviour
         }
         else if (name == "Aレア-ギガボルト")
         {
-            di _ギガボルト = new di { bsv = c, _ダメージ = 3 + _ボルト加算 };
-            _シーケンス.AppendCallback(_ギガボルト.bsw);
+            ランダムな列へのダメージ _ギガボルト = new ランダムな列へのダメージ { _手順 = c, _ダメージ = 3 + _ボルト加算 };
+            _シーケンス.AppendCallback(_ギガボルト._ランダムな列にダメージ);
             _シーケンス.AppendInterval(_効果の間隔);
             _シーケンス.AppendCallback(c.終了処理3);
         }
@@ -149,8 +149,8 @@ public partial class スキルの処理 : MonoBehaviour
         }
         else if (name == "Aレジェンド-ボルトウェーブ")
         {
-            dl _ボルトウェーブ = new dl { bsz = c, _ダメージ = 1 + _ボルト加算 };
-            _シーケンス.AppendCallback(_ボルトウェーブ.bta);
+            全ての列へのダメージ _ボルトウェーブ = new 全ての列へのダメージ { _手順 = c, _ダメージ = 1 + _ボルト加算 };
+            _シーケンス.AppendCallback(_ボルトウェーブ._全ての列にダメージ);
             _シーケンス.AppendInterval(_効果の間隔);
             _シーケンス.AppendCallback(k._効果終了);
         }
@@ -259,8 +259,8 @@ public partial class スキルの処理 : MonoBehaviour
         }
         else if (name == "Bコモン-ガトリング")
         {
-            dn _ガトリング = new dn { btd = c, _合計スキルダメージ = 1 + _ダメージ加算 };
-            _シーケンス.AppendCallback(_ガトリング.bte);
+            各列への合計ダメージ _ガトリング = new 各列への合計ダメージ { _手順 = c, _合計スキルダメージ = 1 + _ダメージ加算 };
+            _シーケンス.AppendCallback(_ガトリング._各列に合計ダメージ);
             _シーケンス.AppendInterval(_効果の間隔);
             _シーケンス.AppendCallback(k._効果終了);
         }
@@ -306,25 +306,25 @@ public partial class スキルの処理 : MonoBehaviour
         else if (name == "Bアンコ-吸引装置")
         {
             // 最後にカードをプレイした列に敵がいれば、その敵が1/3の確率でアイテムを落とす
-            dm _吸引装置 = new dm { btb = c, _効果発動 = k._最後にプレイした列の敵あり(), _ランダムナンバー = UnityEngine.Random.Range(0, 3) };
+            アイテムの吸引 _吸引装置 = new アイテムの吸引 { _手順 = c, _効果発動 = k._最後にプレイした列の敵あり(), _ランダムナンバー = UnityEngine.Random.Range(0, 3) };
             _シーケンス.AppendCallback(_天気雨呼び出し);
             _シーケンス.AppendInterval(_効果の間隔);
-            _シーケンス.AppendCallback(_吸引装置.btc);
+            _シーケンス.AppendCallback(_吸引装置._アイテムを吸引);
             _シーケンス.AppendInterval(_効果の間隔);
             _シーケンス.AppendCallback(k._効果終了);
         }
         else if (name == "Bコモン-スパークボム")
         {
-            dn _スパークボム = new dn { btd = c, _合計スキルダメージ = 25 + _ダメージ加算 };
-            _シーケンス.AppendCallback(_スパークボム.bte);
+            各列への合計ダメージ _スパークボム = new 各列への合計ダメージ { _手順 = c, _合計スキルダメージ = 25 + _ダメージ加算 };
+            _シーケンス.AppendCallback(_スパークボム._各列に合計ダメージ);
             _シーケンス.AppendInterval(_効果の間隔);
             _シーケンス.AppendCallback(k._効果終了);
         }
         else if (name == "Bレジェンド-プランB")
         {
             // ダメージの後に敵が5体残っていれば6コイン
-            dn _プランB = new dn { btd = c, _合計スキルダメージ = 8 + _ダメージ加算 };
-            _シーケンス.AppendCallback(_プランB.bte);
+            各列への合計ダメージ _プランB = new 各列への合計ダメージ { _手順 = c, _合計スキルダメージ = 8 + _ダメージ加算 };
+            _シーケンス.AppendCallback(_プランB._各列に合計ダメージ);
             _シーケンス.AppendInterval(_効果の間隔);
             _シーケンス.AppendCallback(_六月教会キーパー呼び出し);
             _シーケンス.AppendInterval(_効果の間隔);
@@ -345,8 +345,8 @@ public partial class スキルの処理 : MonoBehaviour
         }
         else if (name == "Bレア-火炎弾")
         {
-            dp _火炎弾 = new dp { btf = c, _ダメージ = 140 + _ダメージ加算 };
-            _シーケンス.AppendCallback(_火炎弾.btg);
+            一点ずつのダメージ _火炎弾 = new 一点ずつのダメージ { _手順 = c, _ダメージ = 140 + _ダメージ加算 };
+            _シーケンス.AppendCallback(_火炎弾._一点ずつランダムな列にダメージ);
             _シーケンス.AppendInterval(_効果の間隔);
             _シーケンス.AppendCallback(k._効果終了);
         }
@@ -370,11 +370,11 @@ public partial class スキルの処理 : MonoBehaviour
         }
         else if (name == "Bレア-Tキャノン")
         {
-            // bti が当てた列を覚え、btj がその列に罠を仕掛けるので、この順で呼ぶ
-            dq _Tキャノン = new dq { bth = c };
-            _シーケンス.AppendCallback(_Tキャノン.bti);
+            // _一番強い敵にダメージ が当てた列を覚え、_罠を仕掛ける がその列に罠を仕掛けるので、この順で呼ぶ
+            一番強い敵へのダメージ _Tキャノン = new 一番強い敵へのダメージ { _手順 = c };
+            _シーケンス.AppendCallback(_Tキャノン._一番強い敵にダメージ);
             _シーケンス.AppendInterval(_効果の間隔);
-            _シーケンス.AppendCallback(_Tキャノン.btj);
+            _シーケンス.AppendCallback(_Tキャノン._罠を仕掛ける);
             _シーケンス.AppendInterval(_効果の間隔);
             _シーケンス.AppendCallback(k._効果終了);
         }

@@ -8,69 +8,69 @@ using System;
 
 public partial class スキルの処理 : MonoBehaviour
     {
-        private sealed partial class di
+        private sealed partial class ランダムな列へのダメージ
         {
-            public ci bsv;
+            public スキル効果の手順 _手順;
             public int _ダメージ;
 
             /// <summary>
             /// Hits the front enemy of one randomly chosen occupied row with _ダメージ.
             /// </summary>
-            internal void bsw()
+            internal void _ランダムな列にダメージ()
             {
                 List<Transform> list = new List<Transform>();
                 // Only the first child of each row counts, so only the front enemy in a row can be
                 // targeted.
-                if (bsv.ags._敵1列目.childCount > 0)
+                if (_手順._本体._敵1列目.childCount > 0)
                 {
-                    list.Add(bsv.ags._敵1列目.GetChild(0));
+                    list.Add(_手順._本体._敵1列目.GetChild(0));
                 }
 
-                if (bsv.ags._敵2列目.childCount > 0)
+                if (_手順._本体._敵2列目.childCount > 0)
                 {
-                    list.Add(bsv.ags._敵2列目.GetChild(0));
+                    list.Add(_手順._本体._敵2列目.GetChild(0));
                 }
 
-                if (bsv.ags._敵3列目.childCount > 0)
+                if (_手順._本体._敵3列目.childCount > 0)
                 {
-                    list.Add(bsv.ags._敵3列目.GetChild(0));
+                    list.Add(_手順._本体._敵3列目.GetChild(0));
                 }
 
-                if (bsv.ags._敵4列目.childCount > 0)
+                if (_手順._本体._敵4列目.childCount > 0)
                 {
-                    list.Add(bsv.ags._敵4列目.GetChild(0));
+                    list.Add(_手順._本体._敵4列目.GetChild(0));
                 }
 
-                if (bsv.ags._敵5列目.childCount > 0)
+                if (_手順._本体._敵5列目.childCount > 0)
                 {
-                    list.Add(bsv.ags._敵5列目.GetChild(0));
+                    list.Add(_手順._本体._敵5列目.GetChild(0));
                 }
 
                 if (list.Count > 0)
                 {
-                    bsv.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(32);
+                    _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(32);
                     Transform transform = list[UnityEngine.Random.Range(0, list.Count)];
                     // The target's row is found from its parent's name. These names must match the
                     // scene objects, or the effect is skipped while the damage still applies.
                     if (transform.parent.name == "敵配置場所0")
                     {
-                        bsv.ags._エフェクトの処理._1列目敵エフェクト("ボルト-黄緑");
+                        _手順._本体._エフェクトの処理._1列目敵エフェクト("ボルト-黄緑");
                     }
                     else if (transform.parent.name == "敵配置場所1")
                     {
-                        bsv.ags._エフェクトの処理._2列目敵エフェクト("ボルト-黄緑");
+                        _手順._本体._エフェクトの処理._2列目敵エフェクト("ボルト-黄緑");
                     }
                     else if (transform.parent.name == "敵配置場所2")
                     {
-                        bsv.ags._エフェクトの処理._3列目敵エフェクト("ボルト-黄緑");
+                        _手順._本体._エフェクトの処理._3列目敵エフェクト("ボルト-黄緑");
                     }
                     else if (transform.parent.name == "敵配置場所3")
                     {
-                        bsv.ags._エフェクトの処理._4列目敵エフェクト("ボルト-黄緑");
+                        _手順._本体._エフェクトの処理._4列目敵エフェクト("ボルト-黄緑");
                     }
                     else if (transform.parent.name == "敵配置場所4")
                     {
-                        bsv.ags._エフェクトの処理._5列目敵エフェクト("ボルト-黄緑");
+                        _手順._本体._エフェクトの処理._5列目敵エフェクト("ボルト-黄緑");
                     }
 
                     transform.GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
@@ -81,12 +81,12 @@ public partial class スキルの処理 : MonoBehaviour
             }
         }
 
-        private sealed class dl
+        private sealed class 全ての列へのダメージ
         {
             public int _ダメージ;
-            public ci bsz;
+            public スキル効果の手順 _手順;
 
-            public dl()
+            public 全ての列へのダメージ()
             {
             }
 
@@ -94,52 +94,52 @@ public partial class スキルの処理 : MonoBehaviour
             /// Hits the front enemy of every occupied row with _ダメージ. The sound is triggered once
             /// per occupied row, so it can play up to five times.
             /// </summary>
-            internal void bta()
+            internal void _全ての列にダメージ()
             {
-                if (bsz.ags._敵1列目.childCount > 0)
+                if (_手順._本体._敵1列目.childCount > 0)
                 {
-                    bsz.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(68);
-                    bsz.ags._エフェクトの処理._1列目敵エフェクト("ボルト-白");
-                    bsz.ags._敵1列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
+                    _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(68);
+                    _手順._本体._エフェクトの処理._1列目敵エフェクト("ボルト-白");
+                    _手順._本体._敵1列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
                 }
 
-                if (bsz.ags._敵2列目.childCount > 0)
+                if (_手順._本体._敵2列目.childCount > 0)
                 {
-                    bsz.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(68);
-                    bsz.ags._エフェクトの処理._2列目敵エフェクト("ボルト-白");
-                    bsz.ags._敵2列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
+                    _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(68);
+                    _手順._本体._エフェクトの処理._2列目敵エフェクト("ボルト-白");
+                    _手順._本体._敵2列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
                 }
 
-                if (bsz.ags._敵3列目.childCount > 0)
+                if (_手順._本体._敵3列目.childCount > 0)
                 {
-                    bsz.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(68);
-                    bsz.ags._エフェクトの処理._3列目敵エフェクト("ボルト-白");
-                    bsz.ags._敵3列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
+                    _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(68);
+                    _手順._本体._エフェクトの処理._3列目敵エフェクト("ボルト-白");
+                    _手順._本体._敵3列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
                 }
 
-                if (bsz.ags._敵4列目.childCount > 0)
+                if (_手順._本体._敵4列目.childCount > 0)
                 {
-                    bsz.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(68);
-                    bsz.ags._エフェクトの処理._4列目敵エフェクト("ボルト-白");
-                    bsz.ags._敵4列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
+                    _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(68);
+                    _手順._本体._エフェクトの処理._4列目敵エフェクト("ボルト-白");
+                    _手順._本体._敵4列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
                 }
 
-                if (bsz.ags._敵5列目.childCount > 0)
+                if (_手順._本体._敵5列目.childCount > 0)
                 {
-                    bsz.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(68);
-                    bsz.ags._エフェクトの処理._5列目敵エフェクト("ボルト-白");
-                    bsz.ags._敵5列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
+                    _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(68);
+                    _手順._本体._エフェクトの処理._5列目敵エフェクト("ボルト-白");
+                    _手順._本体._敵5列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _ダメージ;
                 }
             }
         }
 
-        private sealed class dm
+        private sealed class アイテムの吸引
         {
             public bool _効果発動;
             public int _ランダムナンバー;
-            public ci btb;
+            public スキル効果の手順 _手順;
 
-            public dm()
+            public アイテムの吸引()
             {
             }
 
@@ -147,14 +147,14 @@ public partial class スキルの処理 : MonoBehaviour
             /// Nothing happens unless _効果発動 is set. Only _ランダムナンバー 0 grants an item; any other
             /// value plays a different sound instead.
             /// </summary>
-            internal void btc()
+            internal void _アイテムを吸引()
             {
                 if (_効果発動)
                 {
                     if (_ランダムナンバー == 0)
                     {
                         List<Transform> list3 = new List<Transform>();
-                        foreach (Transform item3 in btb.ags._アイテム一覧)
+                        foreach (Transform item3 in _手順._本体._アイテム一覧)
                         {
                             // Cursed items are excluded by a substring match on the item name, so
                             // any item whose name contains that text is never granted.
@@ -166,78 +166,78 @@ public partial class スキルの処理 : MonoBehaviour
 
                         // Passing false keeps the prefab's local layout inside the slot rather
                         // than its world position.
-                        Transform transform5 = UnityEngine.Object.Instantiate(list3[UnityEngine.Random.Range(0, list3.Count)], btb.ags._アイテムスロット, false);
+                        Transform transform5 = UnityEngine.Object.Instantiate(list3[UnityEngine.Random.Range(0, list3.Count)], _手順._本体._アイテムスロット, false);
                         // Removing the clone suffix keeps the name equal to the catalogue entry,
                         // so name-based lookups and checks like the curse filter still work on it.
                         transform5.name = transform5.name.Replace("(Clone)", "");
                         // New items go to the front of the slot.
                         transform5.SetAsFirstSibling();
-                        btb.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(10);
-                        btb.ags._エフェクトの処理._アイテムエフェクト("紙吹雪");
+                        _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(10);
+                        _手順._本体._エフェクトの処理._アイテムエフェクト("紙吹雪");
                     }
                     else
                     {
-                        btb.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(18);
+                        _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(18);
                     }
                 }
             }
         }
 
-        private sealed class dn
+        private sealed class 各列への合計ダメージ
         {
             public int _合計スキルダメージ;
-            public ci btd;
+            public スキル効果の手順 _手順;
 
-            public dn()
+            public 各列への合計ダメージ()
             {
             }
 
             /// <summary>
             /// Deals _合計スキルダメージ to the front enemy of each occupied row.
             /// </summary>
-            internal void bte()
+            internal void _各列に合計ダメージ()
             {
                 // One large effect on the middle row and a single sound stand for the whole blast.
                 // They play even when no enemy is present.
-                btd.ags._エフェクトの処理._3列目敵エフェクト("爆発4大-黄");
-                btd.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(82);
-                if (btd.ags._敵1列目.childCount > 0)
+                _手順._本体._エフェクトの処理._3列目敵エフェクト("爆発4大-黄");
+                _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(82);
+                if (_手順._本体._敵1列目.childCount > 0)
                 {
-                    btd.ags._敵1列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _合計スキルダメージ;
+                    _手順._本体._敵1列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _合計スキルダメージ;
                 }
 
-                if (btd.ags._敵2列目.childCount > 0)
+                if (_手順._本体._敵2列目.childCount > 0)
                 {
-                    btd.ags._敵2列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _合計スキルダメージ;
+                    _手順._本体._敵2列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _合計スキルダメージ;
                 }
 
-                if (btd.ags._敵3列目.childCount > 0)
+                if (_手順._本体._敵3列目.childCount > 0)
                 {
-                    btd.ags._敵3列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _合計スキルダメージ;
+                    _手順._本体._敵3列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _合計スキルダメージ;
                 }
 
-                if (btd.ags._敵4列目.childCount > 0)
+                if (_手順._本体._敵4列目.childCount > 0)
                 {
-                    btd.ags._敵4列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _合計スキルダメージ;
+                    _手順._本体._敵4列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _合計スキルダメージ;
                 }
 
-                if (btd.ags._敵5列目.childCount > 0)
+                if (_手順._本体._敵5列目.childCount > 0)
                 {
-                    btd.ags._敵5列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _合計スキルダメージ;
+                    _手順._本体._敵5列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= _合計スキルダメージ;
                 }
             }
         }
 
-        private sealed class dp
+        private sealed class 一点ずつのダメージ
         {
             public int _ダメージ;
-            public ci btf;
+            public スキル効果の手順 _手順;
 
-            public dp()
+            public 一点ずつのダメージ()
             {
             }
 
-            internal void btg()
+            internal void _一点ずつランダムな列にダメージ()
             {
                 // Deals _ダメージ separate single points, each to a freshly chosen random occupied
                 // row. For example, 5 damage can land as 3 on one enemy and 2 on another. Zero or
@@ -245,29 +245,29 @@ public partial class スキルの処理 : MonoBehaviour
                 for (int i = 0; i < _ダメージ; i++)
                 {
                     List<Transform> list = new List<Transform>();
-                    if (btf.ags._敵1列目.childCount > 0)
+                    if (_手順._本体._敵1列目.childCount > 0)
                     {
-                        list.Add(btf.ags._敵1列目.GetChild(0));
+                        list.Add(_手順._本体._敵1列目.GetChild(0));
                     }
 
-                    if (btf.ags._敵2列目.childCount > 0)
+                    if (_手順._本体._敵2列目.childCount > 0)
                     {
-                        list.Add(btf.ags._敵2列目.GetChild(0));
+                        list.Add(_手順._本体._敵2列目.GetChild(0));
                     }
 
-                    if (btf.ags._敵3列目.childCount > 0)
+                    if (_手順._本体._敵3列目.childCount > 0)
                     {
-                        list.Add(btf.ags._敵3列目.GetChild(0));
+                        list.Add(_手順._本体._敵3列目.GetChild(0));
                     }
 
-                    if (btf.ags._敵4列目.childCount > 0)
+                    if (_手順._本体._敵4列目.childCount > 0)
                     {
-                        list.Add(btf.ags._敵4列目.GetChild(0));
+                        list.Add(_手順._本体._敵4列目.GetChild(0));
                     }
 
-                    if (btf.ags._敵5列目.childCount > 0)
+                    if (_手順._本体._敵5列目.childCount > 0)
                     {
-                        list.Add(btf.ags._敵5列目.GetChild(0));
+                        list.Add(_手順._本体._敵5列目.GetChild(0));
                     }
 
                     if (list.Count > 0)
@@ -280,81 +280,81 @@ public partial class スキルの処理 : MonoBehaviour
 
                 // Sound and fire effects play once after all points land, and only on rows that
                 // still hold an enemy.
-                btf.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(120);
-                if (btf.ags._敵1列目.childCount > 0)
+                _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(120);
+                if (_手順._本体._敵1列目.childCount > 0)
                 {
-                    btf.ags._エフェクトの処理._1列目敵エフェクト("炎上");
+                    _手順._本体._エフェクトの処理._1列目敵エフェクト("炎上");
                 }
 
-                if (btf.ags._敵2列目.childCount > 0)
+                if (_手順._本体._敵2列目.childCount > 0)
                 {
-                    btf.ags._エフェクトの処理._2列目敵エフェクト("炎上");
+                    _手順._本体._エフェクトの処理._2列目敵エフェクト("炎上");
                 }
 
-                if (btf.ags._敵3列目.childCount > 0)
+                if (_手順._本体._敵3列目.childCount > 0)
                 {
-                    btf.ags._エフェクトの処理._3列目敵エフェクト("炎上");
+                    _手順._本体._エフェクトの処理._3列目敵エフェクト("炎上");
                 }
 
-                if (btf.ags._敵4列目.childCount > 0)
+                if (_手順._本体._敵4列目.childCount > 0)
                 {
-                    btf.ags._エフェクトの処理._4列目敵エフェクト("炎上");
+                    _手順._本体._エフェクトの処理._4列目敵エフェクト("炎上");
                 }
 
-                if (btf.ags._敵5列目.childCount > 0)
+                if (_手順._本体._敵5列目.childCount > 0)
                 {
-                    btf.ags._エフェクトの処理._5列目敵エフェクト("炎上");
+                    _手順._本体._エフェクトの処理._5列目敵エフェクト("炎上");
                 }
             }
         }
 
-        private sealed class dq
+        private sealed class 一番強い敵へのダメージ
         {
             public GameObject _対象の列;
-            public ci bth;
+            public スキル効果の手順 _手順;
 
-            public dq()
+            public 一番強い敵へのダメージ()
             {
             }
 
-            internal void bti()
+            internal void _一番強い敵にダメージ()
             {
                 // Damage is 14 plus the global bonus plus this skill's bonus. With bonuses 2 and
                 // 3, every hit deals 19.
-                int num = 14 + ゲームマネジャー._追加スキルダメージ + bth.ags._このスキルの追加ダメージ;
-                // With 砲台増設 set, every occupied row is hit and _対象の列 is left unset. btj then
+                int num = 14 + ゲームマネジャー._追加スキルダメージ + _手順._本体._このスキルの追加ダメージ;
+                // With 砲台増設 set, every occupied row is hit and _対象の列 is left unset. _罠を仕掛ける then
                 // checks the same flag and places traps in all five rows.
                 if (ゲームマネジャー._砲台増設)
                 {
-                    bth.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(76);
-                    if (bth.ags._敵1列目.childCount > 0)
+                    _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(76);
+                    if (_手順._本体._敵1列目.childCount > 0)
                     {
-                        bth.ags._エフェクトの処理._1列目敵エフェクト("爆発-赤");
-                        bth.ags._敵1列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= num;
+                        _手順._本体._エフェクトの処理._1列目敵エフェクト("爆発-赤");
+                        _手順._本体._敵1列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= num;
                     }
 
-                    if (bth.ags._敵2列目.childCount > 0)
+                    if (_手順._本体._敵2列目.childCount > 0)
                     {
-                        bth.ags._エフェクトの処理._2列目敵エフェクト("爆発-赤");
-                        bth.ags._敵2列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= num;
+                        _手順._本体._エフェクトの処理._2列目敵エフェクト("爆発-赤");
+                        _手順._本体._敵2列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= num;
                     }
 
-                    if (bth.ags._敵3列目.childCount > 0)
+                    if (_手順._本体._敵3列目.childCount > 0)
                     {
-                        bth.ags._エフェクトの処理._3列目敵エフェクト("爆発-赤");
-                        bth.ags._敵3列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= num;
+                        _手順._本体._エフェクトの処理._3列目敵エフェクト("爆発-赤");
+                        _手順._本体._敵3列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= num;
                     }
 
-                    if (bth.ags._敵4列目.childCount > 0)
+                    if (_手順._本体._敵4列目.childCount > 0)
                     {
-                        bth.ags._エフェクトの処理._4列目敵エフェクト("爆発-赤");
-                        bth.ags._敵4列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= num;
+                        _手順._本体._エフェクトの処理._4列目敵エフェクト("爆発-赤");
+                        _手順._本体._敵4列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= num;
                     }
 
-                    if (bth.ags._敵5列目.childCount > 0)
+                    if (_手順._本体._敵5列目.childCount > 0)
                     {
-                        bth.ags._エフェクトの処理._5列目敵エフェクト("爆発-赤");
-                        bth.ags._敵5列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= num;
+                        _手順._本体._エフェクトの処理._5列目敵エフェクト("爆発-赤");
+                        _手順._本体._敵5列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー -= num;
                     }
                 }
                 else
@@ -365,33 +365,33 @@ public partial class スキルの処理 : MonoBehaviour
                     int num5 = 0;
                     int num6 = 0;
                     List<int> list = new List<int>();
-                    if (bth.ags._敵1列目.childCount > 0)
+                    if (_手順._本体._敵1列目.childCount > 0)
                     {
-                        num2 = bth.ags._敵1列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
+                        num2 = _手順._本体._敵1列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
                         list.Add(num2);
                     }
 
-                    if (bth.ags._敵2列目.childCount > 0)
+                    if (_手順._本体._敵2列目.childCount > 0)
                     {
-                        num3 = bth.ags._敵2列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
+                        num3 = _手順._本体._敵2列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
                         list.Add(num3);
                     }
 
-                    if (bth.ags._敵3列目.childCount > 0)
+                    if (_手順._本体._敵3列目.childCount > 0)
                     {
-                        num4 = bth.ags._敵3列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
+                        num4 = _手順._本体._敵3列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
                         list.Add(num4);
                     }
 
-                    if (bth.ags._敵4列目.childCount > 0)
+                    if (_手順._本体._敵4列目.childCount > 0)
                     {
-                        num5 = bth.ags._敵4列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
+                        num5 = _手順._本体._敵4列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
                         list.Add(num5);
                     }
 
-                    if (bth.ags._敵5列目.childCount > 0)
+                    if (_手順._本体._敵5列目.childCount > 0)
                     {
-                        num6 = bth.ags._敵5列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
+                        num6 = _手順._本体._敵5列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
                         list.Add(num6);
                     }
 
@@ -403,29 +403,29 @@ public partial class スキルの処理 : MonoBehaviour
                     // Every row whose front enemy ties for the highest power joins the candidates.
                     // With powers 8, 12, 12 in rows 1 to 3, the target is row 2 or row 3, chosen
                     // at random.
-                    if (bth.ags._敵1列目.childCount > 0 && num7 == num2)
+                    if (_手順._本体._敵1列目.childCount > 0 && num7 == num2)
                     {
-                        list2.Add(bth.ags._敵1列目.GetChild(0));
+                        list2.Add(_手順._本体._敵1列目.GetChild(0));
                     }
 
-                    if (bth.ags._敵2列目.childCount > 0 && num7 == num3)
+                    if (_手順._本体._敵2列目.childCount > 0 && num7 == num3)
                     {
-                        list2.Add(bth.ags._敵2列目.GetChild(0));
+                        list2.Add(_手順._本体._敵2列目.GetChild(0));
                     }
 
-                    if (bth.ags._敵3列目.childCount > 0 && num7 == num4)
+                    if (_手順._本体._敵3列目.childCount > 0 && num7 == num4)
                     {
-                        list2.Add(bth.ags._敵3列目.GetChild(0));
+                        list2.Add(_手順._本体._敵3列目.GetChild(0));
                     }
 
-                    if (bth.ags._敵4列目.childCount > 0 && num7 == num5)
+                    if (_手順._本体._敵4列目.childCount > 0 && num7 == num5)
                     {
-                        list2.Add(bth.ags._敵4列目.GetChild(0));
+                        list2.Add(_手順._本体._敵4列目.GetChild(0));
                     }
 
-                    if (bth.ags._敵5列目.childCount > 0 && num7 == num6)
+                    if (_手順._本体._敵5列目.childCount > 0 && num7 == num6)
                     {
-                        list2.Add(bth.ags._敵5列目.GetChild(0));
+                        list2.Add(_手順._本体._敵5列目.GetChild(0));
                     }
 
                     Transform transform = null;
@@ -436,34 +436,34 @@ public partial class スキルの処理 : MonoBehaviour
 
                     if (transform != null)
                     {
-                        bth.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(52);
+                        _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(52);
                         if (transform.parent.name == "敵配置場所0")
                         {
-                            bth.ags._エフェクトの処理._1列目敵エフェクト("爆発-赤");
-                            // Records the ally row at the same index as the struck enemy row. btj
+                            _手順._本体._エフェクトの処理._1列目敵エフェクト("爆発-赤");
+                            // Records the ally row at the same index as the struck enemy row. _罠を仕掛ける
                             // compares against these same references to pick which trap counter to
-                            // raise, so bti must run before btj.
-                            _対象の列 = bth.ags._味方1列目;
+                            // raise, so _一番強い敵にダメージ must run before _罠を仕掛ける.
+                            _対象の列 = _手順._本体._味方1列目;
                         }
                         else if (transform.parent.name == "敵配置場所1")
                         {
-                            bth.ags._エフェクトの処理._2列目敵エフェクト("爆発-赤");
-                            _対象の列 = bth.ags._味方2列目;
+                            _手順._本体._エフェクトの処理._2列目敵エフェクト("爆発-赤");
+                            _対象の列 = _手順._本体._味方2列目;
                         }
                         else if (transform.parent.name == "敵配置場所2")
                         {
-                            bth.ags._エフェクトの処理._3列目敵エフェクト("爆発-赤");
-                            _対象の列 = bth.ags._味方3列目;
+                            _手順._本体._エフェクトの処理._3列目敵エフェクト("爆発-赤");
+                            _対象の列 = _手順._本体._味方3列目;
                         }
                         else if (transform.parent.name == "敵配置場所3")
                         {
-                            bth.ags._エフェクトの処理._4列目敵エフェクト("爆発-赤");
-                            _対象の列 = bth.ags._味方4列目;
+                            _手順._本体._エフェクトの処理._4列目敵エフェクト("爆発-赤");
+                            _対象の列 = _手順._本体._味方4列目;
                         }
                         else if (transform.parent.name == "敵配置場所4")
                         {
-                            bth.ags._エフェクトの処理._5列目敵エフェクト("爆発-赤");
-                            _対象の列 = bth.ags._味方5列目;
+                            _手順._本体._エフェクトの処理._5列目敵エフェクト("爆発-赤");
+                            _対象の列 = _手順._本体._味方5列目;
                         }
 
                         transform.GetComponent<敵の処理>()._敵のパワー -= num;
@@ -472,88 +472,88 @@ public partial class スキルの処理 : MonoBehaviour
             }
 
             /// <summary>
-            /// Adds one trap per row when 砲台増設 is set, otherwise only in the row bti recorded. If
-            /// bti found no target, _対象の列 stays null and nothing happens.
+            /// Adds one trap per row when 砲台増設 is set, otherwise only in the row _一番強い敵にダメージ recorded. If
+            /// _一番強い敵にダメージ found no target, _対象の列 stays null and nothing happens.
             /// </summary>
-            internal void btj()
+            internal void _罠を仕掛ける()
             {
                 if (ゲームマネジャー._砲台増設)
                 {
-                    bth.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(25);
+                    _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(25);
                     ゲームマネジャー._1列目の罠数++;
                     // The first child of the placement spot is the trap marker, and its first
                     // child holds the count text. The text is written before the marker is shown,
                     // so it never appears with a stale number.
-                    bth.ags._設置場所1列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._1列目の罠数.ToString();
-                    bth.ags._設置場所1列目.transform.GetChild(0).gameObject.SetActive(value: true);
+                    _手順._本体._設置場所1列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._1列目の罠数.ToString();
+                    _手順._本体._設置場所1列目.transform.GetChild(0).gameObject.SetActive(value: true);
                     ゲームマネジャー._2列目の罠数++;
-                    bth.ags._設置場所2列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._2列目の罠数.ToString();
-                    bth.ags._設置場所2列目.transform.GetChild(0).gameObject.SetActive(value: true);
+                    _手順._本体._設置場所2列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._2列目の罠数.ToString();
+                    _手順._本体._設置場所2列目.transform.GetChild(0).gameObject.SetActive(value: true);
                     ゲームマネジャー._3列目の罠数++;
-                    bth.ags._設置場所3列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._3列目の罠数.ToString();
-                    bth.ags._設置場所3列目.transform.GetChild(0).gameObject.SetActive(value: true);
+                    _手順._本体._設置場所3列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._3列目の罠数.ToString();
+                    _手順._本体._設置場所3列目.transform.GetChild(0).gameObject.SetActive(value: true);
                     ゲームマネジャー._4列目の罠数++;
-                    bth.ags._設置場所4列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._4列目の罠数.ToString();
-                    bth.ags._設置場所4列目.transform.GetChild(0).gameObject.SetActive(value: true);
+                    _手順._本体._設置場所4列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._4列目の罠数.ToString();
+                    _手順._本体._設置場所4列目.transform.GetChild(0).gameObject.SetActive(value: true);
                     ゲームマネジャー._5列目の罠数++;
-                    bth.ags._設置場所5列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._5列目の罠数.ToString();
-                    bth.ags._設置場所5列目.transform.GetChild(0).gameObject.SetActive(value: true);
+                    _手順._本体._設置場所5列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._5列目の罠数.ToString();
+                    _手順._本体._設置場所5列目.transform.GetChild(0).gameObject.SetActive(value: true);
                 }
                 else if (_対象の列 != null)
                 {
-                    bth.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(25);
-                    if (_対象の列 == bth.ags._味方1列目)
+                    _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(25);
+                    if (_対象の列 == _手順._本体._味方1列目)
                     {
                         ゲームマネジャー._1列目の罠数++;
-                        bth.ags._設置場所1列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._1列目の罠数.ToString();
-                        bth.ags._設置場所1列目.transform.GetChild(0).gameObject.SetActive(value: true);
+                        _手順._本体._設置場所1列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._1列目の罠数.ToString();
+                        _手順._本体._設置場所1列目.transform.GetChild(0).gameObject.SetActive(value: true);
                     }
-                    else if (_対象の列 == bth.ags._味方2列目)
+                    else if (_対象の列 == _手順._本体._味方2列目)
                     {
                         ゲームマネジャー._2列目の罠数++;
-                        bth.ags._設置場所2列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._2列目の罠数.ToString();
-                        bth.ags._設置場所2列目.transform.GetChild(0).gameObject.SetActive(value: true);
+                        _手順._本体._設置場所2列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._2列目の罠数.ToString();
+                        _手順._本体._設置場所2列目.transform.GetChild(0).gameObject.SetActive(value: true);
                     }
-                    else if (_対象の列 == bth.ags._味方3列目)
+                    else if (_対象の列 == _手順._本体._味方3列目)
                     {
                         ゲームマネジャー._3列目の罠数++;
-                        bth.ags._設置場所3列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._3列目の罠数.ToString();
-                        bth.ags._設置場所3列目.transform.GetChild(0).gameObject.SetActive(value: true);
+                        _手順._本体._設置場所3列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._3列目の罠数.ToString();
+                        _手順._本体._設置場所3列目.transform.GetChild(0).gameObject.SetActive(value: true);
                     }
-                    else if (_対象の列 == bth.ags._味方4列目)
+                    else if (_対象の列 == _手順._本体._味方4列目)
                     {
                         ゲームマネジャー._4列目の罠数++;
-                        bth.ags._設置場所4列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._4列目の罠数.ToString();
-                        bth.ags._設置場所4列目.transform.GetChild(0).gameObject.SetActive(value: true);
+                        _手順._本体._設置場所4列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._4列目の罠数.ToString();
+                        _手順._本体._設置場所4列目.transform.GetChild(0).gameObject.SetActive(value: true);
                     }
-                    else if (_対象の列 == bth.ags._味方5列目)
+                    else if (_対象の列 == _手順._本体._味方5列目)
                     {
                         ゲームマネジャー._5列目の罠数++;
-                        bth.ags._設置場所5列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._5列目の罠数.ToString();
-                        bth.ags._設置場所5列目.transform.GetChild(0).gameObject.SetActive(value: true);
+                        _手順._本体._設置場所5列目.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = ゲームマネジャー._5列目の罠数.ToString();
+                        _手順._本体._設置場所5列目.transform.GetChild(0).gameObject.SetActive(value: true);
                     }
                 }
             }
         }
 
-        private sealed class dr
+        private sealed class アイテムの獲得
         {
             public string _ランダムなアイテム;
-            public ci btk;
+            public スキル効果の手順 _手順;
 
-            public dr()
+            public アイテムの獲得()
             {
             }
 
-            internal void btl()
+            internal void _アイテムを獲得()
             {
                 // Null means no item was chosen, so no sound, effect or item is produced.
                 if (_ランダムなアイテム != null)
                 {
-                    btk.ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(88);
-                    btk.ags._エフェクトの処理._アイテムエフェクト("紙吹雪");
+                    _手順._本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(88);
+                    _手順._本体._エフェクトの処理._アイテムエフェクト("紙吹雪");
                     // The item is looked up by exact child name in the catalogue.
-                    Transform transform = UnityEngine.Object.Instantiate(btk.ags._アイテム一覧.transform.Find(_ランダムなアイテム), btk.ags._アイテムスロット, false);
+                    Transform transform = UnityEngine.Object.Instantiate(_手順._本体._アイテム一覧.transform.Find(_ランダムなアイテム), _手順._本体._アイテムスロット, false);
                     // Keeps the copy's name identical to its catalogue entry.
                     transform.name = transform.name.Replace("(Clone)", "");
                     transform.SetAsFirstSibling();
@@ -565,6 +565,6 @@ public partial class スキルの処理 : MonoBehaviour
         {
             public int _ランダムナンバー;
             public string _入れ替えたカード名;
-            public ci btm;
+            public スキル効果の手順 _手順;
         }
     }

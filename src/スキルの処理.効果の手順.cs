@@ -8,10 +8,10 @@ using UnityEngine.SceneManagement;
 
 public partial class スキルの処理 : MonoBehaviour
 {
-    private sealed partial class ci
+    private sealed partial class スキル効果の手順
     {
         // _スキル効果 の中で作られ、そのスキル自身と終了の合図を持つ。
-        public スキルの処理 ags;
+        public スキルの処理 _本体;
         public System.Action _スキル効果終了;
 
         /// <summary>
@@ -38,12 +38,12 @@ public partial class スキルの処理 : MonoBehaviour
 
         internal void 味方2列目パワー10強化()
         {
-            ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-            ags._エフェクトの処理._2列目味方エフェクト("魔法-ピンク");
+            _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+            _本体._エフェクトの処理._2列目味方エフェクト("魔法-ピンク");
 
             // 10 + _追加スキルバフ + this skill's extra power. A global buff of 1 and extra power of 4
             // give +15.
-            ags._味方2列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+            _本体._味方2列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
         }
 
 
@@ -51,8 +51,8 @@ public partial class スキルの処理 : MonoBehaviour
         {
             // The line is switched on at alpha 0, so it stays invisible until something raises the
             // CanvasGroup alpha.
-            ags._チュートリアルマネジャー._セリフリスト[19].SetActive(true);
-            ags._チュートリアルマネジャー._セリフリスト[19].transform.GetComponent<CanvasGroup>().alpha = 0;
+            _本体._チュートリアルマネジャー._セリフリスト[19].SetActive(true);
+            _本体._チュートリアルマネジャー._セリフリスト[19].transform.GetComponent<CanvasGroup>().alpha = 0;
         }
 
 
@@ -61,7 +61,7 @@ public partial class スキルの処理 : MonoBehaviour
             // Progress is set before the click panel opens, and only then does the skill end, so
             // the panel already sees step 19.
             チュートリアルマネジャー._進行度 = 19;
-            ags._チュートリアルマネジャー._クリック用パネル.SetActive(true);
+            _本体._チュートリアルマネジャー._クリック用パネル.SetActive(true);
 
             _スキル効果終了();
         }
@@ -69,8 +69,8 @@ public partial class スキルの処理 : MonoBehaviour
 
         internal void 追加スキルバフ加算()
         {
-            ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(61);//キラキラ
-            ags._エフェクトの処理._リーダーエフェクト("チャージ-赤");
+            _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(61);//キラキラ
+            _本体._エフェクトの処理._リーダーエフェクト("チャージ-赤");
 
             // _追加スキルバフ is shared through ゲームマネジャー, so each cast raises every later buff that adds
             // it, not just this skill's.
@@ -89,8 +89,8 @@ public partial class スキルの処理 : MonoBehaviour
         /// </summary>
         internal void コイン4獲得()
         {
-            ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(12);//コイン
-            ags._エフェクトの処理._リーダーエフェクト("コインゲット");
+            _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(12);//コイン
+            _本体._エフェクトの処理._リーダーエフェクト("コインゲット");
 
             ゲームマネジャー._所持コイン += 4;
         }
@@ -98,7 +98,7 @@ public partial class スキルの処理 : MonoBehaviour
 
         internal void 奥義発動記録()
         {
-            ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(3);//強化スキル
+            _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(3);//強化スキル
             // The count of skills cast this turn rises before the item bonuses are paid.
             ゲームマネジャー._このターン発動したスキル数 += 1;
 
@@ -120,8 +120,8 @@ public partial class スキルの処理 : MonoBehaviour
 
         internal void コイン4獲得2()
         {
-            ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(12);//コイン
-            ags._エフェクトの処理._リーダーエフェクト("コインゲット");
+            _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(12);//コイン
+            _本体._エフェクトの処理._リーダーエフェクト("コインゲット");
 
             ゲームマネジャー._所持コイン += 4;
         }
@@ -147,40 +147,40 @@ public partial class スキルの処理 : MonoBehaviour
         {
             // A front-line column counts as occupied when its first child holds a card. Reserve
             // columns are checked by their own child count instead.
-            if (ags._味方1列目.transform.GetChild(0).transform.childCount > 0)
+            if (_本体._味方1列目.transform.GetChild(0).transform.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
-                ags._エフェクトの処理._1列目味方エフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
+                _本体._エフェクトの処理._1列目味方エフェクト("魔法-ピンク");
 
-                ags._味方1列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 1 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _本体._味方1列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 1 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
 
-            if (ags._味方2列目.transform.GetChild(0).transform.childCount > 0)
+            if (_本体._味方2列目.transform.GetChild(0).transform.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
-                ags._エフェクトの処理._2列目味方エフェクト("魔法-ピンク");
-                ags._味方2列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 1 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
+                _本体._エフェクトの処理._2列目味方エフェクト("魔法-ピンク");
+                _本体._味方2列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 1 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
 
-            if (ags._味方3列目.transform.GetChild(0).transform.childCount > 0)
+            if (_本体._味方3列目.transform.GetChild(0).transform.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
-                ags._エフェクトの処理._3列目味方エフェクト("魔法-ピンク");
-                ags._味方3列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 1 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
+                _本体._エフェクトの処理._3列目味方エフェクト("魔法-ピンク");
+                _本体._味方3列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 1 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
 
-            if (ags._味方4列目.transform.GetChild(0).transform.childCount > 0)
+            if (_本体._味方4列目.transform.GetChild(0).transform.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
-                ags._エフェクトの処理._4列目味方エフェクト("魔法-ピンク");
-                ags._味方4列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 1 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
+                _本体._エフェクトの処理._4列目味方エフェクト("魔法-ピンク");
+                _本体._味方4列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 1 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
 
-            if (ags._味方5列目.transform.GetChild(0).transform.childCount > 0)
+            if (_本体._味方5列目.transform.GetChild(0).transform.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
-                ags._エフェクトの処理._5列目味方エフェクト("魔法-ピンク");
-                ags._味方5列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 1 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
+                _本体._エフェクトの処理._5列目味方エフェクト("魔法-ピンク");
+                _本体._味方5列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 1 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
         }
 
@@ -197,45 +197,45 @@ public partial class スキルの処理 : MonoBehaviour
         /// </summary>
         internal void 味方対象列パワー10強化()
         {
-            if (ags._このターンの対象列 == 1 && ags._味方1列目.transform.GetChild(0).childCount > 0)
+            if (_本体._このターンの対象列 == 1 && _本体._味方1列目.transform.GetChild(0).childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-                ags._エフェクトの処理._1列目味方エフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+                _本体._エフェクトの処理._1列目味方エフェクト("魔法-ピンク");
 
 
-                ags._味方1列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _本体._味方1列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
-            else if (ags._このターンの対象列 == 2 && ags._味方2列目.transform.GetChild(0).childCount > 0)
+            else if (_本体._このターンの対象列 == 2 && _本体._味方2列目.transform.GetChild(0).childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-                ags._エフェクトの処理._2列目味方エフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+                _本体._エフェクトの処理._2列目味方エフェクト("魔法-ピンク");
 
 
-                ags._味方2列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _本体._味方2列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
-            else if (ags._このターンの対象列 == 3 && ags._味方3列目.transform.GetChild(0).childCount > 0)
+            else if (_本体._このターンの対象列 == 3 && _本体._味方3列目.transform.GetChild(0).childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-                ags._エフェクトの処理._3列目味方エフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+                _本体._エフェクトの処理._3列目味方エフェクト("魔法-ピンク");
 
 
-                ags._味方3列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _本体._味方3列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
-            else if (ags._このターンの対象列 == 4 && ags._味方4列目.transform.GetChild(0).childCount > 0)
+            else if (_本体._このターンの対象列 == 4 && _本体._味方4列目.transform.GetChild(0).childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-                ags._エフェクトの処理._4列目味方エフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+                _本体._エフェクトの処理._4列目味方エフェクト("魔法-ピンク");
 
 
-                ags._味方4列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _本体._味方4列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
-            else if (ags._このターンの対象列 == 5 && ags._味方5列目.transform.GetChild(0).childCount > 0)
+            else if (_本体._このターンの対象列 == 5 && _本体._味方5列目.transform.GetChild(0).childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-                ags._エフェクトの処理._5列目味方エフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+                _本体._エフェクトの処理._5列目味方エフェクト("魔法-ピンク");
 
 
-                ags._味方5列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _本体._味方5列目.GetComponent<カードプレイ時の処理>()._味方のパワー += 10 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
         }
 
@@ -252,52 +252,52 @@ public partial class スキルの処理 : MonoBehaviour
         /// </summary>
         internal void 控え対象列パワー10強化()
         {
-            if (ags._このターンの対象列 == 1 && ags._控え1列目.childCount > 0)
+            if (_本体._このターンの対象列 == 1 && _本体._控え1列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-                ags._エフェクトの処理._1列目控えエフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+                _本体._エフェクトの処理._1列目控えエフェクト("魔法-ピンク");
 
                 // Reserve cards keep their power only as text. If the text does not parse,
                 // TryParse leaves 0, so the card ends at 10 plus the buffs.
-                int.TryParse(ags._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = 10 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
-                ags._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = 10 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
+                _本体._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
-            else if (ags._このターンの対象列 == 2 && ags._控え2列目.childCount > 0)
+            else if (_本体._このターンの対象列 == 2 && _本体._控え2列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-                ags._エフェクトの処理._2列目控えエフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+                _本体._エフェクトの処理._2列目控えエフェクト("魔法-ピンク");
 
-                int.TryParse(ags._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = 10 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
-                ags._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = 10 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
+                _本体._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
-            else if (ags._このターンの対象列 == 3 && ags._控え3列目.childCount > 0)
+            else if (_本体._このターンの対象列 == 3 && _本体._控え3列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-                ags._エフェクトの処理._3列目控えエフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+                _本体._エフェクトの処理._3列目控えエフェクト("魔法-ピンク");
 
-                int.TryParse(ags._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = 10 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
-                ags._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = 10 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
+                _本体._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
-            else if (ags._このターンの対象列 == 4 && ags._控え4列目.childCount > 0)
+            else if (_本体._このターンの対象列 == 4 && _本体._控え4列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-                ags._エフェクトの処理._4列目控えエフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+                _本体._エフェクトの処理._4列目控えエフェクト("魔法-ピンク");
 
-                int.TryParse(ags._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = 10 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
-                ags._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = 10 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
+                _本体._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
-            else if (ags._このターンの対象列 == 5 && ags._控え5列目.childCount > 0)
+            else if (_本体._このターンの対象列 == 5 && _本体._控え5列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
-                ags._エフェクトの処理._5列目控えエフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(66);//ブワァッ！
+                _本体._エフェクトの処理._5列目控えエフェクト("魔法-ピンク");
 
-                int.TryParse(ags._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = 10 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
-                ags._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = 10 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
+                _本体._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
         }
 
@@ -310,54 +310,54 @@ public partial class スキルの処理 : MonoBehaviour
 
         internal void 控え全列パワー1強化()
         {
-            if (ags._控え1列目.childCount > 0)
+            if (_本体._控え1列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
-                ags._エフェクトの処理._1列目控えエフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
+                _本体._エフェクトの処理._1列目控えエフェクト("魔法-ピンク");
 
-                int.TryParse(ags._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = 1 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
-                ags._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = 1 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
+                _本体._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
 
-            if (ags._控え2列目.childCount > 0)
+            if (_本体._控え2列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
-                ags._エフェクトの処理._2列目控えエフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
+                _本体._エフェクトの処理._2列目控えエフェクト("魔法-ピンク");
 
-                int.TryParse(ags._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = 1 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
-                ags._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = 1 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
+                _本体._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
 
-            if (ags._控え3列目.childCount > 0)
+            if (_本体._控え3列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
-                ags._エフェクトの処理._3列目控えエフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
+                _本体._エフェクトの処理._3列目控えエフェクト("魔法-ピンク");
 
-                int.TryParse(ags._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = 1 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
-                ags._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = 1 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
+                _本体._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
 
-            if (ags._控え4列目.childCount > 0)
+            if (_本体._控え4列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
-                ags._エフェクトの処理._4列目控えエフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
+                _本体._エフェクトの処理._4列目控えエフェクト("魔法-ピンク");
 
-                int.TryParse(ags._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = 1 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
-                ags._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = 1 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
+                _本体._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
 
-            if (ags._控え5列目.childCount > 0)
+            if (_本体._控え5列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
-                ags._エフェクトの処理._5列目控えエフェクト("魔法-ピンク");
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(65);//ブワァッ！
+                _本体._エフェクトの処理._5列目控えエフェクト("魔法-ピンク");
 
-                int.TryParse(ags._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = 1 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
-                ags._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = 1 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
+                _本体._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
         }
 
@@ -372,43 +372,43 @@ public partial class スキルの処理 : MonoBehaviour
         {
             // Only the skill in the very next slot gets +4 extra power. The skill in the last
             // slot, or one with no neighbour after it, adds nothing.
-            if (ags.transform == ags._スキルスロット.GetChild(0) && ags._スキルスロット.childCount >= 2)
+            if (_本体.transform == _本体._スキルスロット.GetChild(0) && _本体._スキルスロット.childCount >= 2)
             {
                 // The sound only plays when the next skill is a numeric buff skill, but the +4 is
                 // added either way.
-                if (ags._スキルスロット.GetChild(1).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
+                if (_本体._スキルスロット.GetChild(1).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
                 {
-                    ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(61);//キラキラ
+                    _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(61);//キラキラ
                 }
 
-                ags._スキルスロット.GetChild(1).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
+                _本体._スキルスロット.GetChild(1).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
             }
-            else if (ags._スキルスロット.childCount >= 3 && ags.transform == ags._スキルスロット.GetChild(1))
+            else if (_本体._スキルスロット.childCount >= 3 && _本体.transform == _本体._スキルスロット.GetChild(1))
             {
-                if (ags._スキルスロット.GetChild(2).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
+                if (_本体._スキルスロット.GetChild(2).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
                 {
-                    ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(61);//キラキラ
+                    _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(61);//キラキラ
                 }
 
-                ags._スキルスロット.GetChild(2).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
+                _本体._スキルスロット.GetChild(2).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
             }
-            else if (ags._スキルスロット.childCount >= 4 && ags.transform == ags._スキルスロット.GetChild(2))
+            else if (_本体._スキルスロット.childCount >= 4 && _本体.transform == _本体._スキルスロット.GetChild(2))
             {
-                if (ags._スキルスロット.GetChild(3).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
+                if (_本体._スキルスロット.GetChild(3).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
                 {
-                    ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(61);//キラキラ
+                    _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(61);//キラキラ
                 }
 
-                ags._スキルスロット.GetChild(3).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
+                _本体._スキルスロット.GetChild(3).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
             }
-            else if (ags._スキルスロット.childCount == 5 && ags.transform == ags._スキルスロット.GetChild(3))
+            else if (_本体._スキルスロット.childCount == 5 && _本体.transform == _本体._スキルスロット.GetChild(3))
             {
-                if (ags._スキルスロット.GetChild(4).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
+                if (_本体._スキルスロット.GetChild(4).GetComponent<スキルの処理>()._具体的な数値のある強化スキル)
                 {
-                    ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(61);//キラキラ
+                    _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(61);//キラキラ
                 }
 
-                ags._スキルスロット.GetChild(4).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
+                _本体._スキルスロット.GetChild(4).GetComponent<スキルの処理>()._このスキルの追加パワー += 4;
             }
         }
 
@@ -425,16 +425,16 @@ public partial class スキルの処理 : MonoBehaviour
         /// </summary>
         internal void 控え3列目パワー2倍()
         {
-            if (ags._控え3列目.childCount > 0)
+            if (_本体._控え3列目.childCount > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(24);//スライド
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(24);//スライド
 
-                int.TryParse(ags._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int.TryParse(_本体._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
                 int _強化後 = _強化前 * 2;
                 if (_強化後 > 99999) { _強化後 = 99999; }
 
-                ags._エフェクトの処理._3列目控えエフェクト("魔法-ピンク");
-                ags._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                _本体._エフェクトの処理._3列目控えエフェクト("魔法-ピンク");
+                _本体._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
         }
 
@@ -458,77 +458,77 @@ public partial class スキルの処理 : MonoBehaviour
         /// </summary>
         internal void 全列ステージ番号分強化()
         {
-            ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(45);//カードの強化
-            if (ags._味方1列目.transform.GetChild(0).childCount > 0)
+            _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(45);//カードの強化
+            if (_本体._味方1列目.transform.GetChild(0).childCount > 0)
             {
-                ags._エフェクトの処理._1列目味方エフェクト("魔法-青");
+                _本体._エフェクトの処理._1列目味方エフェクト("魔法-青");
 
-                ags._味方1列目.GetComponent<カードプレイ時の処理>()._味方のパワー += ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
+                _本体._味方1列目.GetComponent<カードプレイ時の処理>()._味方のパワー += _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
             }
-            if (ags._味方2列目.transform.GetChild(0).childCount > 0)
+            if (_本体._味方2列目.transform.GetChild(0).childCount > 0)
             {
-                ags._エフェクトの処理._2列目味方エフェクト("魔法-青");
+                _本体._エフェクトの処理._2列目味方エフェクト("魔法-青");
 
-                ags._味方2列目.GetComponent<カードプレイ時の処理>()._味方のパワー += ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
+                _本体._味方2列目.GetComponent<カードプレイ時の処理>()._味方のパワー += _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
             }
-            if (ags._味方3列目.transform.GetChild(0).childCount > 0)
+            if (_本体._味方3列目.transform.GetChild(0).childCount > 0)
             {
-                ags._エフェクトの処理._3列目味方エフェクト("魔法-青");
+                _本体._エフェクトの処理._3列目味方エフェクト("魔法-青");
 
-                ags._味方3列目.GetComponent<カードプレイ時の処理>()._味方のパワー += ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
+                _本体._味方3列目.GetComponent<カードプレイ時の処理>()._味方のパワー += _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
             }
-            if (ags._味方4列目.transform.GetChild(0).childCount > 0)
+            if (_本体._味方4列目.transform.GetChild(0).childCount > 0)
             {
-                ags._エフェクトの処理._4列目味方エフェクト("魔法-青");
+                _本体._エフェクトの処理._4列目味方エフェクト("魔法-青");
 
-                ags._味方4列目.GetComponent<カードプレイ時の処理>()._味方のパワー += ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
+                _本体._味方4列目.GetComponent<カードプレイ時の処理>()._味方のパワー += _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
             }
-            if (ags._味方5列目.transform.GetChild(0).childCount > 0)
+            if (_本体._味方5列目.transform.GetChild(0).childCount > 0)
             {
-                ags._エフェクトの処理._5列目味方エフェクト("魔法-青");
+                _本体._エフェクトの処理._5列目味方エフェクト("魔法-青");
 
-                ags._味方5列目.GetComponent<カードプレイ時の処理>()._味方のパワー += ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
+                _本体._味方5列目.GetComponent<カードプレイ時の処理>()._味方のパワー += _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
             }
 
-            if (ags._控え1列目.transform.childCount > 0)
+            if (_本体._控え1列目.transform.childCount > 0)
             {
-                ags._エフェクトの処理._1列目控えエフェクト("魔法-青");
+                _本体._エフェクトの処理._1列目控えエフェクト("魔法-青");
 
-                int.TryParse(ags._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = _強化前 + ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
-                ags._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = _強化前 + _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
+                _本体._控え1列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
-            if (ags._控え2列目.transform.childCount > 0)
+            if (_本体._控え2列目.transform.childCount > 0)
             {
-                ags._エフェクトの処理._2列目控えエフェクト("魔法-青");
+                _本体._エフェクトの処理._2列目控えエフェクト("魔法-青");
 
-                int.TryParse(ags._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = _強化前 + ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
-                ags._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = _強化前 + _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
+                _本体._控え2列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
-            if (ags._控え3列目.transform.childCount > 0)
+            if (_本体._控え3列目.transform.childCount > 0)
             {
-                ags._エフェクトの処理._3列目控えエフェクト("魔法-青");
+                _本体._エフェクトの処理._3列目控えエフェクト("魔法-青");
 
-                int.TryParse(ags._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = _強化前 + ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
-                ags._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = _強化前 + _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
+                _本体._控え3列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
-            if (ags._控え4列目.transform.childCount > 0)
+            if (_本体._控え4列目.transform.childCount > 0)
             {
-                ags._エフェクトの処理._4列目控えエフェクト("魔法-青");
+                _本体._エフェクトの処理._4列目控えエフェクト("魔法-青");
 
-                int.TryParse(ags._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = _強化前 + ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
-                ags._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = _強化前 + _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
+                _本体._控え4列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
-            if (ags._控え5列目.transform.childCount > 0)
+            if (_本体._控え5列目.transform.childCount > 0)
             {
-                ags._エフェクトの処理._5列目控えエフェクト("魔法-青");
+                _本体._エフェクトの処理._5列目控えエフェクト("魔法-青");
 
-                int.TryParse(ags._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
-                int _強化後 = _強化前 + ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
-                ags._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
+                int.TryParse(_本体._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
+                int _強化後 = _強化前 + _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._ステージ番号;
+                _本体._控え5列目.GetChild(0).Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
         }
 
@@ -541,8 +541,8 @@ public partial class スキルの処理 : MonoBehaviour
 
         internal void コイン3獲得()
         {
-            ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(12);//コイン
-            ags._エフェクトの処理._リーダーエフェクト("コインゲット");
+            _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(12);//コイン
+            _本体._エフェクトの処理._リーダーエフェクト("コインゲット");
 
             ゲームマネジャー._所持コイン += 3;
         }
@@ -556,8 +556,8 @@ public partial class スキルの処理 : MonoBehaviour
 
         internal void 金の雨()
         {
-            ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(21);//コイン大
-            ags._エフェクトの処理._画面全体エフェクト("コインの雨");
+            _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(21);//コイン大
+            _本体._エフェクトの処理._画面全体エフェクト("コインの雨");
 
 
             ゲームマネジャー._所持コイン += 7;
@@ -568,7 +568,7 @@ public partial class スキルの処理 : MonoBehaviour
             // would skip entries.
             List<Transform> _移動リスト = new List<Transform>();
 
-            foreach (Transform _リスト in ags._未使用スキル一覧)
+            foreach (Transform _リスト in _本体._未使用スキル一覧)
             {
                 _移動リスト.Add(_リスト);
             }
@@ -576,7 +576,7 @@ public partial class スキルの処理 : MonoBehaviour
 
             foreach (Transform _スキル in _移動リスト)
             {
-                _スキル.SetParent(ags._使用済みスキル一覧);
+                _スキル.SetParent(_本体._使用済みスキル一覧);
             }
 
 
@@ -590,7 +590,7 @@ public partial class スキルの処理 : MonoBehaviour
                 // but it adds to the shared removal list, and a fixed copy keeps the walk
                 // independent of the hierarchy.
                 List<Transform> _スキルスロットリスト = new List<Transform>();
-                foreach(Transform _リスト in ags._スキルスロット)
+                foreach(Transform _リスト in _本体._スキルスロット)
                 {
                     _スキルスロットリスト.Add(_リスト);
                 }
@@ -600,7 +600,7 @@ public partial class スキルの処理 : MonoBehaviour
                 {
                     // The copy is found by the slot skill's name in _スキル一覧, so a slot skill whose
                     // name differs from its template there will not be found.
-                    var _複製スキル = Instantiate(ags._スキル一覧.Find(_スキル.name).gameObject, ags._使用済みスキル一覧);
+                    var _複製スキル = Instantiate(_本体._スキル一覧.Find(_スキル.name).gameObject, _本体._使用済みスキル一覧);
                     // Instantiate appends "(Clone)" to the name. Stripping it keeps the copy's
                     // name equal to the template's, so later lookups by name keep matching.
                     _複製スキル.name = _複製スキル.name.Replace("(Clone)", "");
@@ -641,26 +641,26 @@ public partial class スキルの処理 : MonoBehaviour
         internal void 味方ランダム落雷強化()
         {
             List<Transform> _味方リスト = new List<Transform>();
-            if (ags._味方1列目.transform.GetChild(0).childCount > 0) { _味方リスト.Add(ags._味方1列目.transform); }
-            if (ags._味方2列目.transform.GetChild(0).childCount > 0) { _味方リスト.Add(ags._味方2列目.transform); }
-            if (ags._味方3列目.transform.GetChild(0).childCount > 0) { _味方リスト.Add(ags._味方3列目.transform); }
-            if (ags._味方4列目.transform.GetChild(0).childCount > 0) { _味方リスト.Add(ags._味方4列目.transform); }
-            if (ags._味方5列目.transform.GetChild(0).childCount > 0) { _味方リスト.Add(ags._味方5列目.transform); }
+            if (_本体._味方1列目.transform.GetChild(0).childCount > 0) { _味方リスト.Add(_本体._味方1列目.transform); }
+            if (_本体._味方2列目.transform.GetChild(0).childCount > 0) { _味方リスト.Add(_本体._味方2列目.transform); }
+            if (_本体._味方3列目.transform.GetChild(0).childCount > 0) { _味方リスト.Add(_本体._味方3列目.transform); }
+            if (_本体._味方4列目.transform.GetChild(0).childCount > 0) { _味方リスト.Add(_本体._味方4列目.transform); }
+            if (_本体._味方5列目.transform.GetChild(0).childCount > 0) { _味方リスト.Add(_本体._味方5列目.transform); }
 
             if (_味方リスト.Count > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(67);//落雷
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(67);//落雷
                 Transform _対象 = _味方リスト[UnityEngine.Random.Range(0, _味方リスト.Count)];
 
                 // The effect is chosen by slot name, 味方配置場所0 to 4 for columns 1 to 5. A slot with
                 // another name still gets the power but shows no effect.
-                if (_対象.name == "味方配置場所0") { ags._エフェクトの処理._1列目味方エフェクト("落雷-黄"); }
-                else if (_対象.name == "味方配置場所1") { ags._エフェクトの処理._2列目味方エフェクト("落雷-黄"); }
-                else if (_対象.name == "味方配置場所2") { ags._エフェクトの処理._3列目味方エフェクト("落雷-黄"); }
-                else if (_対象.name == "味方配置場所3") { ags._エフェクトの処理._4列目味方エフェクト("落雷-黄"); }
-                else if (_対象.name == "味方配置場所4") { ags._エフェクトの処理._5列目味方エフェクト("落雷-黄"); }
+                if (_対象.name == "味方配置場所0") { _本体._エフェクトの処理._1列目味方エフェクト("落雷-黄"); }
+                else if (_対象.name == "味方配置場所1") { _本体._エフェクトの処理._2列目味方エフェクト("落雷-黄"); }
+                else if (_対象.name == "味方配置場所2") { _本体._エフェクトの処理._3列目味方エフェクト("落雷-黄"); }
+                else if (_対象.name == "味方配置場所3") { _本体._エフェクトの処理._4列目味方エフェクト("落雷-黄"); }
+                else if (_対象.name == "味方配置場所4") { _本体._エフェクトの処理._5列目味方エフェクト("落雷-黄"); }
 
-                _対象.GetComponent<カードプレイ時の処理>()._味方のパワー += 4 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                _対象.GetComponent<カードプレイ時の処理>()._味方のパワー += 4 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
             }
         }
 
@@ -678,27 +678,27 @@ public partial class スキルの処理 : MonoBehaviour
         internal void 控えランダム落雷強化()
         {
             List<Transform> _控えリスト = new List<Transform>();
-            if (ags._控え1列目.childCount > 0) { _控えリスト.Add(ags._控え1列目.GetChild(0)); }
-            if (ags._控え2列目.childCount > 0) { _控えリスト.Add(ags._控え2列目.GetChild(0)); }
-            if (ags._控え3列目.childCount > 0) { _控えリスト.Add(ags._控え3列目.GetChild(0)); }
-            if (ags._控え4列目.childCount > 0) { _控えリスト.Add(ags._控え4列目.GetChild(0)); }
-            if (ags._控え5列目.childCount > 0) { _控えリスト.Add(ags._控え5列目.GetChild(0)); }
+            if (_本体._控え1列目.childCount > 0) { _控えリスト.Add(_本体._控え1列目.GetChild(0)); }
+            if (_本体._控え2列目.childCount > 0) { _控えリスト.Add(_本体._控え2列目.GetChild(0)); }
+            if (_本体._控え3列目.childCount > 0) { _控えリスト.Add(_本体._控え3列目.GetChild(0)); }
+            if (_本体._控え4列目.childCount > 0) { _控えリスト.Add(_本体._控え4列目.GetChild(0)); }
+            if (_本体._控え5列目.childCount > 0) { _控えリスト.Add(_本体._控え5列目.GetChild(0)); }
 
             if (_控えリスト.Count > 0)
             {
-                ags._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(67);//落雷
+                _本体._ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(67);//落雷
                 Transform _対象 = _控えリスト[UnityEngine.Random.Range(0, _控えリスト.Count)];
 
-                if (_対象.parent.name == "控え場所0") { ags._エフェクトの処理._1列目控えエフェクト("落雷-黄"); }
-                else if (_対象.parent.name == "控え場所1") { ags._エフェクトの処理._2列目控えエフェクト("落雷-黄"); }
-                else if (_対象.parent.name == "控え場所2") { ags._エフェクトの処理._3列目控えエフェクト("落雷-黄"); }
-                else if (_対象.parent.name == "控え場所3") { ags._エフェクトの処理._4列目控えエフェクト("落雷-黄"); }
-                else if (_対象.parent.name == "控え場所4") { ags._エフェクトの処理._5列目控えエフェクト("落雷-黄"); }
+                if (_対象.parent.name == "控え場所0") { _本体._エフェクトの処理._1列目控えエフェクト("落雷-黄"); }
+                else if (_対象.parent.name == "控え場所1") { _本体._エフェクトの処理._2列目控えエフェクト("落雷-黄"); }
+                else if (_対象.parent.name == "控え場所2") { _本体._エフェクトの処理._3列目控えエフェクト("落雷-黄"); }
+                else if (_対象.parent.name == "控え場所3") { _本体._エフェクトの処理._4列目控えエフェクト("落雷-黄"); }
+                else if (_対象.parent.name == "控え場所4") { _本体._エフェクトの処理._5列目控えエフェクト("落雷-黄"); }
 
                 int.TryParse(_対象.Find("テキスト（パワー）").GetComponent<Text>().text, out int _強化前);
                 // +4 + _追加スキルバフ + this skill's extra power is added to the parsed text. Unparsable
                 // text counts as 0.
-                int _強化後 = 4 + _強化前 + ゲームマネジャー._追加スキルバフ + ags._このスキルの追加パワー;
+                int _強化後 = 4 + _強化前 + ゲームマネジャー._追加スキルバフ + _本体._このスキルの追加パワー;
                 _対象.Find("テキスト（パワー）").GetComponent<Text>().text = _強化後.ToString();
             }
         }
