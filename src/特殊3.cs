@@ -91,10 +91,10 @@ public class 特殊3 : MonoBehaviour
             // skill preparation is skipped in the callback.
             ゲームマネジャー._処理中 = true;
         }
-        Sequence _інформація = DOTween.Sequence();
-        _інформація.Play();
-        _інформація.Append(GetComponent<CanvasGroup>().DOFade(0, 0.5f));
-        _інформація.AppendCallback
+        Sequence _sequence = DOTween.Sequence();
+        _sequence.Play();
+        _sequence.Append(GetComponent<CanvasGroup>().DOFade(0, 0.5f));
+        _sequence.AppendCallback
         (
             delegate
             {
