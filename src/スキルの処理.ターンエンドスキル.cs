@@ -548,30 +548,29 @@ public partial class スキルの処理 : MonoBehaviour
                 _パワー5 = _敵5列目.GetChild(0).GetComponent<敵の処理>()._敵のパワー;
                 _間接1.Add(_パワー5);
             }
-            // The very high sentinel keeps Min from throwing when there are no enemies. Here _最大数値
-            // holds the lowest power, not the highest.
+            // The very high sentinel keeps Min from throwing when there are no enemies.
             _間接1.Add(999999999);
-            int _最大数値 = _間接1.Min();
+            int _最小数値 = _間接1.Min();
             List<Transform> _候補 = new List<Transform>();
             // Enemies tied for the lowest power are all candidates, and one of them is chosen at
             // random.
-            if (_敵1列目.childCount > 0 && _最大数値 == _パワー1)
+            if (_敵1列目.childCount > 0 && _最小数値 == _パワー1)
             {
                 _候補.Add(_敵1列目.GetChild(0));
             }
-            if (_敵2列目.childCount > 0 && _最大数値 == _パワー2)
+            if (_敵2列目.childCount > 0 && _最小数値 == _パワー2)
             {
                 _候補.Add(_敵2列目.GetChild(0));
             }
-            if (_敵3列目.childCount > 0 && _最大数値 == _パワー3)
+            if (_敵3列目.childCount > 0 && _最小数値 == _パワー3)
             {
                 _候補.Add(_敵3列目.GetChild(0));
             }
-            if (_敵4列目.childCount > 0 && _最大数値 == _パワー4)
+            if (_敵4列目.childCount > 0 && _最小数値 == _パワー4)
             {
                 _候補.Add(_敵4列目.GetChild(0));
             }
-            if (_敵5列目.childCount > 0 && _最大数値 == _パワー5)
+            if (_敵5列目.childCount > 0 && _最小数値 == _パワー5)
             {
                 _候補.Add(_敵5列目.GetChild(0));
             }

@@ -289,42 +289,42 @@ public partial class スキルの処理 : MonoBehaviour
 				// Buff is 20 plus the shared bonus plus extra power. It applies only to cards
 				// tagged "ノウキン", and each matching column gets the full amount.
 				int バフ = 20 + ゲームマネジャー._追加スキルバフ + _このスキルの追加パワー;
-				// Despite the name, this is a sound id. It is played once for each matching
-				// column, so several matches overlap the same sound.
-				int BGM = 45;
+				// Played once for each matching column, so several matches overlap the same
+				// sound.
+				int 効果音 = 45;
 
 				// 1列目
 				if (_味方1列目.transform.GetChild(0).childCount > 0 && _味方1列目.transform.GetChild(0).GetChild(0).tag == "ノウキン")
 				{
-					_ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(BGM);           //オーバーロード音を流す
+					_ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(効果音);           //オーバーロード音を流す
 					_エフェクトの処理._1列目味方エフェクト("太陽チャージ-黄-小");
 					_味方1列目.GetComponent<カードプレイ時の処理>()._味方のパワー += バフ;
 				}
 				// 2列目
 				if (_味方2列目.transform.GetChild(0).childCount > 0 && _味方2列目.transform.GetChild(0).GetChild(0).tag == "ノウキン")
 				{
-					_ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(BGM);           //オーバーロード音を流す
+					_ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(効果音);           //オーバーロード音を流す
 					_エフェクトの処理._2列目味方エフェクト("太陽チャージ-黄-小");
 					_味方2列目.GetComponent<カードプレイ時の処理>()._味方のパワー += バフ;
 				}
 				// 3列目
 				if (_味方3列目.transform.GetChild(0).childCount > 0 && _味方3列目.transform.GetChild(0).GetChild(0).tag == "ノウキン")
 				{
-					_ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(BGM);           //オーバーロード音を流す
+					_ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(効果音);           //オーバーロード音を流す
 					_エフェクトの処理._3列目味方エフェクト("太陽チャージ-黄-小");
 					_味方3列目.GetComponent<カードプレイ時の処理>()._味方のパワー += バフ;
 				}
 				// 4列目
 				if (_味方4列目.transform.GetChild(0).childCount > 0 && _味方4列目.transform.GetChild(0).GetChild(0).tag == "ノウキン")
 				{
-					_ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(BGM);           //オーバーロード音を流す
+					_ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(効果音);           //オーバーロード音を流す
 					_エフェクトの処理._4列目味方エフェクト("太陽チャージ-黄-小");
 					_味方4列目.GetComponent<カードプレイ時の処理>()._味方のパワー += バフ;
 				}
 				// 5列目
 				if (_味方5列目.transform.GetChild(0).childCount > 0 && _味方5列目.transform.GetChild(0).GetChild(0).tag == "ノウキン")
 				{
-					_ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(BGM);           //オーバーロード音を流す
+					_ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(効果音);           //オーバーロード音を流す
 					_エフェクトの処理._5列目味方エフェクト("太陽チャージ-黄-小");
 					_味方5列目.GetComponent<カードプレイ時の処理>()._味方のパワー += バフ;
 				}
