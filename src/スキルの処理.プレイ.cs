@@ -331,36 +331,35 @@ public partial class スキルの処理 : MonoBehaviour
     /// </summary>
     public void _幽霊プレイ(System.Action _スキル効果終了)
     {
-        // Despite its name, this list holds every filled column, including ones whose power is
-        // already 0.
-        List<Transform> _味方パワーが0じゃないリスト = new List<Transform>();
+        // Every filled column, including ones whose power is already 0.
+        List<Transform> _味方がいる列リスト = new List<Transform>();
 
         if (_味方1列目.transform.GetChild(0).childCount > 0)
         {
-            _味方パワーが0じゃないリスト.Add(_味方1列目.transform);
+            _味方がいる列リスト.Add(_味方1列目.transform);
         }
         if (_味方2列目.transform.GetChild(0).childCount > 0)
         {
-            _味方パワーが0じゃないリスト.Add(_味方2列目.transform);
+            _味方がいる列リスト.Add(_味方2列目.transform);
         }
         if (_味方3列目.transform.GetChild(0).childCount > 0)
         {
-            _味方パワーが0じゃないリスト.Add(_味方3列目.transform);
+            _味方がいる列リスト.Add(_味方3列目.transform);
         }
         if (_味方4列目.transform.GetChild(0).childCount > 0)
         {
-            _味方パワーが0じゃないリスト.Add(_味方4列目.transform);
+            _味方がいる列リスト.Add(_味方4列目.transform);
         }
         if (_味方5列目.transform.GetChild(0).childCount > 0)
         {
-            _味方パワーが0じゃないリスト.Add(_味方5列目.transform);
+            _味方がいる列リスト.Add(_味方5列目.transform);
         }
 
-        if (_味方パワーが0じゃないリスト.Count > 0)
+        if (_味方がいる列リスト.Count > 0)
         {
             // Random.Range with ints excludes the upper bound, so every index from 0 to Count-1
             // can be chosen.
-            Transform _選ばれたtransform = _味方パワーが0じゃないリスト[Random.Range(0, _味方パワーが0じゃないリスト.Count)];
+            Transform _選ばれたtransform = _味方がいる列リスト[Random.Range(0, _味方がいる列リスト.Count)];
             // The effect column is found by the slot name. A name outside 味方配置場所0-4 gets no
             // effect, but life and power still change.
             if (_選ばれたtransform.name == "味方配置場所0")
