@@ -129,9 +129,9 @@ public partial class スキルの処理 : MonoBehaviour
         if (this._チャージポイント <= 0)
         {
             if (UnityEngine.Localization.Settings.LocalizationSettings.SelectedLocale.Identifier == "ja")
-                this._チャージポイントテキスト.text = "済".ToString();
+                this._チャージポイントテキスト.text = "済";
             else
-                this._チャージポイントテキスト.text = "OK".ToString();
+                this._チャージポイントテキスト.text = "OK";
         }
     }
 
@@ -161,9 +161,9 @@ public partial class スキルの処理 : MonoBehaviour
                     {
 
                         if (UnityEngine.Localization.Settings.LocalizationSettings.SelectedLocale.Identifier == "ja")
-                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済".ToString();
+                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済";
                         else
-                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK".ToString();
+                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK";
                     }
                 }
             }
@@ -202,9 +202,9 @@ public partial class スキルの処理 : MonoBehaviour
                     if (item.GetComponent<スキルの処理>()._チャージポイント <= 0)
                     {
                         if (UnityEngine.Localization.Settings.LocalizationSettings.SelectedLocale.Identifier == "ja")
-                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済".ToString();
+                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済";
                         else
-                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK".ToString();
+                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK";
                     }
                 }
             }
@@ -221,9 +221,9 @@ public partial class スキルの処理 : MonoBehaviour
                     if (item.GetComponent<スキルの処理>()._チャージポイント <= 0)
                     {
                         if (UnityEngine.Localization.Settings.LocalizationSettings.SelectedLocale.Identifier == "ja")
-                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済".ToString();
+                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済";
                         else
-                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK".ToString();
+                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK";
                     }
                 }
             }
@@ -240,9 +240,9 @@ public partial class スキルの処理 : MonoBehaviour
                     if (item.GetComponent<スキルの処理>()._チャージポイント <= 0)
                     {
                         if (UnityEngine.Localization.Settings.LocalizationSettings.SelectedLocale.Identifier == "ja")
-                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済".ToString();
+                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済";
                         else
-                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK".ToString();
+                            item.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK";
                     }
                 }
             }
@@ -531,9 +531,9 @@ public partial class スキルの処理 : MonoBehaviour
         if (this._チャージポイント <= 0)
         {
             if (UnityEngine.Localization.Settings.LocalizationSettings.SelectedLocale.Identifier == "ja")
-                this._チャージポイントテキスト.text = "済".ToString();
+                this._チャージポイントテキスト.text = "済";
             else
-                this._チャージポイントテキスト.text = "OK".ToString();
+                this._チャージポイントテキスト.text = "OK";
         }
     }
 
@@ -594,9 +594,9 @@ public partial class スキルの処理 : MonoBehaviour
         if (this._チャージポイント <= 0)
         {
             if (UnityEngine.Localization.Settings.LocalizationSettings.SelectedLocale.Identifier == "ja")
-                this._チャージポイントテキスト.text = "済".ToString();
+                this._チャージポイントテキスト.text = "済";
             else
-                this._チャージポイントテキスト.text = "OK".ToString();
+                this._チャージポイントテキスト.text = "OK";
         }
     }
 

@@ -520,11 +520,11 @@ public partial class スキルの処理 : MonoBehaviour
         {
             if (LocalizationSettings.SelectedLocale.Identifier == "ja")
             {
-                _チャージポイントテキスト.text = "済".ToString();  
+                _チャージポイントテキスト.text = "済";  
             }
             else
             {
-                _チャージポイントテキスト.text = "OK".ToString(); 
+                _チャージポイントテキスト.text = "OK"; 
             }
         }
     }

@@ -106,11 +106,11 @@ public partial class スキルの処理 : MonoBehaviour
                     _チャージポイント = 0;
                     if (LocalizationSettings.SelectedLocale.Identifier == "ja")
                     {
-                        _チャージポイントテキスト.text = "済".ToString();
+                        _チャージポイントテキスト.text = "済";
                     }
                     else
                     {
-                        _チャージポイントテキスト.text = "OK".ToString();
+                        _チャージポイントテキスト.text = "OK";
                     }
                 }
             }

@@ -52,11 +52,11 @@ public partial class スキルの処理 : MonoBehaviour
             // locale gets "OK".
             if (LocalizationSettings.SelectedLocale.Identifier == "ja")
             {
-                _チャージポイントテキスト.text = "済".ToString();
+                _チャージポイントテキスト.text = "済";
             }
             else
             {
-                _チャージポイントテキスト.text = "OK".ToString();
+                _チャージポイントテキスト.text = "OK";
             }
         }
     }
@@ -88,11 +88,11 @@ public partial class スキルの処理 : MonoBehaviour
         {
             if (LocalizationSettings.SelectedLocale.Identifier == "ja")
             {
-                _チャージポイントテキスト.text = "済".ToString();
+                _チャージポイントテキスト.text = "済";
             }
             else
             {
-                _チャージポイントテキスト.text = "OK".ToString();
+                _チャージポイントテキスト.text = "OK";
             }
         }
     }
@@ -124,11 +124,11 @@ public partial class スキルの処理 : MonoBehaviour
         {
             if (LocalizationSettings.SelectedLocale.Identifier == "ja")
             {
-                _チャージポイントテキスト.text = "済".ToString();
+                _チャージポイントテキスト.text = "済";
             }
             else
             {
-                _チャージポイントテキスト.text = "OK".ToString();
+                _チャージポイントテキスト.text = "OK";
             }
         }
     }
@@ -186,11 +186,11 @@ public partial class スキルの処理 : MonoBehaviour
         {
             if (LocalizationSettings.SelectedLocale.Identifier == "ja")
             {
-                _チャージポイントテキスト.text = "済".ToString();
+                _チャージポイントテキスト.text = "済";
             }
             else
             {
-                _チャージポイントテキスト.text = "OK".ToString();
+                _チャージポイントテキスト.text = "OK";
             }
         }
     }
@@ -218,11 +218,11 @@ public partial class スキルの処理 : MonoBehaviour
         {
             if (LocalizationSettings.SelectedLocale.Identifier == "ja")
             {
-                _チャージポイントテキスト.text = "済".ToString();
+                _チャージポイントテキスト.text = "済";
             }
             else
             {
-                _チャージポイントテキスト.text = "OK".ToString();
+                _チャージポイントテキスト.text = "OK";
             }
         }
     }
@@ -250,11 +250,11 @@ public partial class スキルの処理 : MonoBehaviour
         {
             if (LocalizationSettings.SelectedLocale.Identifier == "ja")
             {
-                _チャージポイントテキスト.text = "済".ToString();
+                _チャージポイントテキスト.text = "済";
             }
             else
             {
-                _チャージポイントテキスト.text = "OK".ToString();
+                _チャージポイントテキスト.text = "OK";
             }
         }
     }
@@ -316,11 +316,11 @@ public partial class スキルの処理 : MonoBehaviour
         {
             if (LocalizationSettings.SelectedLocale.Identifier == "ja")
             {
-                _チャージポイントテキスト.text = "済".ToString();
+                _チャージポイントテキスト.text = "済";
             }
             else
             {
-                _チャージポイントテキスト.text = "OK".ToString();
+                _チャージポイントテキスト.text = "OK";
             }
         }
     }
@@ -589,11 +589,11 @@ public partial class スキルの処理 : MonoBehaviour
         {
             if (LocalizationSettings.SelectedLocale.Identifier == "ja")
             {
-                _チャージポイントテキスト.text = "済".ToString();
+                _チャージポイントテキスト.text = "済";
             }
             else
             {
-                _チャージポイントテキスト.text = "OK".ToString();
+                _チャージポイントテキスト.text = "OK";
             }
         }
     }

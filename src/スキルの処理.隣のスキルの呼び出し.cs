@@ -24,10 +24,10 @@ public partial class スキルの処理 : MonoBehaviour {
                 // reads done, because the > 0 guard fails.
                 if(_子カード1.GetComponent<スキルの処理>()._チャージポイント <= 0) {
                     if(LocalizationSettings.SelectedLocale.Identifier == "ja") {
-                        _子カード1.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済".ToString();
+                        _子カード1.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済";
                     }
                     else {
-                        _子カード1.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK".ToString();
+                        _子カード1.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK";
                     }
                 }
             }
@@ -46,10 +46,10 @@ public partial class スキルの処理 : MonoBehaviour {
                 _子カード2.GetComponent<スキルの処理>()._チャージポイントテキスト.text = _子カード2.GetComponent<スキルの処理>()._チャージポイント.ToString();
                 if(_子カード2.GetComponent<スキルの処理>()._チャージポイント <= 0) {
                     if(LocalizationSettings.SelectedLocale.Identifier == "ja") {
-                        _子カード2.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済".ToString();
+                        _子カード2.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済";
                     }
                     else {
-                        _子カード2.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK".ToString();
+                        _子カード2.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK";
                     }
                 }
             }
@@ -66,10 +66,10 @@ public partial class スキルの処理 : MonoBehaviour {
                 _子カード3.GetComponent<スキルの処理>()._チャージポイントテキスト.text = _子カード3.GetComponent<スキルの処理>()._チャージポイント.ToString();
                 if(_子カード3.GetComponent<スキルの処理>()._チャージポイント <= 0) {
                     if(LocalizationSettings.SelectedLocale.Identifier == "ja") {
-                        _子カード3.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済".ToString();
+                        _子カード3.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済";
                     }
                     else {
-                        _子カード3.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK".ToString();
+                        _子カード3.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK";
                     }
                 }
             }
@@ -86,10 +86,10 @@ public partial class スキルの処理 : MonoBehaviour {
                 _子カード4.GetComponent<スキルの処理>()._チャージポイントテキスト.text = _子カード4.GetComponent<スキルの処理>()._チャージポイント.ToString();
                 if(_子カード4.GetComponent<スキルの処理>()._チャージポイント <= 0) {
                     if(LocalizationSettings.SelectedLocale.Identifier == "ja") {
-                        _子カード4.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済".ToString();
+                        _子カード4.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "済";
                     }
                     else {
-                        _子カード4.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK".ToString();
+                        _子カード4.GetComponent<スキルの処理>()._チャージポイントテキスト.text = "OK";
                     }
                 }
             }
@@ -235,10 +235,10 @@ public partial class スキルの処理 : MonoBehaviour {
         _チャージポイントテキスト.text = _チャージポイント.ToString();
         if(_チャージポイント <= 0) {
             if(LocalizationSettings.SelectedLocale.Identifier == "ja") {
-                _チャージポイントテキスト.text = "済".ToString();
+                _チャージポイントテキスト.text = "済";
             }
             else {
-                _チャージポイントテキスト.text = "OK".ToString();
+                _チャージポイントテキスト.text = "OK";
             }
         }
     }
@@ -376,10 +376,10 @@ public partial class スキルの処理 : MonoBehaviour {
         _チャージポイントテキスト.text = _チャージポイント.ToString();
         if(_チャージポイント <= 0) {
             if(LocalizationSettings.SelectedLocale.Identifier == "ja") {
-                _チャージポイントテキスト.text = "済".ToString();
+                _チャージポイントテキスト.text = "済";
             }
             else {
-                _チャージポイントテキスト.text = "OK".ToString();
+                _チャージポイントテキスト.text = "OK";
             }
         }
     }
