@@ -359,7 +359,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 		_カード効果終了();
 	}
 		/// <summary>
-		/// Only plays a sound when this card is in lane 3; _カード効果終了 is not invoked here.
+		/// Only plays a sound when this card is in lane 3, then ends the card effect.
 		/// </summary>
 		public void アビリティ処理アメ(Action _カード効果終了)
 	{
@@ -367,5 +367,6 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
 		{
 			this._サウンド呼び出し(1);
 		}
+		_カード効果終了();
 	}
 	}

@@ -843,8 +843,6 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                 }
             }
         }
-        // Only one of ブラジャー or 魅惑の香水 applies per play, and ブラジャー takes precedence when both are
-        // held.
         if (アイテムの処理._ブラジャー > 0)
         {
             if (_プレイするカード.tag == "ヘンタイ")
@@ -884,7 +882,7 @@ public partial class カードプレイ時の処理 : MonoBehaviour, IDropHandle
                 }
             }
         }
-        else if (アイテムの処理._魅惑の香水 > 0)
+        if (アイテムの処理._魅惑の香水 > 0)
         {
             // Only lanes directly beside this one gain 4 power per perfume, for example 2 perfumes
             // give +8. The edge lanes have a single neighbour, and this lane gains nothing.

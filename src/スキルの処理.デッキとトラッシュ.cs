@@ -423,12 +423,11 @@ public partial class スキルの処理 : MonoBehaviour
     public void _このターンに発動した能力が合計した数の金額獲得() => StartCoroutine(_このターンに発動した能力が合計した数の金額獲得_I());
     IEnumerator _このターンに発動した能力が合計した数の金額獲得_I()
     {
-        // The payout is the level of upgrade 38, not the number of skills used. Any skill count
-        // above 0 pays the full amount once.
+        // Each skill used this turn pays the level of upgrade 38.
         int _コイン数 = UpGradeManager.inventolySkillLevel[38];
         if (ゲームマネジャー._このターン発動したスキル数 > 0)
         {
-            ゲームマネジャー._所持コイン += _コイン数;
+            ゲームマネジャー._所持コイン += _コイン数 * ゲームマネジャー._このターン発動したスキル数;
             _ゲームマネジャー.GetComponent<ゲームマネジャー>()._サウンド呼び出し(21);
             _エフェクトの処理._画面全体エフェクト("コインの雨");
         }
